@@ -1,0 +1,146 @@
+/*
+ * Small helpers back the keyword-ranking control and serve as predicates and callbacks. The filter
+ * predicates test a keyword model against the text box, the selected URL or its IsSelected flag.
+ * The progress helpers size, step and reset xtYkLhBHCI. The score helpers subtract a cost from the
+ * shared BaseConfig.UserInfo and then call EUJelZQCu8. UpdateKeywordsTask carries one update run's
+ * action, number, position and keyword list, and SetProgressMaximum reads that list, so the list
+ * must be filled before it is called.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Common = DataType.Common;
+using BaseConfig = SEO.BLL.BaseConfig;
+
+
+namespace SEO.UserControls
+{
+    
+
+    public partial class UcKeywordsManage : BaseClientControl
+    {
+        private void AddSearchEngineItem(Model.SearchEngineInfo c)
+        {
+            // Only the engine's Text is added, so the items are plain strings rather than
+            // SearchEngineInfo objects.
+            rCcJ2llZqc.Properties.Items.Add(c.Text);
+        }
+
+        private void ReloadWithDefaultFilter()
+        {
+            J16ec0RPBa(default(uVPKieytTw5WMU9GXo));
+        }
+
+        private bool KeywordContainsFilterText(DataType.Get_Keywords.Model c)
+        {
+            // Contains is ordinal and case-sensitive, so an empty filter text matches every
+            // keyword.
+            return c.Keyword.Contains(l7jJPCxJVh.Text);
+        }
+        private bool UrlMatchesSelected(DataType.Get_Keywords.Model c)
+        {
+            // This needs an item to be selected and compares the strings exactly.
+            return c.FullUrl ==
+                   rtuJq3HRBD.SelectedItem.ToString();
+        }
+
+        private static bool IsKeywordSelected(DataType.Get_Keywords.Model c)
+        {
+            return c.IsSelected;
+        }
+        private static bool IsKeywordSelected2(DataType.Get_Keywords.Model c)
+        {
+            return c.IsSelected;
+        }
+        private static bool IsKeywordSelected3(DataType.Get_Keywords.Model c)
+        {
+            return c.IsSelected;
+        }
+        private void RunUpdateTask()
+        {
+            CT1eS7ptot(RRXJgpbtje);
+        }
+        private void DeductScoreAndRefresh()
+        {
+            // The cost from cNYegVAsh0 is subtracted before the refresh call, so the refresh sees
+            // the reduced balance.
+            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - cNYegVAsh0();
+            EUJelZQCu8(whOJQ1htN2, xBpJ3YldxY);
+        }
+        private void SetProgressMaximum()
+        {
+            // An empty keyword list gives a maximum of 0.
+            xtYkLhBHCI.Maximum = RRXJgpbtje.Keywords.Count;
+        }
+        private void ResetProgress()
+        {
+            xtYkLhBHCI.Maximum = 0;
+            xtYkLhBHCI.Value = 0;
+        }
+        private static bool HasRank(DataType.Send_UpdateKeywords.Model c)
+        {
+            // Only positive ranks pass: KeyRank 3 passes, while 0 does not.
+            return c.KeyRank > 0;
+        }
+        private void DeductScoreAndRefresh2()
+        {
+            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - cNYegVAsh0();
+            EUJelZQCu8(whOJQ1htN2, xBpJ3YldxY);
+        }
+        private void StepProgress()
+        {
+            xtYkLhBHCI.PerformStep();
+        }
+        private static bool IsKeywordSelected4(DataType.Get_Keywords.Model c)
+        {
+            return c.IsSelected;
+        }
+        private void SortSitesList()
+        {
+            Gi0Jwl0QBy.Sort();
+        }
+        private void ResetKeywordBindings1()
+        {
+            // Passing false signals that item values changed but the schema did not.
+            nsbkop3L3M.ResetBindings(false);
+        }
+        private void ResetKeywordBindings2()
+        {
+            nsbkop3L3M.ResetBindings(false);
+        }
+        private void ResetKeywordBindings3()
+        {
+            nsbkop3L3M.ResetBindings(false);
+        }
+        private void ResetKeywordBindings4()
+        {
+            nsbkop3L3M.ResetBindings(false);
+        }
+        private void ResetKeywordBindings5()
+        {
+            nsbkop3L3M.ResetBindings(false);
+        }
+        private void RestoreLoadButton()
+        {
+            aB5kJWjMRe.Text = "modelList_Load_加载";
+            aB5kJWjMRe.Enabled = true;
+        }
+
+        private class UpdateKeywordsTask
+        {
+            public Common.UpdateKeywordsAction Action;
+            public int Number;
+            internal int Position;
+            public List<DataType.Get_Keywords.Model> Keywords;
+
+            /// <summary>
+            /// Keywords is allocated here, so callers can add to a new task without a null check.
+            /// </summary>
+            public UpdateKeywordsTask()
+            {
+                Keywords = new List<DataType.Get_Keywords.Model>();
+            }
+        }
+
+    }
+}
