@@ -45,7 +45,7 @@ namespace BLL
             UrlHelper urlhelper = new UrlHelper();
             // Returns every ranking UrlHelper finds; GetFirstRank makes the same call with true in
             // place of false and keeps only the first entry.
-            return urlhelper.GetRankings(keywords, url, "baidu", RegexResult, "page1", false, true);
+            return urlhelper.GetRankings(keywords, url, "百度", RegexResult, "//h3/a", false, true);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace BLL
         {
             KeysView KeysView = null;
             UrlHelper urlhelper = new UrlHelper();
-            List<KeysView> keysviewlist = urlhelper.GetRankings(keywords, url, "baidu", RegexResult, "page1", true, isRoot);
+            List<KeysView> keysviewlist = urlhelper.GetRankings(keywords, url, "百度", RegexResult, "//h3/a", true, isRoot);
             if (keysviewlist.Count > 0)
             {
                 KeysView = keysviewlist[0];
@@ -88,6 +88,14 @@ namespace BLL
         {
             int num = UrlHelper.GetResultNum(html, RegexResult);
             return num;
+        }
+
+        /// <summary>
+        /// 结果页中网站的排名
+        /// </summary>
+        public KeywordRankInfo GetRanking(string html, string url, KeywordType keywordType, string pageTitle)
+        {
+            return UrlHelper.GetRanking(html, url, keywordType, pageTitle, "//h3/a", GetResultNum(html));
         }
 
         /// <summary>
@@ -539,7 +547,7 @@ namespace BLL
                 {
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                     doc.LoadXml(Client.Properties.Resources.StaticConfig);
-                    System.Xml.XmlNodeList list = doc.SelectNodes("/EnviromentSettings/BaiduEnviroment/Node/Url");
+                    System.Xml.XmlNodeList list = doc.SelectNodes("//EnviromentSettings/BaiduEnviroment/Node/Url");
                     if (list != null)
                     {
                         // A new Random per call picks one configured node uniformly; calls made

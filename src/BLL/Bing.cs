@@ -39,7 +39,7 @@ namespace BLL
         /// <returns></returns>
         public List<KeysView> GetAllRanking(string keywords, string url)
         {
-            return UrlHelper.GetAllRanking(keywords, url, "x40", RegexResult, "pag2");
+            return UrlHelper.GetAllRanking(keywords, url, "Bing", RegexResult, "//h2/a");
         }
 
         /// <summary>

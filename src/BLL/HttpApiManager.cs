@@ -120,6 +120,9 @@ namespace BLL
             T local = new T();
             try
             {
+                // Callers may name a template by its constant, e.g. "BaiduBr" or "zhishu".
+                System.Reflection.FieldInfo template = GetType().GetField(apiUrl, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase);
+                if (template != null) apiUrl = (string)template.GetValue(null);
                 //替换API链接中-：，为%2F等
                 string content = StringHelper.StringEncode(args);
                 HttpClient client = new HttpClient(string.Format(apiUrl, content, args));

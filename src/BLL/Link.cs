@@ -70,7 +70,7 @@ namespace BLL
             if (tm) urlsearch += @"m/";
             Common.HttpClient httpClient = new Common.HttpClient(urlsearch);
             string strHtml = httpClient.GetString();
-            HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
+            HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
             htmlDoc.LoadHtml(strHtml);
             // Each result row is a div whose id contains "tr_". If there are no such rows the
             // method returns null rather than an empty LinkInfo.

@@ -1,6 +1,5 @@
 using System;
 using Common;
-using Common.UI;
 using Model.Client;
 using System.Text;
 using HtmlAgilityPack;

@@ -12,7 +12,7 @@ using HtmlAgilityPack;
 using System.Net;
 using System.IO;
 using System.Xml;
-using Model.Other;
+using LinkInfo = Model.Client.LinkInfo;
 
 namespace BLL
 {

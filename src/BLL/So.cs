@@ -41,6 +41,21 @@ namespace BLL
            
             return UrlHelper.GetIncludeNum(schurl, "g-c-tip");
         }
+
+        public int GetPageRank(string url)
+        {
+            throw new NotSupportedException("So: 无网站权重");
+        }
+
+        public KeywordRankInfo GetRanking(string html, string url, KeywordType keyType, string pageTitle)
+        {
+            return UrlHelper.GetRanking(html, url, keyType, pageTitle, "//h3/a", GetResultNum(html));
+        }
+
+        public System.Collections.Generic.List<KeysView> GetAllRanking(string keywords, string url)
+        {
+            throw new NotSupportedException("So: 未提供关键词全部排名");
+        }
         //获取反链
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetRefLinks(string url)

@@ -20,6 +20,7 @@ using Baidu = BLL.Baidu;
 using BLL;
 using HtmlAgilityPack;
 using Model;
+using Model.Client;
 
 namespace BLL
 {
@@ -235,6 +236,57 @@ namespace BLL
         }
 
         /// <summary>
+        /// Reads a result count from the element whose class is "nums", e.g. 12,345 from such a
+        /// span reading 找到约12,345条结果.
+        /// </summary>
+        public const string NumsRegex = "(?<=class=\"nums\"[^>]*>[^<\\d]*)\\d[\\d,]*";
+
+        /// <summary>
+        /// 关键词的搜索地址
+        /// </summary>
+        public static string GetSearchUrl(string keyword, EngineName engineName)
+        {
+            switch (engineName)
+            {
+                case EngineName.谷歌:
+                    return Google.GetGoogleUrl() + "/search?q=" + HttpUtility.UrlEncode(keyword);
+                case EngineName.奇虎360:
+                    return "http://www.so.com/s?q=" + HttpUtility.UrlEncode(keyword);
+                default:
+                    return Baidu.GetBaiduUrl(true) + "/s?wd=" + HttpUtility.UrlEncode(keyword);
+            }
+        }
+
+        /// <summary>
+        /// Finds the site on one result page: the rank is the position of the first link, among
+        /// those xPathUrl selects, that belongs to the site's root domain (and, for an independent
+        /// keyword, carries the page title). Null when no link does.
+        /// </summary>
+        public static KeywordRankInfo GetRanking(string html, string url, KeywordType keywordType, string pageTitle, string xPathUrl, int includeNum)
+        {
+            HtmlDocument htmlDoc = new HtmlDocument();
+            htmlDoc.LoadHtml(html);
+            HtmlNodeCollection nodes = htmlDoc.DocumentNode.SelectNodes(xPathUrl);
+            for (int i = 0; nodes != null && i < nodes.Count; i++)
+            {
+                if (RequestPlus.IsMatchRootUrl(nodes[i], RequestPlus.GetRootUrl(url), keywordType, pageTitle))
+                {
+                    string href = nodes[i].GetAttributeValue("href", "");
+                    Uri relateUrl = Baidu.GetRelateUrl(nodes[i].ParentNode.ParentNode);
+                    return new KeywordRankInfo
+                    {
+                        Rank = i + 1,
+                        KeywordTitle = StringHelper.HtmlDecode(nodes[i].InnerText).Trim(),
+                        LinkUrl = href,
+                        IncludeNum = includeNum,
+                        RelateUrl = relateUrl != null ? relateUrl.Host : RequestPlus.GetDryUrl(url)
+                    };
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// 获取所有关键词的排名
         /// </summary>
         /// <param name="keyword"></param>
@@ -281,8 +333,9 @@ namespace BLL
                     break;
                 case "谷歌":
                     stringKeyWord = System.Web.HttpUtility.UrlEncode(keyword);
-                    // Only this branch fills google, a query-string fragment holding the address
-                    // from Google.GetGoogleUrl and the encoded keyword as prefix.
+                    // This branch and Bing's fill google, the address GetOtherRanking fetches; here
+                    // a query-string fragment holding the address from Google.GetGoogleUrl and the
+                    // encoded keyword as prefix.
                     google = string.Format("?q={0}&complete=1&aq=f&safe=images&prefix={1}", Google.GetGoogleUrl(), stringKeyWord);
                     break;
                 case "搜狗":
@@ -301,6 +354,9 @@ namespace BLL
                     break;
                 case "QKS":
                     stringKeyWord = System.Web.HttpUtility.UrlEncode(keyword);
+                    break;
+                case "Bing":
+                    google = "http://cn.bing.com/search?q=" + System.Web.HttpUtility.UrlEncode(keyword);
                     break;
                 default:
                     break;
@@ -495,10 +551,11 @@ namespace BLL
             return ranks;
         }
         /// <summary>
-        /// Runs the same scan as GetBaiduRanking for the other engines, with three differences.
+        /// Runs the same scan as GetBaiduRanking for the other engines, with four differences.
         /// Results go into the caller's list through ref, the count comes from Youdao.GetResults
-        /// when isYoudao is set, and the snapshot time is read from the block. Exceptions are
-        /// logged, not thrown, so entries added before a failure stay in the list.
+        /// when isYoudao is set, the snapshot time is read from the block, and a block without a
+        /// numeric id ranks by its position. Exceptions are logged, not thrown, so entries added
+        /// before a failure stay in the list.
         /// </summary>
         private void GetOtherRanking(ref List<KeysView> ranks, string seUrl, bool isYoudao, string regexString, string xPathUrl, int startResult, string keyword, string url, bool isFirst = false, bool isRoot = true)
         {
@@ -577,6 +634,7 @@ namespace BLL
                                             rank.CurrentRanking = int.Parse(id);
                                         }
                                     }
+                                    if (rank.CurrentRanking == 0) rank.CurrentRanking = i + 1;
                                     rank.id = Guid.NewGuid();
                                     rank.Keyword = keyword;
                                     rank.Url = RequestPlus.GetRootUrl(title);

@@ -4,7 +4,6 @@
  * message.
  */
 using System;
-using DevExpress.XtraTreeList.StyleFormatConditions;
 
 namespace DataType
 {

@@ -10,7 +10,6 @@ using Common;
 using Model;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using System.Data.SQLite;
 
 namespace DataType
 {

@@ -5,7 +5,6 @@ using Common;
 using Model;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using System.Data.SQLite;
 
 namespace DataType
 {

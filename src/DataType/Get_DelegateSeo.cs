@@ -6,7 +6,6 @@ using Common;
 using Model;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using System.Data.SQLite;
 
 namespace DataType
 {

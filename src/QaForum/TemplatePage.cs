@@ -11,7 +11,7 @@ using System.Data.OleDb;
 
 namespace QaForum
 {
-	public class TemplatePage : System.Web.UI.Page
+	public partial class TemplatePage : System.Web.UI.Page
 	{
 		protected System.Web.UI.WebControls.Label Label1;
 		protected System.Web.UI.WebControls.ImageButton ImageButton2;

@@ -183,7 +183,7 @@ namespace QaForum
             {
                 while (dr0.Read())
                 {
-                    int jd = int.Parse(dr0["d_num"].ToString().Trim()) + 294000;
+                    int jd = int.Parse("0" + dr0["d_num"].ToString().Trim()) + 294000;
 
 
                     int js = jd - ss1.rmd(7500, 10000);

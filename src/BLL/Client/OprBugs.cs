@@ -64,7 +64,7 @@ namespace BLL.Client
         /// <param name="bugProduct"></param>
         /// <param name="Reporter">报告人</param>
         /// <param name="Attr">附加运行参数</param>
-        public static void Error(string Title, Exception Ex, BugProduct bugProduct, string Reporter, params string[] Attr)
+        public static void Error(string Title, Exception Ex, BugProduct bugProduct, string Reporter = "", params string[] Attr)
         {
             // Thread aborts are never reported.
             if (Ex.GetType().FullName == "System.Threading.ThreadAbortException")

@@ -8,7 +8,7 @@ using System;
 
 namespace Model.Client
 {
-    public class NoRankKeyWord
+    public partial class NoRankKeyWord
     {
         public Guid Id { get; set; }
         public string KeyWord { get; set; }

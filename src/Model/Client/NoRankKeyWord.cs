@@ -10,7 +10,7 @@ namespace Model.Client
     /// <summary>
     /// 无排名关键词
     /// </summary>
-    public class NoRankKeyWord
+    public partial class NoRankKeyWord
     {
         public NoRankKeyWord()
         {
@@ -34,10 +34,6 @@ namespace Model.Client
             }
         }
         /// <summary>
-        /// ID
-        /// </summary>
-        public int Id { get; set; }
-        /// <summary>
         /// 关键词
         /// </summary>
         public string Keyword { get; set; }
@@ -54,18 +50,12 @@ namespace Model.Client
         /// </summary>
         public string Description { get; set; }
         public string Standard { get; set; }
-        /// <summary>
-        /// 标准时间
-        /// </summary>
-        public DateTime? StandardTime { get; set; }
+        // Id (a Guid, as its callers set it), StandardTime, Price and Status are declared once, in
+        // NoRankKeyWord.2.cs.
         /// <summary>
         /// 当前百度排名
         /// </summary>
         public string CurrentRank { get; set; }
-        /// <summary>
-        /// 价格
-        /// </summary>
-        public int Price { get; set; }
         /// <summary>
         /// 搜索引擎ID
         /// </summary>
@@ -78,9 +68,5 @@ namespace Model.Client
         /// 用户名
         /// </summary>
         public string Username { get; set; }
-        /// <summary>
-        /// 状态/返回状态
-        /// </summary>
-        public int Status { get; set; }
     }
 }

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="QaForum.add_maillist" %>
+<html><head><meta charset="utf-8" /><title>订阅代码</title></head><body>
+<form id="Form1" method="post" runat="server" enctype="multipart/form-data">
+<h3>订阅代码</h3>
+tb_mail_type <asp:TextBox id="tb_mail_type" runat="server" /><br />
+tb_mail_name <asp:TextBox id="tb_mail_name" runat="server" /><br />
+tb_mail_code <asp:TextBox id="tb_mail_code" runat="server" TextMode="MultiLine" Rows="4" Columns="60" /><br />
+<asp:ImageButton id="ImageButton1" runat="server" AlternateText="保存" />
+<asp:Label id="Label1" runat="server" /><br />
+</form></body></html>

@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="QaForum.lanmu" %>
+<html><head><meta charset="utf-8" /><title>栏目管理</title></head><body>
+<form id="Form1" method="post" runat="server" enctype="multipart/form-data">
+<h3>栏目管理</h3>
+关键词 <asp:TextBox id="tb_find_key" runat="server" /><br />
+<asp:ImageButton id="ImageButton2" runat="server" AlternateText="添加" />
+<asp:Button id="Button1" runat="server" Text="查找" />
+<asp:Label id="Label1" runat="server" /><br />
+<asp:Label id="Label2" runat="server" /><br />
+<asp:DataGrid id="DataGrid1" runat="server" AutoGenerateColumns="false" AllowPaging="true" PagerStyle-Visible="false"><Columns><asp:BoundColumn DataField="serial" HeaderText="serial" ReadOnly="true" /><asp:BoundColumn DataField="lm_name" HeaderText="lm_name" /><asp:BoundColumn DataField="lme_name" HeaderText="lme_name" /><asp:BoundColumn DataField="mb_type" HeaderText="mb_type" ReadOnly="true" /><asp:EditCommandColumn EditText="编辑" UpdateText="更新" CancelText="取消" /><asp:ButtonColumn CommandName="Delete" Text="删除" /></Columns></asp:DataGrid>
+<asp:LinkButton id="PageFirst" runat="server" CommandArgument="First" Text="首页" />
+<asp:LinkButton id="PagePrev" runat="server" CommandArgument="Prev" Text="上一页" />
+<asp:LinkButton id="PageNext" runat="server" CommandArgument="Next" Text="下一页" />
+<asp:LinkButton id="PageLast" runat="server" CommandArgument="Last" Text="末页" />
+</form></body></html>
