@@ -659,7 +659,7 @@ private void list_quest(int snum)
         {
             while (myread.Read())
             {
-                if (Session["shyhao"].ToString() == "0q")
+                if (Session["shyhao"].ToString() == "0")
                 { Response.Redirect("z-login.aspx"); }
                 else
                 {
@@ -1096,10 +1096,10 @@ email + "\r\n" +
                 {
                     //已解决，不可再操作
                     Response.Write("<script>alert(\"已有最佳信誉信息,不可再操作!\")</script>");
+                    myconn.Close(); return;
                 }
                 myconn.Close();
             }
-            else
             {
                 //检测问题发布者
                 int ss = int.Parse(DataGrid4.DataKeys[e.Item.ItemIndex].ToString().Trim());
@@ -1156,12 +1156,11 @@ email + "\r\n" +
                 {
                     //已置顶，不可再操作
                     Response.Write("<script>alert(\"已有置顶信息,不可再操作!\")</script>");
+                    myread.Close(); myconn.Close(); return;
                 }
                 myread.Close();
                 myconn.Close();
-                return;
             }
-            else
             {
                 //检测问题发布者
                 int ss = int.Parse(DataGrid4.DataKeys[e.Item.ItemIndex].ToString().Trim());

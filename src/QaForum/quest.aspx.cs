@@ -593,12 +593,12 @@ namespace QaForum
 		  {
 		  	int ss = 0;
 		  	tb_pic.Text = myrd["d_num"].ToString().Trim();
-		  	if(int.Parse(myrd["d_num"].ToString().Trim()) < 1)
+		  	if(int.Parse("0" + myrd["d_num"].ToString().Trim()) < 1)
 		    	ss = 10;
 		   	else
 		   		ss = int.Parse(myrd["d_num"].ToString().Trim());
 
-		    int x = int.Parse(myrd["d_num"].ToString().Trim()) +294000;
+		    int x = int.Parse("0" + myrd["d_num"].ToString().Trim()) +294000;
 		    
           	int ww = x -mydata.rmd(7500,10000);  //解决问题数
           	int zz = x -ww;  //未解决问题数

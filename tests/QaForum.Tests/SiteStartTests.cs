@@ -13,23 +13,23 @@ using Xunit;
 
 namespace QaForum.Tests
 {
-	// The forum started as the README starts it (src/QaForum/run.sh: nginx and Mono's FastCGI server) on a free port,
-	// with the assemblies built for this test and a database of its own.
-	public class SiteStartTests : IDisposable
+	// The forum started once for the tests of the "site" collection as the README starts it (src/QaForum/run.sh: nginx and
+	// Mono's FastCGI server) on a free port, with the assemblies built for this test and a database of its own.
+	public class Site : IDisposable
 	{
 		readonly string dir = Path.Combine(Path.GetTempPath(), "qaforum-test-" + Guid.NewGuid().ToString("N"));
-		readonly int port;
-		readonly HttpClient http;
+		public readonly int Port;
+		public string Folder { get { return dir; } }
 
-		public SiteStartTests()
+		public Site()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
-			port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			Port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 			Run("start");
-			http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri("http://127.0.0.1:" + port + "/") };
-			for (int i = 0; i < 120 && !Get("default.aspx").StartsWith("200"); i++) Thread.Sleep(1000);
+			var web = new Browser(this);
+			for (int i = 0; i < 120 && !web.Get("default.aspx").StartsWith("200"); i++) Thread.Sleep(1000);
 		}
 
 		public void Dispose()
@@ -45,12 +45,26 @@ namespace QaForum.Tests
 			var start = new ProcessStartInfo("sh", "src/QaForum/run.sh " + what) { WorkingDirectory = root, UseShellExecute = false };
 			start.EnvironmentVariables["QAFORUM_DIR"] = dir;
 			start.EnvironmentVariables["QAFORUM_BIN"] = AppDomain.CurrentDomain.BaseDirectory;
-			start.EnvironmentVariables["PORT"] = port.ToString();
+			start.EnvironmentVariables["PORT"] = Port.ToString();
 			Process.Start(start).WaitForExit();
+		}
+	}
+
+	[CollectionDefinition("site")]
+	public class SiteCollection : ICollectionFixture<Site> { }
+
+	// one visitor of the site, with a session of his own
+	public class Browser
+	{
+		readonly HttpClient http;
+
+		public Browser(Site site)
+		{
+			http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri("http://127.0.0.1:" + site.Port + "/") };
 		}
 
 		// "status location|body"
-		string Get(string url)
+		public string Get(string url)
 		{
 			try { return Answer(http.GetAsync(url).Result); }
 			catch (AggregateException) { return ""; }
@@ -59,12 +73,12 @@ namespace QaForum.Tests
 		string Answer(HttpResponseMessage r) { return (int)r.StatusCode + " " + r.Headers.Location + "|" + r.Content.ReadAsStringAsync().Result; }
 
 		// posts the page's form back with the given fields
-		string Post(string url, params string[] fields)
+		public string Post(string url, params string[] fields)
 		{
 			string page = Get(url);
 			var form = Regex.Matches(page, "name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"").Cast<Match>()
-				.Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value))).ToList();
-			for (int i = 0; i < fields.Length; i += 2) form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
+				.ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+			for (int i = 0; i < fields.Length; i += 2) form[fields[i]] = fields[i + 1];
 			return Answer(http.PostAsync(url, new FormUrlEncodedContent(form)).Result);
 		}
 
@@ -98,31 +112,39 @@ namespace QaForum.Tests
 			return true;
 		}
 
-		string Register(string id)
+		public string Register(string id)
 		{
 			Get("ixberix-manage/reg.aspx");
 			string code = Captcha();
 			return Post("ixberix-manage/reg.aspx", "tb_uid", id, "PasswordTextBox", "secret", "ConfirmPasswordTextBox", "secret",
 				"tb_mail", "m@example.cn", "tb_code", code, "QqTextBox", "10001", "Button1", "注册");
 		}
+	}
+
+	[Collection("site")]
+	public class SiteStartTests
+	{
+		readonly Browser web;
+
+		public SiteStartTests(Site site) { web = new Browser(site); }
 
 		[Fact]
 		public void MembersRegisterAndLogInAndTheAdminOpensTheTemplatePage()
 		{
-			Assert.Contains("总注册人数", Get("default.aspx"));
-			Assert.StartsWith("302 /default.aspx", Register("alice"));
-			Assert.Contains("alice", Get("default.aspx"));
-			Assert.Contains("用户存在,不可以注册!", Register("alice"));
+			Assert.Contains("总注册人数", web.Get("default.aspx"));
+			Assert.StartsWith("302 /default.aspx", web.Register("alice"));
+			Assert.Contains("alice", web.Get("default.aspx"));
+			Assert.Contains("用户存在,不可以注册!", web.Register("alice"));
 
-			Assert.StartsWith("302 /ixberix-manage/z-login.aspx", Get("ixberix-manage/out.aspx"));
-			Assert.Contains("会员号或密码出错!", Post("ixberix-manage/z-login.aspx", "tb_uid", "alice", "tb_pwd", "wrong", "Button1", "登录"));
-			Assert.StartsWith("302 /default.aspx", Post("ixberix-manage/z-login.aspx", "tb_uid", "alice", "tb_pwd", "secret", "Button1", "登录"));
-			Assert.Contains("out.aspx'>退出", Get("default.aspx").Replace('"', '\''));
+			Assert.StartsWith("302 /ixberix-manage/z-login.aspx", web.Get("ixberix-manage/out.aspx"));
+			Assert.Contains("会员号或密码出错!", web.Post("ixberix-manage/z-login.aspx", "tb_uid", "alice", "tb_pwd", "wrong", "Button1", "登录"));
+			Assert.StartsWith("302 /default.aspx", web.Post("ixberix-manage/z-login.aspx", "tb_uid", "alice", "tb_pwd", "secret", "Button1", "登录"));
+			Assert.Contains("out.aspx'>退出", web.Get("default.aspx").Replace('"', '\''));
 
-			Assert.StartsWith("302 /ixberix-manage/login.aspx", Get("ixberix-manage/mb.aspx"));
-			Assert.Contains("会员号或密码出错!", Post("ixberix-manage/login.aspx", "tb_uid", "alice", "tb_pwd", "secret", "Button1", "登录"));
-			Assert.StartsWith("302 /ixberix-manage/mb.aspx", Post("ixberix-manage/login.aspx", "tb_uid", "seo", "tb_pwd", "admin", "Button1", "登录"));
-			Assert.Contains("模板管理", Get("ixberix-manage/mb.aspx"));
+			Assert.StartsWith("302 /ixberix-manage/login.aspx", web.Get("ixberix-manage/mb.aspx"));
+			Assert.Contains("会员号或密码出错!", web.Post("ixberix-manage/login.aspx", "tb_uid", "alice", "tb_pwd", "secret", "Button1", "登录"));
+			Assert.StartsWith("302 /ixberix-manage/mb.aspx", web.Post("ixberix-manage/login.aspx", "tb_uid", "seo", "tb_pwd", "admin", "Button1", "登录"));
+			Assert.Contains("模板管理", web.Get("ixberix-manage/mb.aspx"));
 		}
 	}
 }

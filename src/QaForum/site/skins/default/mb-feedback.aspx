@@ -12,7 +12,7 @@
 <asp:Button id="Button2" runat="server" Text="提问" />
 <asp:Button id="Button3" runat="server" Text="回答" />
 <asp:Label id="Label2" runat="server" /><br />
-<asp:DataGrid id="DataGrid4" runat="server" AutoGenerateColumns="false" AllowPaging="true" PagerStyle-Visible="false"><Columns><asp:TemplateColumn HeaderText="回答"><ItemTemplate><%# Eval("cont") %><br /><%# Eval("hyhao") %> <%# Eval("a_time") %></ItemTemplate></asp:TemplateColumn><asp:ButtonColumn CommandName="Delete" Text="采纳" /><asp:ButtonColumn CommandName="Select" Text="回复" /><asp:ButtonColumn CommandName="Update" Text="联系" /></Columns></asp:DataGrid>
+<asp:DataGrid id="DataGrid4" runat="server" AutoGenerateColumns="false" AllowPaging="true" PagerStyle-Visible="false"><Columns><asp:TemplateColumn HeaderText="回答"><ItemTemplate><%# Eval("cont") %><br /><%# Eval("hyhao") %> <%# Eval("a_time") %></ItemTemplate></asp:TemplateColumn><asp:ButtonColumn CommandName="Delete" Text="采纳" /><asp:ButtonColumn CommandName="Edit" Text="引用" /><asp:ButtonColumn CommandName="Update" Text="联系" /></Columns></asp:DataGrid>
 <asp:LinkButton id="PageFirst" runat="server" CommandArgument="First" Text="首页" />
 <asp:LinkButton id="PagePrev" runat="server" CommandArgument="Prev" Text="上一页" />
 <asp:LinkButton id="PageNext" runat="server" CommandArgument="Next" Text="下一页" />
