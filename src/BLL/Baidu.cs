@@ -212,10 +212,10 @@ namespace BLL
                 {
                     return DateTime.MinValue;
                 }
-                // Accepts a dashed date such as 2014-5-3 with a year from 2000 to 2019, a run of
-                // six to eight digits starting with 200 or 201, or a relative phrase such as 3小时前
+                // Accepts a dashed date such as 2014-5-3 with a year from 2000 to 2099, a run of
+                // six to eight digits starting with 20, or a relative phrase such as 3小时前
                 // (3 hours ago) or 2天前 (2 days ago).
-                string result = StringPlus.RegularInput("(((20[0-1]\\d-\\d{1,2}-\\d{1,2}|(20[0-1]\\d\\d{1,2}\\d{1,2}))|(\\d+[小时天]前))(?!>转换))", strTime);
+                string result = StringPlus.RegularInput("(((20\\d\\d-\\d{1,2}-\\d{1,2}|(20\\d\\d\\d{1,2}\\d{1,2}))|(\\d+[小时天]前))(?!>转换))", strTime);
                 // A snapshot taken hours ago counts as now; a 天前 (days ago) phrase or a digit run
                 // stays as matched and becomes a date only if PageValidate.IsDateTime accepts it.
                 if (result.Contains("小时前"))

@@ -120,9 +120,11 @@ namespace BLL
             T local = new T();
             try
             {
-                // Callers may name a template by its constant, e.g. "BaiduBr" or "zhishu".
+                // Callers may name a template by its constant, e.g. "BaiduBr" or "zhishu", or a path
+                // on the API host, e.g. "api/ZhiShu/GetList", which takes the same two arguments.
                 System.Reflection.FieldInfo template = GetType().GetField(apiUrl, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.IgnoreCase);
                 if (template != null) apiUrl = (string)template.GetValue(null);
+                else if (!apiUrl.Contains("://")) apiUrl = "http://www.xfenxi.com/" + apiUrl + "/{0}/{1}";
                 //替换API链接中-：，为%2F等
                 string content = StringHelper.StringEncode(args);
                 HttpClient client = new HttpClient(string.Format(apiUrl, content, args));

@@ -147,7 +147,7 @@ namespace BLL
             num = searchEnginer.GetRefLinks(url);
             return num.ToString();
         }
-        public List<ShotInfo> GetLinks(Keywords keyword, int page = 10, bool NoCache = true)
+        public List<ShotInfo> GetLinks(Model.Keywords keyword, int page = 10, bool NoCache = true)
         {
             List<ShotInfo> links = null;
             string Url = UrlHelper.GetSearchUrl(keyword.Keyword, EngineName.百度);
@@ -754,7 +754,7 @@ namespace BLL
         public string GetSiteSpeed(string url)
         {
             string speeed = "";
-            Site site = new Site(url);
+            Site site = new Site(RequestPlus.GetDryUrl(url));
             speeed = site.GetSiteSpeed().TotalMilliseconds.ToString();
             return speeed;
         }

@@ -1,7 +1,7 @@
 /*
  * Uses the 360 Search site (so.com) as a search engine for site statistics and keyword ranking.
  * Indexed-page and backlink counts are built as search URLs and handed to UrlHelper, which reads
- * the result count from the element marked "g-c-tip". GetRankInfo walks up to ten result pages for
+ * the result count from the element of class "nums". GetRankInfo walks up to ten result pages for
  * a keyword and parses each with HtmlAgilityPack. It returns the first result whose link contains
  * the domain, with its rank and that page's result count.
  */
@@ -21,7 +21,7 @@ namespace BLL
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetResultNum(string html)
         {
-            int resultNum = UrlHelper.GetResultNum(html, "g-c-tip");
+            int resultNum = UrlHelper.GetResultNum(html, UrlHelper.NumsRegex);
             return resultNum;
         }
         //获取收录
@@ -39,7 +39,7 @@ namespace BLL
         public int GetResults(string schurl)
         {
            
-            return UrlHelper.GetIncludeNum(schurl, "g-c-tip");
+            return UrlHelper.GetIncludeNum(schurl, UrlHelper.NumsRegex);
         }
 
         public int GetPageRank(string url)
