@@ -1642,13 +1642,13 @@ SiteDatabase mydb = new SiteDatabase();
             p_type = "";
 
 			if ( my_int_p == 4 )
-			 strsql_xx4 = "select top 4 p_type,p_etype,p_type2,num,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by q_time desc ";
+			 strsql_xx4 = "select top 4 p_type,p_etype,p_type2,xx_website,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by fabu_date desc ";
 			 else
 				 if ( my_int_p == 8 )
-					strsql_xx4 = "select top 8 p_type,p_etype,p_type2,num,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by q_time desc ";
+					strsql_xx4 = "select top 8 p_type,p_etype,p_type2,xx_website,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by fabu_date desc ";
 				else
 					 if ( my_int_p == 12 )
-						strsql_xx4 = "select top 12 p_type,p_etype,p_type2,num,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by q_time desc ";
+						strsql_xx4 = "select top 12 p_type,p_etype,p_type2,xx_website,fabu_date,pic_path,ptype from p_type where ptype ='" + xx_title4 + "' order by fabu_date desc ";
 
 	    System.Data.OleDb.OleDbCommand p_cmd4 = new System.Data.OleDb.OleDbCommand(strsql_xx4 , p_conn4);
 	          p_conn4.Open();
@@ -1658,7 +1658,7 @@ SiteDatabase mydb = new SiteDatabase();
 		while( p_rd4.Read() )
 		{
 			 b = "/" + p_rd4["p_etype"].ToString().Trim() + "/";
-			     ArticleUrl = b + p_rd4["num"].ToString().Trim();
+			     ArticleUrl = b + p_rd4["xx_website"].ToString().Trim();
 
 			    string p_etype = p_rd4["p_type2"].ToString().Trim();
 			 p_mulu = p_rd4["p_type"].ToString().Trim() + "-" + p_etype;

@@ -335,12 +335,12 @@ namespace QaForum
                                 rows_website2 = source + dtr5["xx_website"].ToString().Trim();
                                 if (num4 <= 1)
                                 {
-                                    p += "<DIV class=p>\r\n <DIV class=bb1></DIV>\r\n<DIV class=p2><A href=http://"+SiteDomain+source+">"+p_t+"</A>\r\n</DIV></DIV>\r\n<DIV class=c></DIV>\r\n<DIV class=c>\r\n<DIV class=pp><A href=http://" + SiteDomain + rows_website2 + "><IMG src=http://"+SiteDomain+pic+" width=70 height=80 border =0></a></DIV>\r\n<DIV class=s1>\r\n<A href=http://" + SiteDomain + rows_website2 + ">" + p_t2 + "</A></DIV>\r\n<DIV style='PADDi1NG-Ri1GHT: 10px; PADDi1NG-LEFT: 20px; FONT-Si1ZE: 12px'>" + p2_cont + "</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
+                                    p += "<DIV class=p>\r\n <DIV class=bb1></DIV>\r\n<DIV class=p2><A href=http://"+SiteDomain+source+">"+p_t+"</A>\r\n</DIV></DIV>\r\n<DIV class=c></DIV>\r\n<DIV class=c>\r\n<DIV class=pp><A href=http://" + SiteDomain + rows_website2 + "><IMG src=http://"+SiteDomain+pic+" width=70 height=80 border =0></a></DIV>\r\n<DIV class=s1>\r\n<A href=http://" + SiteDomain + rows_website2 + ">" + p_t2 + "</A></DIV>\r\n<DIV style='PADDING-RIGHT: 10px; PADDING-LEFT: 20px; FONT-SIZE: 12px'>" + p2_cont + "</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
 
                                 }
                                 else
                                 {
-                                    p += "<DIV class=c>\r\n<DIV class=pp><A href=http://" + SiteDomain + rows_website2 + "><IMG src=http://"+SiteDomain+pic+" width=70 height=80 border =0></a> </DIV>\r\n<DIV class=s1>\r\n<A href=http://" + SiteDomain + rows_website2 + ">" + p_t2 + "</A></DIV>\r\n<DIV style='PADDi1NG-Ri1GHT: 10px; PADDi1NG-LEFT: 20px; FONT-Si1ZE: 12px'>" + p2_cont + "</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
+                                    p += "<DIV class=c>\r\n<DIV class=pp><A href=http://" + SiteDomain + rows_website2 + "><IMG src=http://"+SiteDomain+pic+" width=70 height=80 border =0></a> </DIV>\r\n<DIV class=s1>\r\n<A href=http://" + SiteDomain + rows_website2 + ">" + p_t2 + "</A></DIV>\r\n<DIV style='PADDING-RIGHT: 10px; PADDING-LEFT: 20px; FONT-SIZE: 12px'>" + p2_cont + "</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
                                      
                                 }
 

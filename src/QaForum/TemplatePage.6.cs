@@ -7,7 +7,9 @@ namespace QaForum
 	public partial class TemplatePage
 	{
 		public int TotalRecords, PageCount;
-		public string ArticleType, ProductCss, PageCss, SiteDomain, ContactLine, ArticleUrl, xx_dir, FooterHtml, xh_index, xx_find,
+		// the columns whose last article bounds the dynamic home pages (refresh_index2), as the other admin pages name them
+		public string ArticleType = "首页%";
+		public string ProductCss, PageCss, SiteDomain, ContactLine, ArticleUrl, xx_dir, FooterHtml, xh_index, xx_find,
 			xx_quest, xx_feedback, xx_cust, p_dir, xx_type14, dm2, lm_type, OutputPath, OrderHtml;
 
 		override protected void OnInit(EventArgs e)

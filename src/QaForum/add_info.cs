@@ -233,7 +233,7 @@ namespace QaForum
 			}
 			else
 			{
-				if (tb_xx_title.Text.Length < 0 || tb_xx_title.Text.Length >= 60)
+				if (tb_xx_title.Text.Length <= 0 || tb_xx_title.Text.Length >= 60)
 				{
 					this.Response.Write("<script>alert(\"标题不能够超过60个汉字!相同标题的文章会被覆盖。\")</script>");
 					return ;

@@ -76,9 +76,9 @@ namespace QaForum
 							tb_mb_jingtai.Text=myread["mb_jingtai"].ToString().Trim();
 							tb_jingtai_css.Text=myread["jingtai_css"].ToString().Trim();
 							tb_mb_leiye.Text=myread["mb_leiye"].ToString().Trim();
-							tb_pleiye_css.Text=myread["leiye_css"].ToString().Trim();
+							tb_leiye_css.Text=myread["leiye_css"].ToString().Trim();
 							tb_mb_pleiye.Text=myread["mb_pleiye"].ToString().Trim();
-							tb_leiye_css.Text=myread["pleiye_css"].ToString().Trim();
+							tb_pleiye_css.Text=myread["pleiye_css"].ToString().Trim();
 							tb_mb_find.Text=myread["mb_find"].ToString().Trim();;
 							tb_find_css.Text=myread["find_css"].ToString().Trim();
 					

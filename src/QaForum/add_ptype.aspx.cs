@@ -1540,11 +1540,11 @@ else
                     string p_htm2=p_htm+dr1k2["xx_website"].ToString().Trim();
                     if(tm<=1)
                     {
-                    xx_mulu=xx_mulu+"<DIV class=p>"+"\r\n"+" <DIV class=bb1></DIV>\r\n<DIV class=p2><A href=http://"+SiteDomain+p_htm+">"+p_type+"</A>\r\n</DIV></DIV>\r\n<DIV class=c></DIV>\r\n<DIV class=c>\r\n<DIV class=pp><A href=http://"+SiteDomain+p_htm2+"><IMG src=http://"+SiteDomain+pic_path+" width=70 height=80 border =0></a></DIV>\r\n<DIV class=s1>\r\n<A href=http://"+SiteDomain+p_htm2+">"+p2_type+"</A></DIV>\r\n<DIV style='PADDi1NG-Ri1GHT: 10px; PADDi1NG-LEFT: 20px; FONT-Si1ZE: 12px'>"+p2_cont+"</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
+                    xx_mulu=xx_mulu+"<DIV class=p>"+"\r\n"+" <DIV class=bb1></DIV>\r\n<DIV class=p2><A href=http://"+SiteDomain+p_htm+">"+p_type+"</A>\r\n</DIV></DIV>\r\n<DIV class=c></DIV>\r\n<DIV class=c>\r\n<DIV class=pp><A href=http://"+SiteDomain+p_htm2+"><IMG src=http://"+SiteDomain+pic_path+" width=70 height=80 border =0></a></DIV>\r\n<DIV class=s1>\r\n<A href=http://"+SiteDomain+p_htm2+">"+p2_type+"</A></DIV>\r\n<DIV style='PADDING-RIGHT: 10px; PADDING-LEFT: 20px; FONT-SIZE: 12px'>"+p2_cont+"</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
                     }
                     else
                     {
-                    xx_mulu=xx_mulu+"<DIV class=c>\r\n<DIV class=pp><A href=http://"+SiteDomain+p_htm2+"><IMG src=http://"+SiteDomain+pic_path+" width=70 height=80 border =0></a> </DIV>\r\n<DIV class=s1>\r\n<A href=http://"+SiteDomain+p_htm2+">"+p2_type+"</A></DIV>\r\n<DIV style='PADDi1NG-Ri1GHT: 10px; PADDi1NG-LEFT: 20px; FONT-Si1ZE: 12px'>"+p2_cont+"</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
+                    xx_mulu=xx_mulu+"<DIV class=c>\r\n<DIV class=pp><A href=http://"+SiteDomain+p_htm2+"><IMG src=http://"+SiteDomain+pic_path+" width=70 height=80 border =0></a> </DIV>\r\n<DIV class=s1>\r\n<A href=http://"+SiteDomain+p_htm2+">"+p2_type+"</A></DIV>\r\n<DIV style='PADDING-RIGHT: 10px; PADDING-LEFT: 20px; FONT-SIZE: 12px'>"+p2_cont+"</DIV>\r\n<DIV style=CLEAR: both></DIV><br></DIV>\r\n";
                     }
                        tm=tm+1;
                     }
@@ -2031,8 +2031,8 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
 		        Response.Write("<script>alert(\"请输入相关内容!\")</script>");
 		        return;
 		    }
-		    refresh_index();
             refresh_product();
+		    refresh_index();
             refresh_rss();
 		}
 

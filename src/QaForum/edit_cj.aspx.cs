@@ -191,7 +191,7 @@ namespace QaForum
 		private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
 		{
 
-			if(tb_xx_title.Text.Length<0 || tb_xx_title.Text.Length>=60)
+			if(tb_xx_title.Text.Length<=0 || tb_xx_title.Text.Length>=60)
 			{
 				Response.Write("<script>alert(\"标题不能够超过60个汉字!相同标题的文章会被覆盖。\")</script>");
 			}
@@ -1557,6 +1557,7 @@ namespace QaForum
 			this.cb_xx_type.SelectedIndexChanged += new System.EventHandler(this.cb_xx_type_SelectedIndexChanged);
 			this.Button2.Click += new System.EventHandler(this.Button2_Click);
 			this.ImageButton1.Click += new System.Web.UI.ImageClickEventHandler(this.ImageButton1_Click);
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
 

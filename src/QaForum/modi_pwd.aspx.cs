@@ -69,7 +69,7 @@ namespace QaForum
 						{
 							function.chg_pwd(Session["shyhao"].ToString(),temp1);
 								Response.Write("<script>alert(\"修改成功!\")</script>");
-							Session.Remove("shyhao") ;
+							Session["shyhao"] = "0";
 							Response.Redirect("login.aspx") ;
 						}
 						else

@@ -374,6 +374,7 @@ namespace QaForum
 			this.PagePrev.Click += new System.EventHandler(this.PageCut_Click);
 			this.PageNext.Click += new System.EventHandler(this.PageCut_Click);
 			this.PageLast.Click += new System.EventHandler(this.PageCut_Click);
+			this.Button1.Click += new System.EventHandler(this.Button1_Click);
 			this.Button2.Click += new System.EventHandler(this.Button2_Click);
 			this.Load += new System.EventHandler(this.Page_Load);
 

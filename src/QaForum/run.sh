@@ -20,6 +20,9 @@ for f in "$bin"/*.dll; do
 done
 # the folders the pages write to
 for d in baike tiwen image pdf zhidao index mb z_blog ixberix-manage/image/logo; do mkdir -p "$dir/$d"; done
+# the Chinese font pdf.aspx embeds: Debian's fonts-droid-fallback (Apache-2.0) under the name the page loads
+font=/usr/share/fonts/truetype/droid/DroidSansFallbackFull.ttf
+[ -f "$font" ] && ln -sf "$font" "$dir/pdf/SIMHEI.TTF"
 sed -e "s#@SITE@#$dir#; s#@PORT@#$port#; s#@FCGI@#$((port + 1))#; s#@RUN@#$run#g" "$here/nginx.conf" > "$run/nginx.conf"
 fastcgi-mono-server4 /applications=/:"$dir" /socket=tcp:127.0.0.1:$((port + 1)) > "$run/fastcgi.log" 2>&1 &
 echo $! > "$run/fastcgi.pid"

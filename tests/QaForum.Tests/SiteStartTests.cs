@@ -20,6 +20,8 @@ namespace QaForum.Tests
 		readonly string dir = Path.Combine(Path.GetTempPath(), "qaforum-test-" + Guid.NewGuid().ToString("N"));
 		public readonly int Port;
 		public string Folder { get { return dir; } }
+		// the port that the site's outbound HTTP (the scraper) goes to, as to a proxy
+		public int ProxyPort { get { return Port + 2; } }
 
 		public Site()
 		{
@@ -46,6 +48,7 @@ namespace QaForum.Tests
 			start.EnvironmentVariables["QAFORUM_DIR"] = dir;
 			start.EnvironmentVariables["QAFORUM_BIN"] = AppDomain.CurrentDomain.BaseDirectory;
 			start.EnvironmentVariables["PORT"] = Port.ToString();
+			start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + ProxyPort;
 			Process.Start(start).WaitForExit();
 		}
 	}

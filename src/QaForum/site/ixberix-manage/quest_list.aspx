@@ -9,7 +9,7 @@ cb_xx_type <asp:DropDownList id="cb_xx_type" runat="server" AutoPostBack="true">
 <asp:Button id="Button2" runat="server" Text="Button2" />
 <asp:Label id="Label1" runat="server" /><br />
 <asp:Label id="Label2" runat="server" /><br />
-<asp:DataGrid id="DataGrid1" runat="server" AutoGenerateColumns="false" AllowPaging="true" PagerStyle-Visible="false"><Columns><asp:BoundColumn DataField="num" HeaderText="num" ReadOnly="true" /><asp:BoundColumn DataField="q_time" HeaderText="q_time" ReadOnly="true" /><asp:BoundColumn DataField="title" HeaderText="title" /><asp:BoundColumn DataField="hyhao" HeaderText="hyhao" ReadOnly="true" /><asp:EditCommandColumn EditText="编辑" UpdateText="更新" CancelText="取消" /><asp:ButtonColumn CommandName="Delete" Text="删除" /></Columns></asp:DataGrid>
+<asp:DataGrid id="DataGrid1" runat="server" AutoGenerateColumns="false" AllowPaging="true" PagerStyle-Visible="false"><Columns><asp:BoundColumn DataField="num" HeaderText="num" ReadOnly="true" /><asp:BoundColumn DataField="q_time" HeaderText="q_time" ReadOnly="true" /><asp:BoundColumn DataField="title" HeaderText="title" /><asp:BoundColumn DataField="hyhao" HeaderText="hyhao" ReadOnly="true" /><asp:EditCommandColumn EditText="编辑" UpdateText="更新" CancelText="取消" /><asp:ButtonColumn CommandName="Delete" Text="删除" /><asp:HyperLinkColumn DataNavigateUrlField="num" DataNavigateUrlFormatString="edit_quest.aspx?num={0}" Text="内容" /></Columns></asp:DataGrid>
 <asp:LinkButton id="PageFirst" runat="server" CommandArgument="First" Text="首页" />
 <asp:LinkButton id="PagePrev" runat="server" CommandArgument="Prev" Text="上一页" />
 <asp:LinkButton id="PageNext" runat="server" CommandArgument="Next" Text="下一页" />
