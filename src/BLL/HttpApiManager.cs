@@ -25,6 +25,7 @@ namespace BLL
         public const string GooglePr = "http://www.xfenxi.com/api/GooglePr/{0}/{1}";
         public const string Word = "http://www.xfenxi.com/api/Word/{0}/{1}";
         public const string ZhiShu = "http://www.xfenxi.com/api/ZhiShu/{0}/{1}";
+        public const string ZhiShuList = "http://www.xfenxi.com/api/ZhiShuList/{0}/{1}";
         public T Request<T>(string url) where T: new()
         {
             T local = new T();

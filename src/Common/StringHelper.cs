@@ -14,6 +14,11 @@ namespace Common
 {
     public class StringHelper
     {
+        /// <summary>
+        /// 客户端界面文字（Client.resx）
+        /// </summary>
+        public static readonly System.Resources.ResourceManager ClientResourceManager = new System.Resources.ResourceManager("Common.Client", typeof(StringHelper).Assembly);
+
         public static string getMatchValue(string input, string pattern, RegexOptions options)
         {
             Regex regex = new Regex(pattern, options);

@@ -32,6 +32,7 @@ namespace Model
         /// </summary>
         public int KeyType { get; set; }
         public DateTime? EndTime { get; set; }
+        public DateTime? ExpireTime { get; set; }
     }
 
     public class KeyDelegateRecord

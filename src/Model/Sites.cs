@@ -27,6 +27,10 @@ namespace Model
         /// <summary>
         /// id
         /// </summary>
+        /// <summary>
+        /// 是否开放人工查询
+        /// </summary>
+        public bool IsOpenArtificial { get; set; }
         public Guid id
         {
             set { _id = value; }

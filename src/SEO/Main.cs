@@ -185,9 +185,9 @@ namespace SEO
         /// </summary>
         void ucKeywords2_KeywordAdded(object sender, EventArgs e)
         {
-            // Searches every descendant control for the name lblScore and takes the first match,
-            // then rewrites its text from the score held in the shared client configuration.
-            LabelControl LabelIndexScore = this.Controls.Find("lblScore", true)[0] as LabelControl;
+            // Searches every descendant control for the name lbbalance, the home panel's points
+            // label, and rewrites its text from the score held in the shared client configuration.
+            LabelControl LabelIndexScore = this.Controls.Find("lbbalance", true)[0] as LabelControl;
             if (LabelIndexScore != null)
             {
                 LabelIndexScore.Text = string.Format("我的积分：{0}分", ClientConfig.Instance.BaseConfig.UserInfo.Score);
@@ -389,6 +389,23 @@ namespace SEO
             pay.ShowDialog(this);
         }
 
+        /// <summary>
+        /// 充值：外包服务余额不足时由面板打开升级会员界面
+        /// </summary>
+        public void GladFormShowLeftBtnFeeChargingDlg()
+        {
+            ShowPayForm();
+        }
+
+        /// <summary>
+        /// 更新数据：按当前配置重建各面板
+        /// </summary>
+        public void UpdateView()
+        {
+            foreach (PanelControl item in pannels) { item.Dispose(); }
+            InitBaseTabControl();
+        }
+
         private void HideAllPannels()
         {
             foreach (PanelControl pannel in pannels) { pannel.Visible = false; }
@@ -490,8 +507,18 @@ namespace SEO
         /// <summary>
         /// Used when restoring the window from the tray to bring it in front of other windows.
         /// </summary>
-        [DllImport("USER32.DLL")]
-        private static extern bool SetForegroundWindow(IntPtr hWnd);
+        [DllImport("USER32.DLL", EntryPoint = "SetForegroundWindow")]
+        private static extern bool SetForegroundWindowApi(IntPtr hWnd);
+
+        /// <summary>
+        /// Where the system lacks the Windows call (Mono), the window is restored without it.
+        /// </summary>
+        private static bool SetForegroundWindow(IntPtr hWnd)
+        {
+            try { return SetForegroundWindowApi(hWnd); }
+            catch (DllNotFoundException) { return false; }
+            catch (EntryPointNotFoundException) { return false; }
+        }
 
         public void HideNotifyIcon()
         {

@@ -150,7 +150,10 @@ namespace DevExpress.XtraBars
         bool syncing;
 
         public RepositoryItem Edit { get => edit; set { edit = value; if (value != null) value.Changed += () => hosts.ForEach(Fill); } }
-        public int Width { get => width; set { width = value; foreach (ToolStripItem v in Views.Where(v => !(v is ToolStripLabel))) v.Width = value; } }
+        public int Width { get => width; set { width = value; foreach (ToolStripItem v in Views.Where(v => !(v is ToolStripLabel))) { v.Width = value; MinimumWidth(v); } } }
+
+        /// <summary>Mono lays a ToolStripTextBox out 0 wide whatever its Width; its box's MinimumSize holds the width.</summary>
+        void MinimumWidth(ToolStripItem view) { if (view is ToolStripTextBox text) text.TextBox.MinimumSize = new Size(width, 0); }
         public event EventHandler EditValueChanged;
 
         public object EditValue
@@ -204,6 +207,7 @@ namespace DevExpress.XtraBars
             Show(host);
             view.AutoSize = false;
             view.Width = width;
+            MinimumWidth(view);
             yield return Track(view);
         }
 

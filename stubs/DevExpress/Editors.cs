@@ -195,12 +195,40 @@ namespace DevExpress.XtraEditors
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
 
+    /// <summary>
+    /// A box asked for off the thread of the open windows is shown on that thread, since Mono's X11
+    /// driver crashes when two threads draw windows; if that thread doesn't take it up within 10 s
+    /// (it may be waiting for the caller), it is shown on the caller's thread.
+    /// </summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text) => OnUi(() => MessageBox.Show(text));
+        public static DialogResult Show(string text, string caption) => OnUi(() => MessageBox.Show(text, caption));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => OnUi(() => MessageBox.Show(text, caption, buttons));
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => OnUi(() => MessageBox.Show(text, caption, buttons, icon));
+
+        static DialogResult OnUi(Func<DialogResult> show)
+        {
+            Form owner;
+            try { owner = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed); }
+            catch (InvalidOperationException) { owner = null; } // the list changed meanwhile
+            if (owner == null || !owner.InvokeRequired) return show();
+            int state = 0; // 1: shown on the windows' thread, 2: left to the caller
+            DialogResult result = DialogResult.None;
+            var done = new System.Threading.ManualResetEvent(false);
+            try
+            {
+                owner.BeginInvoke(new Action(() =>
+                {
+                    try { if (System.Threading.Interlocked.CompareExchange(ref state, 1, 0) == 0) result = show(); }
+                    finally { done.Set(); }
+                }));
+            }
+            catch (InvalidOperationException) { return show(); } // the window is gone
+            if (!done.WaitOne(10000) && System.Threading.Interlocked.CompareExchange(ref state, 2, 0) == 0) return show();
+            done.WaitOne();
+            return result;
+        }
     }
 
     public class XtraUserControl : UserControl { }

@@ -161,7 +161,7 @@ namespace DevExpress.Utils
 
         void Show(ToolTipControllerShowEventArgs e, Control on, Point at)
         {
-            if (on.IsDisposed) return;
+            if (on.IsDisposed || on.FindForm() == null) return; // a control on no window yet shows no hint
             Dx.OnUi(on, () =>
             {
                 tip.ToolTipTitle = Dx.StripTags(e.Title ?? "");

@@ -82,10 +82,15 @@ namespace StandIn
     {
         private readonly TcpListener listener;
         private readonly Func<Request, Response> handler;
+        private readonly object gate = new object();
+        private int active;
+        private bool stopped;
 
         public HttpServer(int port, Func<Request, Response> handler)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
+            // a restart on the same port binds while the last answers' sockets linger in TIME_WAIT
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             this.handler = handler;
         }
 
@@ -104,14 +109,23 @@ namespace StandIn
                     TcpClient client;
                     try { client = listener.AcceptTcpClient(); }
                     catch (Exception) { return; }
-                    ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                    // a thread of its own: in a test the client shares the pool, and may hold its threads waiting
+                    new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// 停止应答，并等正在处理的请求做完（至多 10 秒）：之后不再改动数据
+        /// </summary>
         public void Stop()
         {
             listener.Stop();
+            lock (gate)
+            {
+                stopped = true;
+                while (active > 0 && Monitor.Wait(gate, 10000)) { }
+            }
         }
 
         private void Serve(TcpClient client)
@@ -124,8 +138,14 @@ namespace StandIn
                     Request request = Read(stream);
                     if (request == null) return;
                     Response response;
+                    lock (gate)
+                    {
+                        if (stopped) return;
+                        active++;
+                    }
                     try { response = handler(request); }
                     catch (Exception ex) { response = new Response(ex.ToString(), "text/plain; charset=utf-8", 500); }
+                    finally { lock (gate) { active--; Monitor.PulseAll(gate); } }
                     if (response.Delay > 0) Thread.Sleep(response.Delay);
                     Write(stream, response);
                 }

@@ -154,8 +154,12 @@ namespace StandIn
 
         public void Save()
         {
-            if (!string.IsNullOrEmpty(file))
-                File.WriteAllText(file, JsonConvert.SerializeObject(this, Formatting.Indented));
+            if (string.IsNullOrEmpty(file))
+                return;
+            // written beside it, then renamed over it: a reader sees the old state or the new, whole
+            string temp = file + ".tmp";
+            File.WriteAllText(temp, JsonConvert.SerializeObject(this, Formatting.Indented));
+            if (File.Exists(file)) File.Replace(temp, file, null); else File.Move(temp, file);
         }
 
         [JsonIgnore]

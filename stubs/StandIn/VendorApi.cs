@@ -8,8 +8,8 @@
  * their ranks.
  * Sign-in is plain: user name and password as registered. It keeps users, sites, keywords, ranks,
  * messages, orders and bug reports in the Store. Points are spent from the balance a user holds;
- * every payment (recharge, delegation, renewal, ranking recovery, agent recharge, super indexing)
- * answers unpaid.
+ * an agent recharge moves the sender's own points or balance to another user; every payment
+ * (recharge, delegation, renewal, ranking recovery, super indexing) answers unpaid.
  */
 using System;
 using System.Collections.Generic;
@@ -88,9 +88,37 @@ namespace StandIn
                         store.Save();
                     }
                     return new Response(JsonConvert.SerializeObject("ok"), "application/json; charset=utf-8");
+                case "/delegate/keyword.ashx":
+                case "/delegate/keyids.ashx":
+                    lock (store)
+                        return DelegateQuote(request);
                 default:
                     return Response.NotFound();
             }
+        }
+
+        /// <summary>
+        /// 外包平台：keyids 为各词的编号（"id": n，词表中的序号，不在词表为 0）；keyword 为词（或编号）对网站的报价：
+        /// 单价为指数/1000（至少 1），排名为该站页面在搜索结果中的名次（无为 0），已有托管时为“已经投放！”
+        /// </summary>
+        private Response DelegateQuote(Request request)
+        {
+            if (request.Path.ToLower().EndsWith("keyids.ashx"))
+                return new Response("[" + string.Join(", ", (request["keys"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(k => "{\"id\": " + (store.Words.FindIndex(w => w.Word == k.Trim().ToLower()) + 1) + "}")) + "]", "application/json; charset=utf-8");
+            int id = IntPlus.Parse(request["id"]);
+            string word = (id > 0 && id <= store.Words.Count ? store.Words[id - 1].Word : request["word"] ?? "").Trim().ToLower();
+            string host = RequestPlus.GetDryUrl(request["url"]);
+            WordData data = store.Words.FirstOrDefault(w => w.Word == word);
+            List<PageData> found = store.Search(word);
+            int rank = found.FindIndex(p => host.Length > 0 && p.Host == host) + 1;
+            bool taken = store.Delegates.Any(d => d.Keyword == word && RequestPlus.GetDryUrl(d.Url) == host);
+            return new Response(JsonConvert.SerializeObject(new DelegateKeyWord
+            {
+                Id = store.Words.IndexOf(data) + 1, Word = word, Price = Math.Max(1, (data == null ? 0 : data.Hot) / 1000.0).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                Pm = rank.ToString(), Level = (rank + 9) / 10, State = taken ? "已经投放！" : "可投放", StateTitle = rank > 0 ? "第" + rank + "名" : "无排名",
+                RealUrl = rank > 0 ? found[rank - 1].Url : "", Ip = rank > 0 ? found[rank - 1].Site.Ip : "", Standard = "首页"
+            }), "application/json; charset=utf-8");
         }
 
         private static T Read<T>(string json)
@@ -100,6 +128,7 @@ namespace StandIn
 
         /// <summary>
         /// 应答对象：各成败标志（IsError 相反）与 Error/Message/Info 文字、Result 按结果填写
+        /// （成功时文字在 Info，也在 Error：客户端有的界面成功后显示 Error）
         /// </summary>
         private static T Reply<T>(bool ok, string message = "") where T : new()
         {
@@ -111,7 +140,7 @@ namespace StandIn
                 else if (property.PropertyType == typeof(string) && new[] { "Error", "Message", "Info" }.Contains(property.Name))
                     property.SetValue(reply, message, null);
                 else if (property.PropertyType == typeof(ResultInfo))
-                    property.SetValue(reply, new ResultInfo { IsSuccess = ok, Error = ok ? "" : message, Info = ok ? message : "" }, null);
+                    property.SetValue(reply, new ResultInfo { IsSuccess = ok, Error = message, Info = ok ? message : "" }, null);
             }
             return reply;
         }
@@ -234,7 +263,7 @@ namespace StandIn
                         if (include == null || SignIn(send.UserName, send.Password) == null) return Reply<Send_IncludeCheck.Get>(false, "记录不存在");
                         PageData page = store.PageOf(include.Url);
                         include.CheckTime = DateTime.Now;
-                        include.Status = page == null ? "未收录" : "已收录";
+                        include.Status = page == null ? "重新提交" : "已收录";
                         include.ShotTime = page == null ? (DateTime?)null : page.Date;
                         return Reply<Send_IncludeCheck.Get>(true, include.Status);
                     }
@@ -301,7 +330,7 @@ namespace StandIn
                 case IOAction.send_norankkeyword:
                     return Reply<Send_NoRankKeyWord.Get>(false, Unpaid);
                 case IOAction.send_AgentRecharge:
-                    return Reply<Send_AgentRecharge.Get>(false, Unpaid);
+                    return AgentRecharge(Read<Send_AgentRecharge.Send>(json));
                 case IOAction.send_bug:
                     store.Bugs.Add(Read<Send_Bug.Send>(json).BugInfo);
                     return Reply<Send_Bug.Get>(true);
@@ -378,7 +407,7 @@ namespace StandIn
                     {
                         KeywordID = Guid.NewGuid(), UserName = user.UserInfo.Username, SearchEngine = send.SearchEngine, Keyword = model.Keywords,
                         FullUrl = url, StartRanking = model.Ranking, KeywordClass = model.KeywordType, PageTitle = model.PageTitle ?? send.PageTitle,
-                        LinkUrl = model.LinkUrl, Rate = send.Rate, KeywordType = KeywordsType.停止优化
+                        LinkUrl = model.LinkUrl, Rate = send.Rate, KeywordType = KeywordsType.停止优化, UpdateKeyStatue = "已更新"
                     };
                     store.Keywords.Add(keyword);
                 }
@@ -436,6 +465,22 @@ namespace StandIn
         }
 
         /// <summary>
+        /// 代理充值：发送方的积分（或余额）够时，把这些转给接收方（已有的用户），否则答其所剩；不买任何东西
+        /// </summary>
+        private object AgentRecharge(Send_AgentRecharge.Send send)
+        {
+            BaseConfigInfo from = store.User(send.FromUserName), to = store.User(send.ToUserName);
+            if (from == null || to == null) return Reply<Send_AgentRecharge.Get>(false, "用户不存在");
+            bool points = send.PayUnitType == PayUnitType.积分;
+            decimal held = points ? from.UserInfo.Score : from.UserInfo.Money;
+            if (send.Integral_Banlance < 1 || held < send.Integral_Banlance)
+                return Reply<Send_AgentRecharge.Get>(false, string.Format("您代理的账户{0}不足以充值, 还剩余 {1} {0}", send.PayUnitType, held));
+            if (points) { from.UserInfo.Score -= send.Integral_Banlance; to.UserInfo.Score += send.Integral_Banlance; }
+            else { from.UserInfo.Money -= send.Integral_Banlance; to.UserInfo.Money += send.Integral_Banlance; }
+            return Reply<Send_AgentRecharge.Get>(true, string.Format("充值成功, 用户 [{0}] 获得 {1} {2}, 您还剩余 {3} {2}", to.UserInfo.Username, send.Integral_Banlance, send.PayUnitType, held - send.Integral_Banlance));
+        }
+
+        /// <summary>
         /// 快速收录与快照更新花费积分（企业用户 50，其余 100）；超级收录须付款，答未付
         /// </summary>
         private object AddInclude(Send_IncludeUrl.Send send)
@@ -449,7 +494,7 @@ namespace StandIn
             store.Includes.Add(new IncludeUrlInfo
             {
                 id = Guid.NewGuid(), Url = send.Url, UserName = send.UserName, StartTime = DateTime.Now,
-                Status = "已提交", Score = cost, IncludeType = (int)send.IncludeType
+                Status = store.PageOf(send.Url) == null ? "重新提交" : "已收录", Score = cost, IncludeType = (int)send.IncludeType
             });
             return Reply<Send_IncludeUrl.Get>(true, "已提交");
         }

@@ -1,9 +1,10 @@
 /*
  * Starts the stand-in for the outside web (stubs/StandIn) inside the test run, on a free port of
  * 127.0.0.1 with its state in a fresh data file (STANDIN_DATA), and makes it the default proxy, so
- * the requests the client's code sends reach it. Seed restarts it on the same port from the JSON
- * given (the shape of stubs/StandIn/data.json: the lists it holds replace the defaults), e.g. to
- * give a user flags or points; Data reads the state the stand-in has written back. Tests that use
+ * the requests the client's code sends reach it. Seed restarts it on the same port, once the
+ * requests in hand are done, from the JSON given (the shape of stubs/StandIn/data.json: the lists
+ * it holds replace the defaults), e.g. to give a user flags or points; Data reads the state the
+ * stand-in has last written back (it writes it whole, by renaming). Tests that use
  * it share the collection "StandIn", since the proxy is process-wide.
  */
 using System;

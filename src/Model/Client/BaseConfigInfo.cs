@@ -231,6 +231,9 @@ namespace Model.Client
 
         //服务器基数
         public double WebSeoBase { get; set; }
+
+        //代理商网站设置
+        public Model.Sites Site { get; set; }
         #endregion
     }
 }

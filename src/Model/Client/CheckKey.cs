@@ -3,10 +3,44 @@
  * from Rank, Hot and SeoBase. The flags guard each other: Check and Check3 cannot both be true,
  * and WebCheck depends on State, so the order of assignments matters.
  */
+using System;
+
 namespace Model.Client
 {
     public class CheckKey
     {
+        public CheckKey()
+        {
+        }
+
+        /// <summary>
+        /// 查询中的关键词
+        /// </summary>
+        public CheckKey(string key, string state, ref string mark)
+        {
+            Key = key;
+            State = state;
+            Mark = mark;
+        }
+
+        /// <summary>
+        /// 批量列表中以“_”相连的一条记录
+        /// </summary>
+        public CheckKey(string key, string url, string cacheUrl, string cacheTitle, string state, int rank, string level, string ip, DateTime checkTime, string mark = null)
+        {
+            Key = key;
+            Url = url;
+            CacheUrl = cacheUrl;
+            CacheTitle = cacheTitle;
+            State = state;
+            Rank = rank;
+            Level = level;
+            Ip = ip;
+            CheckTime = checkTime;
+            Mark = mark;
+        }
+
+        public DateTime CheckTime { get; set; }
         /// <summary>
         /// Each setter reads the other field, so once one flag is true an assignment to the other
         /// is ignored until the first is cleared.

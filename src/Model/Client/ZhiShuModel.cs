@@ -7,5 +7,6 @@ namespace Model.Client
     {
         public string word { get; set; }
         public string zhishu { get; set; }
+        public string Keyword { get; set; }
     }
 }

@@ -5,7 +5,7 @@
  */
 using System;
 using Common;
-using DataType.Send_AgentRecharge;
+using static DataType.Send_AgentRecharge;
 using Newtonsoft.Json;
 using Model.Client;
 using System.Reflection;

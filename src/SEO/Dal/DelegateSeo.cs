@@ -10,14 +10,14 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using DataType.Send_DelegateSeo;
+using static DataType.Send_DelegateSeo;
 using Newtonsoft.Json;
-using DataType.Get_DelegateSeo;
+using static DataType.Get_DelegateSeo;
 using Model.Client;
 using System.Reflection;
-using DataType.Get_KeyDelegateRecord;
-using DataType.Send_RenewalKeyDelegate;
-using DataType.Send_AddEndDayKeyDelegate;
+using static DataType.Get_KeyDelegateRecord;
+using static DataType.Send_RenewalKeyDelegate;
+using static DataType.Send_AddEndDayKeyDelegate;
 using System.Web;
 
 namespace SEO.Dal
@@ -149,6 +149,15 @@ namespace SEO.Dal
             };
             var back = new HttpApiManager().Request<DataType.Send_AddEndDayKeyDelegate.Get>(send, Common.IOAction.send_addenddaykeydelegate);
             return back;
+        }
+
+        /// <summary>
+        /// 托管关键词的排名截图（base64），在新接口的主机上按邮箱、编号与关键词取得；没有截图时为 null
+        /// </summary>
+        public static string GetRank(string email, string id, string keyword)
+        {
+            string url = string.Format("delegate/rank.ashx?email={0}&id={1}&keyword={2}", HttpUtility.UrlEncode(email), id, HttpUtility.UrlEncode(keyword));
+            return new HttpApiManager().Request_Get<string>(url, null).Data;
         }
     }
 }

@@ -101,9 +101,9 @@ namespace SEO.Dal
             string sendJson = JsonConvert.SerializeObject(send);
             try
             {
-                // url is used as given; send is serialized above, yet no part of it is added to
-                // this request.
-                HttpClient client = new HttpClient(url);
+                // A relative url ("Tops/List") is taken from the new API's host; send is
+                // serialized above, yet no part of it is added to this request.
+                HttpClient client = new HttpClient(new Uri(new Uri(Config.ConfigHelper.ApiConfig_New), url).ToString());
                 // The body is deserialized straight into T and placed in Data, so the server's
                 // reply here is not itself a ResultData<T>.
                 client.Accept = "text/json";
@@ -134,7 +134,8 @@ namespace SEO.Dal
             ResultData<T> result = new ResultData<T>();
             try
             {
-                HttpClient client = new HttpClient(url);
+                // A relative address ("Tops/List") is taken from the new API's host.
+                HttpClient client = new HttpClient(new Uri(new Uri(Config.ConfigHelper.ApiConfig_New), url).ToString());
                 // AsmClass.ConverDictionary turns send into string pairs, and each pair becomes a
                 // separate form field instead of one JSON field.
                 Dictionary<string, string> dict = AsmClass.ConverDictionary(send);

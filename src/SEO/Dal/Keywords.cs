@@ -9,13 +9,13 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using DataType.Send_Keywords;
+using static DataType.Send_Keywords;
 using Newtonsoft.Json;
-using DataType.Get_Keywords;
-using DataType.Send_UpdateKeywords;
+using static DataType.Get_Keywords;
+using static DataType.Send_UpdateKeywords;
 using Model.Client;
 using System.Reflection;
-using DataType.Send_KeywordUpdateRank;
+using static DataType.Send_KeywordUpdateRank;
 using System.Web;
 
 namespace SEO.Dal

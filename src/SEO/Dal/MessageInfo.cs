@@ -6,7 +6,7 @@
  */
 using System;
 using Common;
-using DataType.Get_Message;
+using static DataType.Get_Message;
 using Newtonsoft.Json;
 using System.Reflection;
 

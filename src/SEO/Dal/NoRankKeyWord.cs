@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using System.Reflection;
-using SEO.Common;
+using Common;
 
 namespace SEO.Dal
 {

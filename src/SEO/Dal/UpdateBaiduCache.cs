@@ -1,7 +1,7 @@
 using System;
 using log4net;
 using System.Reflection;
-using SEO.Common;
+using Common;
 
 
 namespace SEO.Dal

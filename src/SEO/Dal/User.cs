@@ -2,7 +2,7 @@ using System;
 using log4net;
 using System.Reflection;
 using HtmlAgilityPack;
-using SEO.Common;
+using Common;
 
 namespace SEO.Dal
 {

@@ -22,7 +22,7 @@ namespace SEO.Data
         {
             try
             {
-                if (!File.Exists(Application.StartupPath + "\\rankhistory.db"))
+                if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\rankhistory.db"))
                 {
                     SQLiteHelper.CreateTable("rankhistory.db", Properties.Resources.localTableSql);
                 }
@@ -43,7 +43,7 @@ namespace SEO.Data
         {
             try
             {
-                if (!File.Exists(Application.StartupPath + "\\rankhistory.db"))
+                if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\rankhistory.db"))
                 {
                     SQLiteHelper.CreateTable("rankhistory.db", Properties.Resources.localTableSql);
                 }

@@ -69,5 +69,31 @@ namespace SEO.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        internal static string Setting {
+            get {
+                return ResourceManager.GetString("Setting", resourceCulture);
+            }
+        }
+        internal static string localTableSql {
+            get {
+                return ResourceManager.GetString("localTableSql", resourceCulture);
+            }
+        }
+        internal static System.Drawing.Bitmap ActiveRents_32x32 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ActiveRents_32x32", resourceCulture))); } }
+        internal static System.Drawing.Bitmap Close_32x32 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Close_32x32", resourceCulture))); } }
+        internal static System.Drawing.Bitmap refresh { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("refresh", resourceCulture))); } }
+        internal static System.Drawing.Bitmap star1 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("star1", resourceCulture))); } }
+        internal static System.Drawing.Bitmap star2 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("star2", resourceCulture))); } }
+        internal static System.Drawing.Bitmap scan1 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("scan1", resourceCulture))); } }
+        internal static System.Drawing.Bitmap scan2 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("scan2", resourceCulture))); } }
+        internal static System.Drawing.Bitmap scan3 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("scan3", resourceCulture))); } }
+        internal static System.Drawing.Bitmap scan4 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("scan4", resourceCulture))); } }
+        internal static System.Drawing.Bitmap scan5 { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("scan5", resourceCulture))); } }
+        internal static System.Drawing.Bitmap ok { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ok", resourceCulture))); } }
+        internal static System.Drawing.Bitmap no { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("no", resourceCulture))); } }
+        internal static System.Drawing.Bitmap qx { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("qx", resourceCulture))); } }
+        internal static System.Drawing.Bitmap remove { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("remove", resourceCulture))); } }
+        internal static System.Drawing.Bitmap edit { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("edit", resourceCulture))); } }
+        internal static System.Drawing.Bitmap delete { get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("delete", resourceCulture))); } }
     }
 }

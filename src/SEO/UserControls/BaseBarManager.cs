@@ -10,7 +10,6 @@ namespace SEO.UserControls
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
-    using OfficeSkins.Forms;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;

@@ -9,7 +9,7 @@
  * switch the machine to two fixed DNS servers.
  */
 using SEO.Dal;
-using DataType.Send_Login;
+using static DataType.Send_Login;
 using Common;
 using System;
 using System.Collections;
@@ -25,7 +25,6 @@ using Model.Client;
 using System.Net;
 using Newtonsoft.Json.Linq;
 using System.Linq;
-using LogType = SEO.Dal.BaiduApiDal.LogType;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;

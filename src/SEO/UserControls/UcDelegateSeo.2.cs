@@ -23,6 +23,7 @@ using Common;
 using SEO.Dal;
 using System.Text;
 using DevExpress.XtraGrid.Columns;
+using DelegateSeo = SEO.Dal.DelegateSeo;
 
 namespace SEO.UserControls
 {
@@ -421,6 +422,7 @@ namespace SEO.UserControls
 
                 ThreadStart threadStart = () =>
                 {
+                    iyw4suDQFN.DataSource = get.List;
                 };
                 BeginInvoke(threadStart);
             }
@@ -430,6 +432,17 @@ namespace SEO.UserControls
                 Common.Logs.Error(ex);
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// 托管成功后清空查询结果
+        /// </summary>
+        private void CleanHtml()
+        {
+            lock (checkKeys)
+                checkKeys.Clear();
+            eeb4lNglXQ.DataSource = new List<CheckKey>();
+            GetPrice();
         }
 
         /// <summary>

@@ -21,14 +21,14 @@ using Common;
 using BLL.Client;
 using DevExpress.XtraGrid.Views.Grid;
 using BLL;
-using SEO.Middleware;
 using System.IO;
 using System.Threading;
 using DevExpress.XtraGrid.Columns;
 using System.Web;
-using SEO.Utility;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
+using NoRankKeyWord = Model.Client.NoRankKeyWord;
+using HttpApiManager = BLL.HttpApiManager;
 namespace SEO.UserControls
 {
     public partial class UcDelegateSeo : SEO.UserControls.BaseClientControl
@@ -227,6 +227,10 @@ namespace SEO.UserControls
                 BaseClientControl.ShowToolTip(data.Keyword + "关键词非你负责不可以操作！", 5000);
 
             }
+            else if (e.Column == gQuickRankColumn)
+            {
+                new Thread(() => QueryKeyRank(e.RowHandle, data)).Start();
+            }
             else if (e.Column == Pgh4FMQTIj)
             {
 
@@ -237,13 +241,13 @@ namespace SEO.UserControls
                     // comparison depends on the enum order of UserRole.
                     BaseClientControl.ShowToolTip(
                         string.Format("关键词：{0}；\r\n 网站标题：{1}；\r\n 网站视频：{2}；\r\n {3}",
-                        data.Keyword, data.Title, data.Url, (BaseConfig.UserInfo.Role >= DataType.Send_Login.Get.UserRole.销售 ? string.Format("所属人:{0}；\r\n ID：{1}", data.UserName, data.Id) : "")), 5000);
+                        data.Keyword, data.Title, data.Url, (BaseConfig.UserInfo.Role >= Common.UserRole.销售 ? string.Format("所属人:{0}；\r\n ID：{1}", data.UserName, data.Id) : "")), 5000);
 
                 }
                 else
                 {
                     // Without a title, only sales-or-higher users get a tooltip at all.
-                    if (BaseConfig.UserInfo.Role >= DataType.Send_Login.Get.UserRole.销售)
+                    if (BaseConfig.UserInfo.Role >= Common.UserRole.销售)
                     {
                         BaseClientControl.ShowToolTip(string.Format("{0} ; 所属人{1}", data.Keyword, data.UserName), 5000);
                     }
@@ -296,7 +300,7 @@ namespace SEO.UserControls
                 {
                     XtraMessageBox.Show(result.Message);
                     // On success the list is reloaded so the grid shows the renewed record.
-                    this.btnSearch_Click(null, null);
+                    this.GladLoadKeyWord(null, null);
                 }
                 else
                 {
@@ -327,7 +331,7 @@ namespace SEO.UserControls
                 lock (this)
                 {
                     model.Update = "";
-                    this.Invoke(new ThreadStart(RefreshKeyDelegateView));
+                    this.Invoke(new ThreadStart(RefreshDelegateBinding));
                 }
                 KeywordRankInfo info;
                 // A keyword with a Title is checked as an independent keyword against that title;
@@ -374,6 +378,28 @@ namespace SEO.UserControls
             }
         }
 
+        /// <summary>
+        /// 重新查询后的排名写回列表并提示
+        /// </summary>
+        private void ShowRankResult(KeyDelegate model, string rank)
+        {
+            RefreshDelegateBinding();
+            BaseClientControl.ShowToolTip(string.Format("关键词【{0}】当前排名：{1}", model.Keyword, string.IsNullOrEmpty(rank) ? "无排名" : rank), 5000);
+        }
+
+        /// <summary>
+        /// 在对话框中显示排名截图
+        /// </summary>
+        private void ShowImage(Image image)
+        {
+            BeginInvoke(new ThreadStart(() =>
+            {
+                BaseForm frm = new BaseForm { Text = "排名截图", StartPosition = FormStartPosition.CenterParent, Width = 930, Height = 450 };
+                frm.Controls.Add(new PictureBox { Image = image, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom });
+                frm.ShowDialog();
+            }));
+        }
+
         private void checkBox3_CheckedChanged(object sender, EventArgs e)
         {
             // a2foTWPtOa is shown exactly while Bv5o4hUF4u is checked.
@@ -385,7 +411,7 @@ namespace SEO.UserControls
             // Every tab change rebuilds the zHPoXKNXSd items from BaseConfig.UrlList, so the list
             // follows the current configuration.
             this.zHPoXKNXSd.Properties.Items.Clear();
-            BaseConfig.UrlList.ForEach(AddUrlItem);
+            BaseConfig.UrlList.ForEach(AddSiteUrlItem);
         }
 
         private void cboUrl_Enter(object sender, EventArgs e)
@@ -404,7 +430,7 @@ namespace SEO.UserControls
             List<NoRankKeyWord> keyWords = this.DemoEPMQMC.DataSource as List<NoRankKeyWord>;
             if (keyWords != null)
             {
-                List<NoRankKeyWord> selected = keyWords.FindAll(IsBuySelected);
+                List<NoRankKeyWord> selected = keyWords.FindAll(IsNoRankSelected);
                 decimal price = 0;
                 // For example, selected rows priced 375 and 150 show 525.
                 selected.ForEach(keyWord => price += keyWord.Price);
@@ -445,7 +471,7 @@ namespace SEO.UserControls
         /// <summary>
         /// Starts building priced NoRankKeyWord rows from the keywords typed in RWAog2L5I1.
         /// </summary>
-        private void btnGetKeyWords_Click(object sender, EventArgs e)
+        private void btnGetKeyWords_Click(object s, EventArgs e)
         {
             string[] keyWords = this.RWAog2L5I1.Lines;
 
@@ -528,6 +554,7 @@ namespace SEO.UserControls
             this.BeginInvoke(new ThreadStart(() =>
             {
                 this.aRyocKibKB.Visible = this.M1Lo352MTo.Visible = this.GlaobtU8nV.Enabled = this.oLdoRoKnJY.Enabled = true;
+                OnNoRankKeywordsLoaded();
             }));
         }
 

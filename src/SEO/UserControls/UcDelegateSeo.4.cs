@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Model.Client;
-using BaseConfig = BLL.BaseConfig;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
@@ -122,7 +121,7 @@ namespace SEO.UserControls
             }).Start();
             u2byhxtTtU.Enabled = true;
 
-            toDayuUJZS(null, null);
+            btnQuery_Click(null, null);
         }
 
         /// <summary>
@@ -179,7 +178,7 @@ namespace SEO.UserControls
                 // reattached, so the old rows are cleared before the new list is bound.
                 tnu4pvZU09.DataSource = null;
                 tnu4pvZU09.RefreshDataSource();
-                DemoEPMQMC.DataSource = res.Data;
+                DemoEPMQMC.DataSource = res.List;
                 tnu4pvZU09.DataSource = DemoEPMQMC;
             }));
         }
@@ -619,6 +618,17 @@ namespace SEO.UserControls
             }
         }
         #endregion
+
+        /// <summary>
+        /// 批量查询的界面回调：查询开始、结束（有结果、无排名、无关键词）与编号不符
+        /// </summary>
+        private void gotoBegai() { ShowToolTip(WeEyT0WL4s, "开始查询，请稍候", 5000, "温馨提示"); }
+        private void Xmx4aDyNua() { gotoBegai(); }
+        private void x5S44ccRvY() { ShowLoaded(); }
+        private void tfw4AI1B1I() { ShowLoaded(); }
+        private void Q014XrEXRO() { ShowLoaded(); }
+        private void TEo4VUTONW() { ShowLoaded(KeywordType.独立关键词); }
+        private void I5M4t5dbsF() { ShowToolTip(WeEyT0WL4s, "关键词编号与关键词数量不符，请重新查询", 5000, "温馨提示"); }
 
         /// <summary>
         /// 显示颜色

@@ -33,14 +33,11 @@ using DevExpress.XtraCharts;
 using HtmlAgilityPack;
 
 using DataType;
-using DataType.Send_RankTracking;
 
 using Model;
 using Model.Client;
 using BLL.Client;
 
-using CacheManager;
-using CacheData;
 using Common;
 using BLL;
 
@@ -87,7 +84,7 @@ namespace SEO.UserControls
                     // PostEditor commits the pending cell edit before LoadTitle runs, so the title
                     // is recomputed after the flag change is in the grid.
                     gridView1.PostEditor();
-                    LoadTitle();
+                    GetPrice();
                 }
                 else
                 {
@@ -180,7 +177,7 @@ namespace SEO.UserControls
                     // The queued items are row indexes that are resolved against gridView4 only
                     // when processed; an index that no longer yields a KeyDelegate is skipped, and
                     // exceptions are logged per row.
-                    KeyDelegate users = gridView4.GetRow(rowHandle) as KeyDelegate;
+                    KeyDelegate users = gridKeywordPageView.GetRow(rowHandle) as KeyDelegate;
                     if (users == null) { return; }
                     DeleteKeyDelegate(rowHandle, users);
                 }
@@ -207,6 +204,25 @@ namespace SEO.UserControls
             return;
         }
 
+        /// <summary>
+        /// 记下删除的行；整批处理完后一并移出列表，删除过程中行号不变
+        /// </summary>
+        private void DeleteKeyDelegate(int rowHandle, KeyDelegate key)
+        {
+            lock (deletedKeys)
+            {
+                deletedKeys.Add(key);
+                if (deletedKeys.Count < gridKeywordPageView.RowCount)
+                    return;
+            }
+            BeginInvoke(new ThreadStart(() =>
+            {
+                (keyDelegateBindingSource.DataSource as List<KeyDelegate>).RemoveAll(deletedKeys.Contains);
+                deletedKeys.Clear();
+                keyDelegateBindingSource.ResetBindings(false);
+            }));
+        }
+
         private void simpleButton5_Click(object sender, MouseEventArgs e)
         {
             // Hooked to a mouse event, this only shows a usage hint over DBobjectTextBox and sends
@@ -226,14 +242,14 @@ namespace SEO.UserControls
                 // A balance of 99.5 stops here; 100 passes.
                 if (BaseConfig.UserInfo.Money < 100)
                 {
-                    ShowToolTip(simpleButton2, "用户余额不足100元，请及时充值", 5000, "35");
+                    ShowToolTip(btnHistorySearch, "用户余额不足100元，请及时充值", 5000, "35");
                     return;
                 }
 
                 string url = DBobjectTextBox.Text.Trim();
                 if (!RequestPlus.IsUrl(url))
                 {
-                    ShowToolTip(simpleButton2, "速包链接格式不正确请，检查", 5000, "35");
+                    ShowToolTip(btnHistorySearch, "速包链接格式不正确请，检查", 5000, "35");
                     return;
                 }
 
@@ -466,8 +482,8 @@ namespace SEO.UserControls
                 {
                     // The bar's maximum is the number of queued lines, and each finished item adds
                     // one.
-                    progressBarControl1.Properties.Maximum = processor.QueueCount;
-                    progressBarControl1.EditValue = 0;
+                    progressBarControl2.Properties.Maximum = processor.QueueCount;
+                    progressBarControl2.EditValue = 0;
 
                     chartControl1.Series[0].Points.Clear();
 
@@ -491,7 +507,7 @@ namespace SEO.UserControls
                             ThreadStart thread = () =>
                             {
                                 keywordRankInfoBindingSource.ResetBindings(false);
-                                progressBarControl1.Increment(1);
+                                progressBarControl2.Increment(1);
                             };
                             BeginInvoke(thread);
                             Thread.Sleep(100);

@@ -22,7 +22,7 @@ namespace SEO.UserControls
     public partial class UcDelegateSeo : BaseClientControl
     {
         #region 事件
-        private void gridView1_RowCellClick(object sender, RowCellClickEventArgs e)
+        private void gridView4_RowCellClick(object sender, RowCellClickEventArgs e)
         {
             // Negative handles are not data rows, such as group rows, so there is no
             // KeywordRankInfo to use.
@@ -87,7 +87,7 @@ namespace SEO.UserControls
         }
         #endregion
 
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void simpleButton13_Click(object sender, EventArgs e)
         {
             if (DialogResult.Cancel == XtraMessageBox.Show(xlUyxUTbVZ.Checked ? "确定要覆盖保存配置吗？" : "确定要追加保存配置吗？", "提示", MessageBoxButtons.OKCancel))
                 return;
@@ -181,7 +181,7 @@ namespace SEO.UserControls
             ShowToolTip(xlUyxUTbVZ, "优化导出表格，增加系统级别统计列\r\r会多消耗一倍的时间", 5000, "提示");
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void simpleButton9_Click(object sender, EventArgs e)
         {
             if (DialogResult.Cancel == XtraMessageBox.Show("确定要清除排名结果吗？", "提示", MessageBoxButtons.OKCancel))
                 return;

@@ -37,9 +37,9 @@ namespace SEO.UserControls
 
         private void ShowRankPage()
         {
-            // Passes null sender and args, so A8vt0Zdofn must accept nulls before the view
+            // Passes null sender and args, so GladLoadKeyWord must accept nulls before the view
             // switches to tab index 1.
-            A8vt0Zdofn(null, null);
+            GladLoadKeyWord(null, null);
             pCfouQr7L6.SelectedTabPageIndex = 1;
         }
         private void RefreshDelegateBinding()
@@ -85,6 +85,11 @@ namespace SEO.UserControls
             ShowToolTip(UsO4RHVl7X, "准备添加关键词", 5000, "提示");
             F3wash1U50( KeywordType.普通关键词);
         }
+
+        /// <summary>
+        /// 关键词载入后的提示与后续操作
+        /// </summary>
+        private void F3wash1U50(KeywordType type) => ShowLoaded(type);
 
         private void AddKeywordsStartAgain()
         {

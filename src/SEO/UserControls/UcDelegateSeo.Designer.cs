@@ -334,10 +334,10 @@ private void InitializeComponent(){
             this._keywordView.OptionsView.EnableAppearanceEvenRow = true;
             this._keywordView.OptionsView.EnableAppearanceOddRow = true;
             this._keywordView.OptionsView.ShowGroupPanel = false;
-            this._keywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.KeywordGrid_Click);
+            this._keywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView1_RowCellClick);
             this._keywordView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
-            this._keywordView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this._keywordView_RowStyle);
-            this._keywordView.MouseMove += new System.Windows.Forms.MouseEventHandler(this._keywordView_MouseMove);
+            this._keywordView.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gvCheckKey_RowStyle);
+            this._keywordView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseMove);
             // 
             // KeywordGColumn
             // 
@@ -476,14 +476,14 @@ private void InitializeComponent(){
             this.gridKeywordView.OptionsView.EnableAppearanceEvenRow = true;
             this.gridKeywordView.OptionsView.EnableAppearanceOddRow = true;
             this.gridKeywordView.OptionsView.ShowGroupPanel = false;
-            this.gridKeywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridKeywordView_RowCellClick);
+            this.gridKeywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridViewKeyWord_RowCellClick);
             this.gridKeywordView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
             // 
             // gbNum
             // 
             this.gbNum.Caption = "选";
             this.gbNum.ColumnEdit = this.repositoryItemCheckEdit1;
-            this.gbNum.FieldName = "Number";
+            this.gbNum.FieldName = "Check";
             this.gbNum.Name = "gbNum";
             this.gbNum.OptionsColumn.AllowEdit = false;
             this.gbNum.Visible = true;
@@ -493,7 +493,7 @@ private void InitializeComponent(){
             // 
             this.gKeyword.Caption = "关键词";
             this.gKeyword.ColumnEdit = this.keywordRepos;
-            this.gKeyword.FieldName = "Keyword";
+            this.gKeyword.FieldName = "Key";
             this.gKeyword.Name = "gKeyword";
             this.gKeyword.OptionsColumn.AllowEdit = false;
             this.gKeyword.Visible = true;
@@ -502,8 +502,8 @@ private void InitializeComponent(){
             // 
             // gDestUrl
             // 
-            this.gDestUrl.Caption = "URL";
-            this.gDestUrl.FieldName = "DestUrl";
+            this.gDestUrl.Caption = "命中URL";
+            this.gDestUrl.FieldName = "CacheUrl";
             this.gDestUrl.Name = "gDestUrl";
             this.gDestUrl.OptionsColumn.AllowEdit = false;
             this.gDestUrl.Visible = true;
@@ -512,8 +512,8 @@ private void InitializeComponent(){
             // 
             // gSearchEngine
             // 
-            this.gSearchEngine.Caption = "搜索引擎";
-            this.gSearchEngine.FieldName = "SearchEngineName";
+            this.gSearchEngine.Caption = "排名";
+            this.gSearchEngine.FieldName = "Rank";
             this.gSearchEngine.Name = "gSearchEngine";
             this.gSearchEngine.OptionsColumn.AllowEdit = false;
             this.gSearchEngine.Visible = true;
@@ -524,8 +524,8 @@ private void InitializeComponent(){
             // 
             this.gQuickRank.AppearanceCell.ForeColor = System.Drawing.Color.Red;
             this.gQuickRank.AppearanceCell.Options.UseForeColor = true;
-            this.gQuickRank.Caption = "最近快速";
-            this.gQuickRank.FieldName = "QuickRankInfo";
+            this.gQuickRank.Caption = "费用";
+            this.gQuickRank.FieldName = "Price";
             this.gQuickRank.Name = "gQuickRank";
             this.gQuickRank.OptionsColumn.AllowEdit = false;
             this.gQuickRank.Visible = true;
@@ -534,9 +534,9 @@ private void InitializeComponent(){
             // 
             // gRank
             // 
-            this.gRank.Caption = "最近PC";
+            this.gRank.Caption = "加选";
             this.gRank.ColumnEdit = this.repositoryItemCheckEdit1;
-            this.gRank.FieldName = "RankInfo";
+            this.gRank.FieldName = "Check3";
             this.gRank.Name = "gRank";
             this.gRank.OptionsColumn.AllowEdit = false;
             this.gRank.Width = 90;
@@ -545,17 +545,17 @@ private void InitializeComponent(){
             // 
             this.gYesterday.AppearanceCell.ForeColor = System.Drawing.Color.Red;
             this.gYesterday.AppearanceCell.Options.UseForeColor = true;
-            this.gYesterday.Caption = "最近变化";
-            this.gYesterday.FieldName = "Yesterday";
+            this.gYesterday.Caption = "状态";
+            this.gYesterday.FieldName = "State";
             this.gYesterday.Name = "gYesterday";
             this.gYesterday.OptionsColumn.AllowEdit = false;
             this.gYesterday.Width = 107;
             // 
             // gGroupInfo
             // 
-            this.gGroupInfo.Caption = "组";
+            this.gGroupInfo.Caption = "人工费用";
             this.gGroupInfo.ColumnEdit = this.keywordRepos;
-            this.gGroupInfo.FieldName = "GroupInfo";
+            this.gGroupInfo.FieldName = "WebPrice";
             this.gGroupInfo.MaxWidth = 200;
             this.gGroupInfo.Name = "gGroupInfo";
             this.gGroupInfo.OptionsColumn.AllowEdit = false;
@@ -599,20 +599,20 @@ private void InitializeComponent(){
             this.simpleButton5.Size = new System.Drawing.Size(87, 25);
             this.simpleButton5.TabIndex = 15;
             this.simpleButton5.Text = "导出";
-            this.simpleButton5.Click += new System.EventHandler(this.btnOutRankResult_ClickClickClick);
+            this.simpleButton5.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // cmbHangup
             // 
-            this.cmbHangup.EditValue = "全部";
+            this.cmbHangup.EditValue = "优化中";
             this.cmbHangup.Location = new System.Drawing.Point(85, 6);
             this.cmbHangup.Name = "cmbHangup";
             this.cmbHangup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cmbHangup.Properties.Items.AddRange(new object[] {
-            "全部",
-            "百度",
-            "360",
-            "搜狗"});
+            "优化中",
+            "已达标",
+            "未达标",
+            "已完成"});
             this.cmbHangup.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cmbHangup.Size = new System.Drawing.Size(66, 21);
             this.cmbHangup.TabIndex = 14;
@@ -623,10 +623,10 @@ private void InitializeComponent(){
             this.cbxKeywordType.Name = "cbxKeywordType";
             this.cbxKeywordType.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.cbxKeywordType.Properties.Appearance.Options.UseBackColor = true;
-            this.cbxKeywordType.Properties.Caption = "手动添加";
+            this.cbxKeywordType.Properties.Caption = "打开查询面板";
             this.cbxKeywordType.Size = new System.Drawing.Size(74, 19);
             this.cbxKeywordType.TabIndex = 13;
-            this.cbxKeywordType.CheckedChanged += new System.EventHandler(this.cbxKeywordType_CheckedChanged);
+            this.cbxKeywordType.CheckedChanged += new System.EventHandler(this.gladBtnRefreshKeyWord_Click);
             // 
             // simpleButton2
             // 
@@ -634,8 +634,8 @@ private void InitializeComponent(){
             this.simpleButton2.Name = "simpleButton2";
             this.simpleButton2.Size = new System.Drawing.Size(87, 25);
             this.simpleButton2.TabIndex = 4;
-            this.simpleButton2.Text = "下拉刷新";
-            this.simpleButton2.Click += new System.EventHandler(this.btnAutoRefresh_Click);
+            this.simpleButton2.Text = "批量删除";
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButton4_Click);
             // 
             // simpleButton1
             // 
@@ -644,7 +644,7 @@ private void InitializeComponent(){
             this.simpleButton1.Size = new System.Drawing.Size(87, 25);
             this.simpleButton1.TabIndex = 3;
             this.simpleButton1.Text = "刷新";
-            this.simpleButton1.Click += new System.EventHandler(this.BtnRefresh_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.GladLoadKeyWord);
             // 
             // gridKeywordPageControl
             // 
@@ -813,10 +813,10 @@ private void InitializeComponent(){
             this.gridKeywordPageView.OptionsMenu.EnableColumnMenu = false;
             this.gridKeywordPageView.OptionsView.EnableAppearanceEvenRow = true;
             this.gridKeywordPageView.OptionsView.EnableAppearanceOddRow = true;
-            this.gridKeywordPageView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridKeywordPageView_RowCellClick);
+            this.gridKeywordPageView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.colKeyWord_Click);
             this.gridKeywordPageView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
-            this.gridKeywordPageView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridKeywordView_RowCellStyle);
-            this.gridKeywordPageView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridKeywordView_CustomUnboundColumnData);
+            this.gridKeywordPageView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridViewKeyword_RowCellStyle);
+            this.gridKeywordPageView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridViewKeyword_CustomColumnDisplayText);
             // 
             // gCheckColumn
             // 
@@ -825,8 +825,8 @@ private void InitializeComponent(){
             // 
             // GroupColumn
             // 
-            this.GroupColumn.Caption = "组";
-            this.GroupColumn.FieldName = "Group";
+            this.GroupColumn.Caption = "所属人";
+            this.GroupColumn.FieldName = "UserName";
             this.GroupColumn.Name = "GroupColumn";
             this.GroupColumn.OptionsColumn.AllowEdit = false;
             this.GroupColumn.Visible = true;
@@ -835,7 +835,7 @@ private void InitializeComponent(){
             // KeywordColumn
             // 
             this.KeywordColumn.Caption = "关键词";
-            this.KeywordColumn.FieldName = "KeywordText";
+            this.KeywordColumn.FieldName = "Keyword";
             this.KeywordColumn.Name = "KeywordColumn";
             this.KeywordColumn.OptionsColumn.AllowEdit = false;
             this.KeywordColumn.Visible = true;
@@ -844,7 +844,7 @@ private void InitializeComponent(){
             // gDestUrlColumn
             // 
             this.gDestUrlColumn.Caption = "URL";
-            this.gDestUrlColumn.FieldName = "DestUrl";
+            this.gDestUrlColumn.FieldName = "Url";
             this.gDestUrlColumn.Name = "gDestUrlColumn";
             this.gDestUrlColumn.OptionsColumn.AllowEdit = false;
             this.gDestUrlColumn.Visible = true;
@@ -852,7 +852,7 @@ private void InitializeComponent(){
             // 
             // gDestSearchUrlColumn
             // 
-            this.gDestSearchUrlColumn.Caption = "目标链接";
+            this.gDestSearchUrlColumn.Caption = "排名截图";
             this.gDestSearchUrlColumn.ColumnEdit = this.repositoryItemHyperLinkEdit1;
             this.gDestSearchUrlColumn.FieldName = "DestSearchUrl";
             this.gDestSearchUrlColumn.Name = "gDestSearchUrlColumn";
@@ -874,8 +874,8 @@ private void InitializeComponent(){
             // 
             // gQuickRankColumn
             // 
-            this.gQuickRankColumn.Caption = "快速排名";
-            this.gQuickRankColumn.FieldName = "QuickRankInfo";
+            this.gQuickRankColumn.Caption = "最新排名";
+            this.gQuickRankColumn.FieldName = "Update";
             this.gQuickRankColumn.Name = "gQuickRankColumn";
             this.gQuickRankColumn.OptionsColumn.AllowEdit = false;
             this.gQuickRankColumn.Visible = true;
@@ -883,7 +883,7 @@ private void InitializeComponent(){
             // 
             // gLocalRankColumn
             // 
-            this.gLocalRankColumn.Caption = "地域";
+            this.gLocalRankColumn.Caption = "类型";
             this.gLocalRankColumn.FieldName = "LocalRank";
             this.gLocalRankColumn.Name = "LocalRank";
             this.gLocalRankColumn.OptionsColumn.AllowEdit = false;
@@ -950,7 +950,7 @@ private void InitializeComponent(){
             // 
             this.gStatusColumn.AppearanceCell.ForeColor = System.Drawing.Color.Red;
             this.gStatusColumn.AppearanceCell.Options.UseForeColor = true;
-            this.gStatusColumn.Caption = "状态";
+            this.gStatusColumn.Caption = "自动续费";
             this.gStatusColumn.ColumnEdit = this.repositoryItemTextEdit1;
             this.gStatusColumn.FieldName = "Status";
             this.gStatusColumn.Name = "StatusInfo";
@@ -965,7 +965,7 @@ private void InitializeComponent(){
             // 
             // btnJumpUrl
             // 
-            this.btnJumpUrl.Caption = "原始链接";
+            this.btnJumpUrl.Caption = "分类";
             this.btnJumpUrl.ColumnEdit = this.repositoryItemHyperLinkEdit1;
             this.btnJumpUrl.FieldName = "JumpUrl";
             this.btnJumpUrl.Name = "JumpUrl";
@@ -976,10 +976,8 @@ private void InitializeComponent(){
             // 
             // gStartTimeColumn
             // 
-            this.gStartTimeColumn.Caption = "开始时间";
-            this.gStartTimeColumn.DisplayFormat.FormatString = "HH:mm";
-            this.gStartTimeColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.gStartTimeColumn.FieldName = "StartTime";
+            this.gStartTimeColumn.Caption = "排名";
+            this.gStartTimeColumn.FieldName = "Rank";
             this.gStartTimeColumn.Name = "gStartTimeColumn";
             this.gStartTimeColumn.OptionsColumn.AllowEdit = false;
             this.gStartTimeColumn.Visible = true;
@@ -987,8 +985,8 @@ private void InitializeComponent(){
             // 
             // gDaysColumn
             // 
-            this.gDaysColumn.Caption = "天数";
-            this.gDaysColumn.FieldName = "Days";
+            this.gDaysColumn.Caption = "单价";
+            this.gDaysColumn.FieldName = "Price";
             this.gDaysColumn.Name = "gDaysColumn";
             this.gDaysColumn.OptionsColumn.AllowEdit = false;
             this.gDaysColumn.Visible = true;
@@ -1007,7 +1005,7 @@ private void InitializeComponent(){
             // repositoryItemOperationLink
             // 
             this.repositoryItemOperationLink.AutoHeight = false;
-            this.repositoryItemOperationLink.Caption = "操作";
+            this.repositoryItemOperationLink.Caption = "日志";
             this.repositoryItemOperationLink.Name = "repositoryItemOperationLink";
             this.repositoryItemOperationLink.NullText = "操作";
             // 
@@ -1055,7 +1053,7 @@ private void InitializeComponent(){
             this.tabKeywordRankPage.Controls.Add(this.keywordTab);
             this.tabKeywordRankPage.Name = "tabKeywordRankPage";
             this.tabKeywordRankPage.Size = new System.Drawing.Size(1111, 566);
-            this.tabKeywordRankPage.Text = "关键词排名";
+            this.tabKeywordRankPage.Text = "排名查询";
             // 
             // keywordTab
             // 
@@ -1074,7 +1072,7 @@ private void InitializeComponent(){
             this.tabKeywordPage.Controls.Add(this.groupControl1);
             this.tabKeywordPage.Name = "tabKeywordPage";
             this.tabKeywordPage.Size = new System.Drawing.Size(1038, 480);
-            this.tabKeywordPage.Text = "任务";
+            this.tabKeywordPage.Text = "查询";
             // 
             // groupControl2
             // 
@@ -1111,7 +1109,7 @@ private void InitializeComponent(){
             this.cbAutoKeywordRank.Name = "cbAutoKeywordRank";
             this.cbAutoKeywordRank.Size = new System.Drawing.Size(395, 21);
             this.cbAutoKeywordRank.TabIndex = 15;
-            this.cbAutoKeywordRank.Text = "是否自动进入排名查询（默认自动进入，勾上本项，批量添加完成后自动进入排名过程）";
+            this.cbAutoKeywordRank.Text = "批量检测（每行一个关键词或以“_”相连的记录）";
             this.cbAutoKeywordRank.UseVisualStyleBackColor = true;
             // 
             // lblKeywordInfo
@@ -1121,7 +1119,7 @@ private void InitializeComponent(){
             this.lblKeywordInfo.Name = "lblKeywordInfo";
             this.lblKeywordInfo.Size = new System.Drawing.Size(261, 60);
             this.lblKeywordInfo.TabIndex = 15;
-            this.lblKeywordInfo.Text = "<font color=\"#FF0000\">请用半角逗号【,】分割关键词</font><br>eg：excel技巧大全,excel应用在线学习网,excel函数 ...";
+            this.lblKeywordInfo.Text = "<font color=\"#FF0000\">每行一个关键词</font>";
             // 
             // txtKeywordInfo
             // 
@@ -1137,7 +1135,7 @@ private void InitializeComponent(){
             this.lblNoWarning.Name = "lblNoWarning";
             this.lblNoWarning.Size = new System.Drawing.Size(266, 15);
             this.lblNoWarning.TabIndex = 12;
-            this.lblNoWarning.Text = "<font color=\"#FF0000\">多点分割关键词的位置</font>";
+            this.lblNoWarning.Text = "<font color=\"#FF0000\">勾选后每行填写一个关键词</font>";
             // 
             // cbKeywordNotWarning
             // 
@@ -1148,9 +1146,9 @@ private void InitializeComponent(){
             this.cbKeywordNotWarning.Name = "cbKeywordNotWarning";
             this.cbKeywordNotWarning.Size = new System.Drawing.Size(102, 21);
             this.cbKeywordNotWarning.TabIndex = 11;
-            this.cbKeywordNotWarning.Text = "快速排名：";
+            this.cbKeywordNotWarning.Text = "多个关键词";
             this.cbKeywordNotWarning.UseVisualStyleBackColor = true;
-            this.cbKeywordNotWarning.CheckedChanged += new System.EventHandler(this.cbKeywordNotWarning_CheckedChanged);
+            this.cbKeywordNotWarning.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
             // 
             // lbkeywordRankInterval
             // 
@@ -1158,7 +1156,7 @@ private void InitializeComponent(){
             this.lbkeywordRankInterval.Name = "lbkeywordRankInterval";
             this.lbkeywordRankInterval.Size = new System.Drawing.Size(74, 14);
             this.lbkeywordRankInterval.TabIndex = 9;
-            this.lbkeywordRankInterval.Text = "排名间隔：*秒";
+            this.lbkeywordRankInterval.Text = "域名：";
             // 
             // keywordInterval
             // 
@@ -1166,8 +1164,8 @@ private void InitializeComponent(){
             this.keywordInterval.Name = "keywordInterval";
             this.keywordInterval.Size = new System.Drawing.Size(87, 27);
             this.keywordInterval.TabIndex = 2;
-            this.keywordInterval.Text = "保存设置";
-            this.keywordInterval.Click += new System.EventHandler(this.keywordInterval_Click);
+            this.keywordInterval.Text = "查询";
+            this.keywordInterval.Click += new System.EventHandler(this.OnStartCheck);
             // 
             // keywordRankInterval
             // 
@@ -1177,7 +1175,7 @@ private void InitializeComponent(){
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.keywordRankInterval.Size = new System.Drawing.Size(307, 21);
             this.keywordRankInterval.TabIndex = 1;
-            this.keywordRankInterval.Click += new System.EventHandler(this.SaveKeywordRankInterval_Changed);
+            this.keywordRankInterval.Click += new System.EventHandler(this.cboUrl_Enter);
             // 
             // lbkeywordBaseUrl
             // 
@@ -1215,10 +1213,10 @@ private void InitializeComponent(){
             this.cbKeywordByGroup.Name = "cbKeywordByGroup";
             this.cbKeywordByGroup.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.cbKeywordByGroup.Properties.Appearance.Options.UseBackColor = true;
-            this.cbKeywordByGroup.Properties.Caption = "手动添加";
+            this.cbKeywordByGroup.Properties.Caption = "全选";
             this.cbKeywordByGroup.Size = new System.Drawing.Size(74, 19);
             this.cbKeywordByGroup.TabIndex = 12;
-            this.cbKeywordByGroup.CheckedChanged += new System.EventHandler(this.cbKeywordByGroup_CheckedChanged);
+            this.cbKeywordByGroup.CheckedChanged += new System.EventHandler(this.btnSelectAll_CheckedChanged);
             // 
             // lbNotLoadKeywordCount
             // 
@@ -1253,7 +1251,6 @@ private void InitializeComponent(){
             this.cbLogItemCheckedRank.Size = new System.Drawing.Size(28, 19);
             this.cbLogItemCheckedRank.TabIndex = 8;
             this.cbLogItemCheckedRank.Visible = false;
-            this.cbLogItemCheckedRank.CheckedChanged += new System.EventHandler(this.cbLogItemCheckedRank_CheckedChanged);
             // 
             // lbKeywordTaskPageMessage
             // 
@@ -1289,8 +1286,8 @@ private void InitializeComponent(){
             this.btnSearchEngine.Name = "btnSearchEngine";
             this.btnSearchEngine.Size = new System.Drawing.Size(87, 27);
             this.btnSearchEngine.TabIndex = 4;
-            this.btnSearchEngine.Text = "开始";
-            this.btnSearchEngine.Click += new System.EventHandler(this.btnSearchEngine_Click);
+            this.btnSearchEngine.Text = "批量托管";
+            this.btnSearchEngine.Click += new System.EventHandler(this.btnDelegate_Click);
             // 
             // btnStopKeywordRank
             // 
@@ -1299,7 +1296,7 @@ private void InitializeComponent(){
             this.btnStopKeywordRank.Size = new System.Drawing.Size(87, 27);
             this.btnStopKeywordRank.TabIndex = 3;
             this.btnStopKeywordRank.Text = "停止";
-            this.btnStopKeywordRank.Click += new System.EventHandler(this.btnStopKeywordRank_Click);
+            this.btnStopKeywordRank.Click += new System.EventHandler(this.OnBackToEdit);
             // 
             // lbKeywordTaskPage
             // 
@@ -1308,7 +1305,7 @@ private void InitializeComponent(){
             this.lbKeywordTaskPage.Name = "lbKeywordTaskPage";
             this.lbKeywordTaskPage.Size = new System.Drawing.Size(70, 19);
             this.lbKeywordTaskPage.TabIndex = 2;
-            this.lbKeywordTaskPage.Text = "当前任务：";
+            this.lbKeywordTaskPage.Text = "账户余额：";
             // 
             // lbKeywordEngine
             // 
@@ -1324,7 +1321,7 @@ private void InitializeComponent(){
             this.tabKeywordResultPage.Controls.Add(this.layoutControl1);
             this.tabKeywordResultPage.Name = "tabKeywordResultPage";
             this.tabKeywordResultPage.Size = new System.Drawing.Size(1038, 480);
-            this.tabKeywordResultPage.Text = "任务结果";
+            this.tabKeywordResultPage.Text = "托管关键词";
             // 
             // tbContent
             // 
@@ -1339,14 +1336,14 @@ private void InitializeComponent(){
             this.tabNoticePage,
             this.tabHistoryPage,
             this.tabPageFindLocal});
-            this.tbContent.Selecting += new DevExpress.XtraTab.TabPageCancelEventHandler(this.tbContent_Selecting);
+            this.tbContent.Selecting += new DevExpress.XtraTab.TabPageCancelEventHandler(this.tabControl_SelectedPageChanging);
             // 
             // tabLocalResultPage
             // 
             this.tabLocalResultPage.Controls.Add(this.tbResultPage);
             this.tabLocalResultPage.Name = "tabLocalResultPage";
             this.tabLocalResultPage.Size = new System.Drawing.Size(1111, 566);
-            this.tabLocalResultPage.Text = "排名结果";
+            this.tabLocalResultPage.Text = "关键词报价";
             // 
             // tbResultPage
             // 
@@ -1361,11 +1358,11 @@ private void InitializeComponent(){
             // 
             // tabResult
             // 
-            this.tabResult.Controls.Add(this.panelControl3);
             this.tabResult.Controls.Add(this.panelControl15);
+            this.tabResult.Controls.Add(this.panelControl3);
             this.tabResult.Name = "tabResult";
             this.tabResult.Size = new System.Drawing.Size(927, 338);
-            this.tabResult.Text = "本机全球排名";
+            this.tabResult.Text = "报价";
             // 
             // panelControl3
             // 
@@ -1387,9 +1384,9 @@ private void InitializeComponent(){
             this.cbxIgnoreNetCafe.Name = "cbxIgnoreNetCafe";
             this.cbxIgnoreNetCafe.Size = new System.Drawing.Size(86, 18);
             this.cbxIgnoreNetCafe.TabIndex = 19;
-            this.cbxIgnoreNetCafe.Text = "屏蔽网吧";
+            this.cbxIgnoreNetCafe.Text = "相关词";
             this.cbxIgnoreNetCafe.UseVisualStyleBackColor = true;
-            this.cbxIgnoreNetCafe.CheckedChanged += new System.EventHandler(this.cbxIgnore_CheckedChanged);
+            this.cbxIgnoreNetCafe.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
             // 
             // lbLocalKeywordTip
             // 
@@ -1408,7 +1405,7 @@ private void InitializeComponent(){
             this.lbLocalKeywordHelp.Name = "lbLocalKeywordHelp";
             this.lbLocalKeywordHelp.Size = new System.Drawing.Size(407, 162);
             this.lbLocalKeywordHelp.TabIndex = 16;
-            this.lbLocalKeywordHelp.Text = "添加后将按本机所在地域查询排名";
+            this.lbLocalKeywordHelp.Text = "按百度指数为关键词报价";
             // 
             // txtLocalKeywords
             // 
@@ -1424,7 +1421,7 @@ private void InitializeComponent(){
             this.btnAddLocalKeywords.Size = new System.Drawing.Size(75, 23);
             this.btnAddLocalKeywords.TabIndex = 2;
             this.btnAddLocalKeywords.Text = "添加";
-            this.btnAddLocalKeywords.Click += new System.EventHandler(this.btnAddLocalKeywords_Click);
+            this.btnAddLocalKeywords.Click += new System.EventHandler(this.btnGetKeyWords_Click);
             // 
             // panelControl15
             // 
@@ -1489,7 +1486,7 @@ private void InitializeComponent(){
             this.lbLocalStatus.Name = "lbLocalStatus";
             this.lbLocalStatus.Size = new System.Drawing.Size(65, 18);
             this.lbLocalStatus.TabIndex = 37;
-            this.lbLocalStatus.Text = "当前状态：";
+            this.lbLocalStatus.Text = "合计：";
             // 
             // lbCount
             // 
@@ -1498,7 +1495,7 @@ private void InitializeComponent(){
             this.lbCount.Name = "lbCount";
             this.lbCount.Size = new System.Drawing.Size(52, 15);
             this.lbCount.TabIndex = 35;
-            this.lbCount.Text = "次数：";
+            this.lbCount.Text = "结算方式：";
             // 
             // txtCount
             // 
@@ -1516,7 +1513,7 @@ private void InitializeComponent(){
             this.lbDays.Name = "lbDays";
             this.lbDays.Size = new System.Drawing.Size(46, 15);
             this.lbDays.TabIndex = 33;
-            this.lbDays.Text = "天数：";
+            this.lbDays.Text = "工程规模：";
             // 
             // txtDays
             // 
@@ -1534,7 +1531,7 @@ private void InitializeComponent(){
             this.lbArea.Name = "lbArea";
             this.lbArea.Size = new System.Drawing.Size(52, 15);
             this.lbArea.TabIndex = 31;
-            this.lbArea.Text = "地域：";
+            this.lbArea.Text = "招商类型：";
             // 
             // txtArea
             // 
@@ -1550,7 +1547,7 @@ private void InitializeComponent(){
             this.lbSearchEngine.Name = "lbSearchEngine";
             this.lbSearchEngine.Size = new System.Drawing.Size(52, 15);
             this.lbSearchEngine.TabIndex = 29;
-            this.lbSearchEngine.Text = "引擎：";
+            this.lbSearchEngine.Text = "手机号码：";
             // 
             // txtSearchEngine
             // 
@@ -1581,8 +1578,8 @@ private void InitializeComponent(){
             this.btnCheckUrl.Name = "btnCheckUrl";
             this.btnCheckUrl.Size = new System.Drawing.Size(75, 23);
             this.btnCheckUrl.TabIndex = 25;
-            this.btnCheckUrl.Text = "检测";
-            this.btnCheckUrl.Click += new System.EventHandler(this.btnCheckUrl_Click);
+            this.btnCheckUrl.Text = "FTP检测";
+            this.btnCheckUrl.Click += new System.EventHandler(this.simpleButton1_Click);
             // 
             // lbUrl
             // 
@@ -1591,7 +1588,7 @@ private void InitializeComponent(){
             this.lbUrl.Name = "lbUrl";
             this.lbUrl.Size = new System.Drawing.Size(49, 15);
             this.lbUrl.TabIndex = 24;
-            this.lbUrl.Text = "网址：";
+            this.lbUrl.Text = "前一页URL：";
             // 
             // lbContact
             // 
@@ -1609,7 +1606,7 @@ private void InitializeComponent(){
             this.lbNumber.Name = "lbNumber";
             this.lbNumber.Size = new System.Drawing.Size(49, 15);
             this.lbNumber.TabIndex = 22;
-            this.lbNumber.Text = "编号：";
+            this.lbNumber.Text = "工程名称：";
             // 
             // txtUrl
             // 
@@ -1641,8 +1638,8 @@ private void InitializeComponent(){
             this.btnStopLocalRank.Name = "btnStopLocalRank";
             this.btnStopLocalRank.Size = new System.Drawing.Size(75, 23);
             this.btnStopLocalRank.TabIndex = 18;
-            this.btnStopLocalRank.Text = "停止";
-            this.btnStopLocalRank.Click += new System.EventHandler(this.btnStopLocalRank_Click);
+            this.btnStopLocalRank.Text = "排名恢复";
+            this.btnStopLocalRank.Click += new System.EventHandler(this.btnRecover_Click);
             // 
             // lbLocalRankHelp
             // 
@@ -1660,8 +1657,8 @@ private void InitializeComponent(){
             this.btnManualAdd.Name = "btnManualAdd";
             this.btnManualAdd.Size = new System.Drawing.Size(75, 23);
             this.btnManualAdd.TabIndex = 7;
-            this.btnManualAdd.Text = "手动添加";
-            this.btnManualAdd.Click += new System.EventHandler(this.btnManualAdd_Click);
+            this.btnManualAdd.Text = "导出";
+            this.btnManualAdd.Click += new System.EventHandler(this.btnExportAll_Click);
             // 
             // progressBarLocal
             // 
@@ -1677,8 +1674,8 @@ private void InitializeComponent(){
             this.btnStartLocalRank.Name = "btnStartLocalRank";
             this.btnStartLocalRank.Size = new System.Drawing.Size(75, 23);
             this.btnStartLocalRank.TabIndex = 1;
-            this.btnStartLocalRank.Text = "开始";
-            this.btnStartLocalRank.Click += new System.EventHandler(this.btnStartLocalRank_Click);
+            this.btnStartLocalRank.Text = "返回";
+            this.btnStartLocalRank.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // gridLocalResultKeywordControl
             // 
@@ -1712,13 +1709,13 @@ private void InitializeComponent(){
             this.gridLocalResultKeywordView.OptionsView.EnableAppearanceEvenRow = true;
             this.gridLocalResultKeywordView.OptionsView.EnableAppearanceOddRow = true;
             this.gridLocalResultKeywordView.OptionsView.ShowGroupPanel = false;
-            this.gridLocalResultKeywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridLocalResultKeywordView_RowCellClick);
+            this.gridLocalResultKeywordView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gvModel_RowCellClick);
             this.gridLocalResultKeywordView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
             // 
             // gLocalSearchKeyword
             // 
             this.gLocalSearchKeyword.Caption = "关键词";
-            this.gLocalSearchKeyword.FieldName = "SearchKeyword";
+            this.gLocalSearchKeyword.FieldName = "KeyWord";
             this.gLocalSearchKeyword.Name = "gLocalSearchKeyword";
             this.gLocalSearchKeyword.OptionsColumn.AllowEdit = false;
             this.gLocalSearchKeyword.Visible = true;
@@ -1729,8 +1726,8 @@ private void InitializeComponent(){
             // 
             this.gLocalPcResult.AppearanceCell.Options.UseTextOptions = true;
             this.gLocalPcResult.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.gLocalPcResult.Caption = "PC排名";
-            this.gLocalPcResult.FieldName = "PcRank";
+            this.gLocalPcResult.Caption = "百度E";
+            this.gLocalPcResult.FieldName = "BaiduE";
             this.gLocalPcResult.Name = "gLocalPcResult";
             this.gLocalPcResult.OptionsColumn.AllowEdit = false;
             this.gLocalPcResult.Visible = true;
@@ -1741,8 +1738,8 @@ private void InitializeComponent(){
             // 
             this.gLocalYesterdayResult.AppearanceCell.Options.UseTextOptions = true;
             this.gLocalYesterdayResult.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.gLocalYesterdayResult.Caption = "昨日排名";
-            this.gLocalYesterdayResult.FieldName = "YesterdayRank";
+            this.gLocalYesterdayResult.Caption = "竞争数";
+            this.gLocalYesterdayResult.FieldName = "Competitor";
             this.gLocalYesterdayResult.Name = "gLocalYesterdayResult";
             this.gLocalYesterdayResult.OptionsColumn.AllowEdit = false;
             this.gLocalYesterdayResult.Visible = true;
@@ -1753,9 +1750,9 @@ private void InitializeComponent(){
             // 
             this.gLocalSearchEngineResult.AppearanceCell.Options.UseTextOptions = true;
             this.gLocalSearchEngineResult.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.gLocalSearchEngineResult.Caption = "搜索引擎";
+            this.gLocalSearchEngineResult.Caption = "百度指数";
             this.gLocalSearchEngineResult.ColumnEdit = this.repositoryItemSearchLink;
-            this.gLocalSearchEngineResult.FieldName = "SearchUrl";
+            this.gLocalSearchEngineResult.FieldName = "BaiduIndex";
             this.gLocalSearchEngineResult.Name = "gLocalSearchEngineResult";
             this.gLocalSearchEngineResult.OptionsColumn.AllowEdit = false;
             this.gLocalSearchEngineResult.Visible = true;
@@ -1773,8 +1770,8 @@ private void InitializeComponent(){
             this.gLocalQuickResult.AppearanceCell.Options.UseForeColor = true;
             this.gLocalQuickResult.AppearanceCell.Options.UseTextOptions = true;
             this.gLocalQuickResult.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.gLocalQuickResult.Caption = "快速排名";
-            this.gLocalQuickResult.FieldName = "QuickRankInfo";
+            this.gLocalQuickResult.Caption = "价格";
+            this.gLocalQuickResult.FieldName = "Price";
             this.gLocalQuickResult.Name = "gLocalQuickResult";
             this.gLocalQuickResult.OptionsColumn.AllowEdit = false;
             this.gLocalQuickResult.Visible = true;
@@ -1808,7 +1805,7 @@ private void InitializeComponent(){
             // 
             this.gLocalCheckColumn.Caption = "选择";
             this.gLocalCheckColumn.ColumnEdit = this.repositoryItemLocalCheck;
-            this.gLocalCheckColumn.FieldName = "Checked";
+            this.gLocalCheckColumn.FieldName = "IsSelect";
             this.gLocalCheckColumn.Name = "gLocalCheckColumn";
             this.gLocalCheckColumn.Visible = true;
             this.gLocalCheckColumn.VisibleIndex = 0;
@@ -1818,7 +1815,7 @@ private void InitializeComponent(){
             // 
             this.repositoryItemLocalCheck.AutoHeight = false;
             this.repositoryItemLocalCheck.Name = "repositoryItemLocalCheck";
-            this.repositoryItemLocalCheck.CheckStateChanged += new System.EventHandler(this.repositoryItemLocalCheck_CheckStateChanged);
+            this.repositoryItemLocalCheck.CheckStateChanged += new System.EventHandler(this.chkBuy_CheckedChanged);
             // 
             // txtRemark
             // 
@@ -1833,7 +1830,7 @@ private void InitializeComponent(){
             this.tabPage2.Controls.Add(this.panelLocalRank);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Size = new System.Drawing.Size(927, 338);
-            this.tabPage2.Text = "本机局部排名";
+            this.tabPage2.Text = "排名恢复";
             // 
             // panelLocalRank
             // 
@@ -1875,12 +1872,12 @@ private void InitializeComponent(){
             this.gridLocalRankView.OptionsView.EnableAppearanceOddRow = true;
             this.gridLocalRankView.OptionsView.ShowGroupPanel = false;
             this.gridLocalRankView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
-            this.gridLocalRankView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridLocalRankView_CustomUnboundColumnData);
+            this.gridLocalRankView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gvNoRank_CustomUnboundColumnData);
             // 
             // gLocalRankKeyword
             // 
             this.gLocalRankKeyword.Caption = "关键词";
-            this.gLocalRankKeyword.FieldName = "SearchKeyword";
+            this.gLocalRankKeyword.FieldName = "Keyword";
             this.gLocalRankKeyword.Name = "gLocalRankKeyword";
             this.gLocalRankKeyword.OptionsColumn.AllowEdit = false;
             this.gLocalRankKeyword.Visible = true;
@@ -1893,8 +1890,8 @@ private void InitializeComponent(){
             this.gLocalRankQuick.AppearanceCell.Options.UseForeColor = true;
             this.gLocalRankQuick.AppearanceCell.Options.UseTextOptions = true;
             this.gLocalRankQuick.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.gLocalRankQuick.Caption = "快速排名";
-            this.gLocalRankQuick.FieldName = "QuickRankInfo";
+            this.gLocalRankQuick.Caption = "当前排名";
+            this.gLocalRankQuick.FieldName = "CurrentRank";
             this.gLocalRankQuick.Name = "gLocalRankQuick";
             this.gLocalRankQuick.OptionsColumn.AllowEdit = false;
             this.gLocalRankQuick.Visible = true;
@@ -1903,8 +1900,8 @@ private void InitializeComponent(){
             // 
             // gLocalRankCount
             // 
-            this.gLocalRankCount.Caption = "查询次数";
-            this.gLocalRankCount.FieldName = "SearchCount";
+            this.gLocalRankCount.Caption = "价格";
+            this.gLocalRankCount.FieldName = "Price";
             this.gLocalRankCount.Name = "gLocalRankCount";
             this.gLocalRankCount.OptionsColumn.AllowEdit = false;
             this.gLocalRankCount.Visible = true;
@@ -1913,8 +1910,8 @@ private void InitializeComponent(){
             // 
             // gLocalRankTime
             // 
-            this.gLocalRankTime.Caption = "查询时间";
-            this.gLocalRankTime.FieldName = "SearchTime";
+            this.gLocalRankTime.Caption = "达标标准";
+            this.gLocalRankTime.FieldName = "Standard";
             this.gLocalRankTime.Name = "gLocalRankTime";
             this.gLocalRankTime.OptionsColumn.AllowEdit = false;
             this.gLocalRankTime.Visible = true;
@@ -1922,7 +1919,7 @@ private void InitializeComponent(){
             // 
             // gLocalRankArea
             // 
-            this.gLocalRankArea.Caption = "地域";
+            this.gLocalRankArea.Caption = "达标时间";
             this.gLocalRankArea.FieldName = "AreaInfo";
             this.gLocalRankArea.Name = "AreaInfo";
             this.gLocalRankArea.OptionsColumn.AllowEdit = false;
@@ -1932,7 +1929,7 @@ private void InitializeComponent(){
             // 
             // gLocalRankInfo
             // 
-            this.gLocalRankInfo.Caption = "排名";
+            this.gLocalRankInfo.Caption = "状态";
             this.gLocalRankInfo.FieldName = "RankDetail";
             this.gLocalRankInfo.Name = "RankDetail";
             this.gLocalRankInfo.OptionsColumn.AllowEdit = false;
@@ -1943,7 +1940,7 @@ private void InitializeComponent(){
             // gLocalRankUrl
             // 
             this.gLocalRankUrl.Caption = "URL";
-            this.gLocalRankUrl.FieldName = "DestUrl";
+            this.gLocalRankUrl.FieldName = "Url";
             this.gLocalRankUrl.Name = "gLocalRankUrl";
             this.gLocalRankUrl.OptionsColumn.AllowEdit = false;
             this.gLocalRankUrl.Visible = true;
@@ -1966,7 +1963,7 @@ private void InitializeComponent(){
             this.lbLocalRankTip.Name = "lbLocalRankTip";
             this.lbLocalRankTip.Size = new System.Drawing.Size(228, 15);
             this.lbLocalRankTip.TabIndex = 18;
-            this.lbLocalRankTip.Text = "<font color=\"#FF0000\">本机地域排名结果</font>";
+            this.lbLocalRankTip.Text = "<font color=\"#FF0000\">排名恢复记录</font>";
             // 
             // btnRefreshLocalRank
             // 
@@ -1975,7 +1972,7 @@ private void InitializeComponent(){
             this.btnRefreshLocalRank.Size = new System.Drawing.Size(75, 23);
             this.btnRefreshLocalRank.TabIndex = 2;
             this.btnRefreshLocalRank.Text = "更新";
-            this.btnRefreshLocalRank.Click += new System.EventHandler(this.btnRefreshLocalRank_Click);
+            this.btnRefreshLocalRank.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // tabNoticePage
             // 
@@ -2002,7 +1999,7 @@ private void InitializeComponent(){
             this.tabHistoryPage.Controls.Add(this.btnHistorySearch);
             this.tabHistoryPage.Name = "tabHistoryPage";
             this.tabHistoryPage.Size = new System.Drawing.Size(1111, 566);
-            this.tabHistoryPage.Text = "历史记录";
+            this.tabHistoryPage.Text = "超级收录";
             // 
             // lbHistoryHelp
             // 
@@ -2012,7 +2009,7 @@ private void InitializeComponent(){
             this.lbHistoryHelp.Name = "lbHistoryHelp";
             this.lbHistoryHelp.Size = new System.Drawing.Size(727, 92);
             this.lbHistoryHelp.TabIndex = 4;
-            this.lbHistoryHelp.Text = "输入关键词后点击查询，可查看历史排名记录";
+            this.lbHistoryHelp.Text = "输入网页地址后点击提交（余额需100元以上），点击“查看”检查收录状态";
             // 
             // btnHistoryExport
             // 
@@ -2020,8 +2017,8 @@ private void InitializeComponent(){
             this.btnHistoryExport.Name = "btnHistoryExport";
             this.btnHistoryExport.Size = new System.Drawing.Size(75, 23);
             this.btnHistoryExport.TabIndex = 3;
-            this.btnHistoryExport.Text = "导出记录";
-            this.btnHistoryExport.Click += new System.EventHandler(this.btnHistoryExport_Click);
+            this.btnHistoryExport.Text = "刷新列表";
+            this.btnHistoryExport.Click += new System.EventHandler(this.LoadIncludeUrlList);
             // 
             // gridHistoryControl
             // 
@@ -2051,13 +2048,13 @@ private void InitializeComponent(){
             this.gridHistoryView.IndicatorWidth = 35;
             this.gridHistoryView.Name = "gridHistoryView";
             this.gridHistoryView.OptionsView.ShowGroupPanel = false;
-            this.gridHistoryView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridHistoryView_RowCellClick);
+            this.gridHistoryView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView3_RowCellClick);
             this.gridHistoryView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
             // 
             // gHistoryGroup
             // 
-            this.gHistoryGroup.Caption = "组";
-            this.gHistoryGroup.FieldName = "Group";
+            this.gHistoryGroup.Caption = "网址";
+            this.gHistoryGroup.FieldName = "Url";
             this.gHistoryGroup.Name = "gHistoryGroup";
             this.gHistoryGroup.OptionsColumn.AllowEdit = false;
             this.gHistoryGroup.Visible = true;
@@ -2065,8 +2062,8 @@ private void InitializeComponent(){
             // 
             // gHistoryDate
             // 
-            this.gHistoryDate.Caption = "查询日期";
-            this.gHistoryDate.FieldName = "SearchDate";
+            this.gHistoryDate.Caption = "提交时间";
+            this.gHistoryDate.FieldName = "StartTime";
             this.gHistoryDate.GroupFormat.FormatString = "d";
             this.gHistoryDate.GroupFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.gHistoryDate.Name = "gHistoryDate";
@@ -2076,8 +2073,8 @@ private void InitializeComponent(){
             // 
             // gHistoryArea
             // 
-            this.gHistoryArea.Caption = "地域";
-            this.gHistoryArea.FieldName = "Area";
+            this.gHistoryArea.Caption = "状态";
+            this.gHistoryArea.FieldName = "Status";
             this.gHistoryArea.Name = "gHistoryArea";
             this.gHistoryArea.OptionsColumn.AllowEdit = false;
             this.gHistoryArea.Visible = true;
@@ -2086,14 +2083,14 @@ private void InitializeComponent(){
             // gHistoryUrl
             // 
             this.gHistoryUrl.Caption = "链接";
-            this.gHistoryUrl.FieldName = "Url";
+            this.gHistoryUrl.FieldName = "id";
             this.gHistoryUrl.Name = "gHistoryUrl";
             this.gHistoryUrl.OptionsColumn.AllowEdit = false;
             // 
             // gHistoryRank
             // 
-            this.gHistoryRank.Caption = "排名";
-            this.gHistoryRank.FieldName = "Rank";
+            this.gHistoryRank.Caption = "费用";
+            this.gHistoryRank.FieldName = "Score";
             this.gHistoryRank.Name = "gHistoryRank";
             this.gHistoryRank.OptionsColumn.AllowEdit = false;
             this.gHistoryRank.Visible = true;
@@ -2101,8 +2098,8 @@ private void InitializeComponent(){
             // 
             // gHistoryQuickRank
             // 
-            this.gHistoryQuickRank.Caption = "快速";
-            this.gHistoryQuickRank.FieldName = "QuickRank";
+            this.gHistoryQuickRank.Caption = "检查时间";
+            this.gHistoryQuickRank.FieldName = "CheckTime";
             this.gHistoryQuickRank.Name = "gHistoryQuickRank";
             this.gHistoryQuickRank.OptionsColumn.AllowEdit = false;
             this.gHistoryQuickRank.Visible = true;
@@ -2110,8 +2107,8 @@ private void InitializeComponent(){
             // 
             // gHistoryRowTime
             // 
-            this.gHistoryRowTime.Caption = "记录时间";
-            this.gHistoryRowTime.FieldName = "RowTime";
+            this.gHistoryRowTime.Caption = "快照时间";
+            this.gHistoryRowTime.FieldName = "ShotTime";
             this.gHistoryRowTime.Name = "gHistoryRowTime";
             this.gHistoryRowTime.Visible = true;
             this.gHistoryRowTime.VisibleIndex = 2;
@@ -2137,7 +2134,7 @@ private void InitializeComponent(){
             this.txtHistorySearch.Name = "txtHistorySearch";
             this.txtHistorySearch.Size = new System.Drawing.Size(430, 21);
             this.txtHistorySearch.TabIndex = 1;
-            this.txtHistorySearch.MouseDown += new System.Windows.Forms.MouseEventHandler(this.txtHistorySearch_MouseDown);
+            this.txtHistorySearch.MouseDown += new System.Windows.Forms.MouseEventHandler(this.simpleButton5_Click);
             // 
             // btnHistorySearch
             // 
@@ -2145,15 +2142,15 @@ private void InitializeComponent(){
             this.btnHistorySearch.Name = "btnHistorySearch";
             this.btnHistorySearch.Size = new System.Drawing.Size(75, 23);
             this.btnHistorySearch.TabIndex = 0;
-            this.btnHistorySearch.Text = "查询";
-            this.btnHistorySearch.Click += new System.EventHandler(this.btnHistorySearch_Click);
+            this.btnHistorySearch.Text = "提交";
+            this.btnHistorySearch.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // tabPageFindLocal
             // 
             this.tabPageFindLocal.Controls.Add(this.layoutControl2);
             this.tabPageFindLocal.Name = "tabPageFindLocal";
             this.tabPageFindLocal.Size = new System.Drawing.Size(1111, 566);
-            this.tabPageFindLocal.Text = "关键词地域查询";
+            this.tabPageFindLocal.Text = "批量查询";
             // 
             // layoutControl2
             // 
@@ -2242,9 +2239,9 @@ private void InitializeComponent(){
             this.cbRankChange.Name = "cbRankChange";
             this.cbRankChange.Size = new System.Drawing.Size(74, 18);
             this.cbRankChange.TabIndex = 14;
-            this.cbRankChange.Text = "并行搜索";
+            this.cbRankChange.Text = "全部查找";
             this.cbRankChange.UseVisualStyleBackColor = true;
-            this.cbRankChange.CheckedChanged += new System.EventHandler(this.cbRankChange_CheckedChanged);
+            this.cbRankChange.CheckedChanged += new System.EventHandler(this.checkEdit1_CheckedChanged_1);
             // 
             // checkBoxLocal
             // 
@@ -2254,7 +2251,7 @@ private void InitializeComponent(){
             this.checkBoxLocal.Name = "checkBoxLocal";
             this.checkBoxLocal.Size = new System.Drawing.Size(74, 18);
             this.checkBoxLocal.TabIndex = 13;
-            this.checkBoxLocal.Text = "并行搜索";
+            this.checkBoxLocal.Text = "验证链接";
             this.checkBoxLocal.UseVisualStyleBackColor = true;
             // 
             // simpleButton13
@@ -2263,7 +2260,7 @@ private void InitializeComponent(){
             this.simpleButton13.Name = "simpleButton13";
             this.simpleButton13.Size = new System.Drawing.Size(65, 23);
             this.simpleButton13.TabIndex = 12;
-            this.simpleButton13.Text = "强制使用搜索词";
+            this.simpleButton13.Text = "保存配置";
             this.simpleButton13.Click += new System.EventHandler(this.simpleButton13_Click);
             // 
             // checkBox11
@@ -2274,9 +2271,9 @@ private void InitializeComponent(){
             this.checkBox11.Name = "checkBox11";
             this.checkBox11.Size = new System.Drawing.Size(110, 18);
             this.checkBox11.TabIndex = 11;
-            this.checkBox11.Text = "更新指定排名";
+            this.checkBox11.Text = "覆盖保存";
             this.checkBox11.UseVisualStyleBackColor = true;
-            this.checkBox11.CheckedChanged += new System.EventHandler(this.checkBox11_CheckedChanged);
+            this.checkBox11.CheckedChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
             // 
             // radioButton11
             // 
@@ -2285,7 +2282,7 @@ private void InitializeComponent(){
             this.radioButton11.Name = "radioButton11";
             this.radioButton11.Size = new System.Drawing.Size(85, 18);
             this.radioButton11.TabIndex = 10;
-            this.radioButton11.Text = "已有排名的关键词";
+            this.radioButton11.Text = "只显示存在排名的关键词";
             this.radioButton11.UseVisualStyleBackColor = true;
             this.radioButton11.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
@@ -2296,7 +2293,7 @@ private void InitializeComponent(){
             this.radioButton10.Name = "radioButton10";
             this.radioButton10.Size = new System.Drawing.Size(85, 18);
             this.radioButton10.TabIndex = 9;
-            this.radioButton10.Text = "无排名项目";
+            this.radioButton10.Text = "只显示无排名的词";
             this.radioButton10.UseVisualStyleBackColor = true;
             this.radioButton10.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
@@ -2309,7 +2306,7 @@ private void InitializeComponent(){
             this.radioButton9.Size = new System.Drawing.Size(73, 18);
             this.radioButton9.TabIndex = 8;
             this.radioButton9.TabStop = true;
-            this.radioButton9.Text = "全部关键词";
+            this.radioButton9.Text = "全部显示";
             this.radioButton9.UseVisualStyleBackColor = true;
             this.radioButton9.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
@@ -2319,8 +2316,8 @@ private void InitializeComponent(){
             this.simpleButton12.Name = "simpleButton12";
             this.simpleButton12.Size = new System.Drawing.Size(79, 23);
             this.simpleButton12.TabIndex = 7;
-            this.simpleButton12.Text = "清除关键词";
-            this.simpleButton12.Click += new System.EventHandler(this.simpleButton12_Click);
+            this.simpleButton12.Text = "载入配置";
+            this.simpleButton12.Click += new System.EventHandler(this.simpleButton3_Click);
             // 
             // simpleButton11
             // 
@@ -2328,8 +2325,8 @@ private void InitializeComponent(){
             this.simpleButton11.Name = "simpleButton11";
             this.simpleButton11.Size = new System.Drawing.Size(71, 23);
             this.simpleButton11.TabIndex = 6;
-            this.simpleButton11.Text = "打开搜索结果";
-            this.simpleButton11.Click += new System.EventHandler(this.simpleButton11_Click);
+            this.simpleButton11.Text = "导出";
+            this.simpleButton11.Click += new System.EventHandler(this.simpleButton7_Click);
             // 
             // simpleButton9
             // 
@@ -2337,7 +2334,7 @@ private void InitializeComponent(){
             this.simpleButton9.Name = "simpleButton9";
             this.simpleButton9.Size = new System.Drawing.Size(67, 23);
             this.simpleButton9.TabIndex = 5;
-            this.simpleButton9.Text = "清除";
+            this.simpleButton9.Text = "更新排名";
             this.simpleButton9.Click += new System.EventHandler(this.simpleButton9_Click);
             // 
             // progressBarControl2
@@ -2364,8 +2361,8 @@ private void InitializeComponent(){
             this.simpleButton8.Name = "simpleButton8";
             this.simpleButton8.Size = new System.Drawing.Size(75, 23);
             this.simpleButton8.TabIndex = 2;
-            this.simpleButton8.Text = "开始";
-            this.simpleButton8.Click += new System.EventHandler(this.simpleButton8_Click);
+            this.simpleButton8.Text = "导入查询";
+            this.simpleButton8.Click += new System.EventHandler(this.simpleButton6_Click);
             // 
             // gridLocalItems
             // 
@@ -2398,7 +2395,7 @@ private void InitializeComponent(){
             // 
             this.gridColumn7.Caption = "关键词";
             this.gridColumn7.ColumnEdit = this.repositoryItemHyperLinkEdit2;
-            this.gridColumn7.FieldName = "KeywordText";
+            this.gridColumn7.FieldName = "Keyword";
             this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.OptionsColumn.AllowEdit = false;
             this.gridColumn7.Visible = true;
@@ -2411,8 +2408,8 @@ private void InitializeComponent(){
             // 
             // gridColumn2
             // 
-            this.gridColumn2.Caption = "组";
-            this.gridColumn2.FieldName = "GroupName";
+            this.gridColumn2.Caption = "排名";
+            this.gridColumn2.FieldName = "Rank";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.OptionsColumn.AllowEdit = false;
             this.gridColumn2.Visible = true;
@@ -2423,16 +2420,16 @@ private void InitializeComponent(){
             this.gridColumn8.AppearanceCell.Options.UseTextOptions = true;
             this.gridColumn8.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             this.gridColumn8.Caption = "URL";
-            this.gridColumn8.FieldName = "DestUrl";
+            this.gridColumn8.FieldName = "RealLinkUrl";
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.VisibleIndex = 2;
             // 
             // gridColumn12
             // 
-            this.gridColumn12.Caption = "查询";
+            this.gridColumn12.Caption = "状态";
             this.gridColumn12.ColumnEdit = this.repositoryItemHyperLinkEdit2;
-            this.gridColumn12.FieldName = "QueryResult";
+            this.gridColumn12.FieldName = "RelateUrl";
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.OptionsColumn.AllowEdit = false;
             this.gridColumn12.Tag = "";

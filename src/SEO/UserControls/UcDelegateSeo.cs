@@ -8,7 +8,6 @@
  * StopApplicationRemindPlus(0), and OnCheckComplete runs first unless StopWork is set.
  */
 using Common;
-using Control;
 using HtmlAgilityPack;
 using Model.Client;
 using System;
@@ -33,53 +32,53 @@ namespace SEO.UserControls
         /// </summary>
         private string checkDomain;
 
-        private Point startPoint;
+        private Point mousePot;
         private bool isFirst;
         #region 控件
 
         private System.ComponentModel.IContainer components;
 
-        private BindingSource bindingSource1;
+        private BindingSource keywordRankInfoItemsBindingSource1;
 
         /// <summary>
         /// Grid source for the result rows; it is never bound to checkKeys itself, only to a fresh
         /// ToList copy taken under the checkKeys lock.
         /// </summary>
-        private BindingSource checkKeyBindingSource;
+        private BindingSource keywordRankInfoItemsBindingSource;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn KeywordGColumn;
 
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
 
-        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.PanelControl groupControl10;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton1;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
 
-        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.GridControl gridKeywordPageControl;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridKeywordPageView;
 
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraGrid.Columns.GridColumn DestUrlGColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
+        private DevExpress.XtraGrid.Columns.GridColumn GChange;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+        private DevExpress.XtraGrid.Columns.GridColumn gSelectGColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
+        private DevExpress.XtraGrid.Columns.GridColumn gSearchEngineGColumn;
 
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
 
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
+        private DevExpress.XtraGrid.Columns.GridColumn GGroupColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
+        private DevExpress.XtraGrid.Columns.GridColumn gbNum;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn11;
+        private DevExpress.XtraGrid.Columns.GridColumn gKeyword;
 
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn12;
 
@@ -89,230 +88,230 @@ namespace SEO.UserControls
 
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
+        private DevExpress.XtraTab.XtraTabPage tabKeywordRankPage;
 
-        private DevExpress.XtraEditors.PanelControl editPanel;
+        private DevExpress.XtraEditors.PanelControl groupControl2;
 
-        private DevExpress.XtraEditors.SimpleButton checkButton;
+        private DevExpress.XtraEditors.SimpleButton keywordInterval;
 
-        private DevExpress.XtraEditors.PanelControl resultPanel;
+        private DevExpress.XtraEditors.PanelControl groupControl1;
 
-        private DevExpress.XtraEditors.CheckEdit checkEdit1;
+        private DevExpress.XtraEditors.CheckEdit cbKeywordByGroup;
 
-        private DevExpress.XtraEditors.LabelControl moneyLabel;
+        private DevExpress.XtraEditors.LabelControl lbKeywordTaskPageMessage;
 
-        private DevExpress.XtraEditors.LabelControl statusLabel;
+        private DevExpress.XtraEditors.LabelControl lbKeywordEngineMessage;
 
         /// <summary>
         /// Its Maximum is set to the number of keywords to run, and in batch mode it is lowered by
         /// one for each keyword handed off instead of being checked in the loop.
         /// </summary>
-        private DevExpress.XtraEditors.ProgressBarControl checkProgressBar;
+        private DevExpress.XtraEditors.ProgressBarControl progressBarLocal;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton3;
+        private DevExpress.XtraEditors.SimpleButton btnSearchEngine;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton4;
+        private DevExpress.XtraEditors.SimpleButton btnStopKeywordRank;
 
-        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl lbKeywordEngine;
 
-        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.LabelControl lbKeywordTaskPage;
 
-        private DevExpress.XtraGrid.GridControl resultGridControl;
+        private DevExpress.XtraGrid.GridControl gridKeywordControl;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView resultGridView;
+        private DevExpress.XtraGrid.Views.Grid.GridView _keywordView;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
+        private DevExpress.XtraGrid.Columns.GridColumn gDestUrl;
 
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn14;
+        private DevExpress.XtraGrid.Columns.GridColumn gSearchEngine;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn15;
+        private DevExpress.XtraGrid.Columns.GridColumn gQuickRank;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn16;
+        private DevExpress.XtraGrid.Columns.GridColumn gRank;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn17;
+        private DevExpress.XtraGrid.Columns.GridColumn keywordGColumn;
 
-        private DevExpress.XtraTab.XtraTabControl mainTabControl;
+        private DevExpress.XtraTab.XtraTabControl tbContent;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn18;
+        private DevExpress.XtraGrid.Columns.GridColumn gCheckColumn;
 
-        private DevExpress.XtraEditors.ComboBoxEdit domainComboBox;
+        private DevExpress.XtraEditors.ComboBoxEdit keywordRankInterval;
 
         private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit1;
 
-        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.LabelControl lbLoadMaxKeywordCount;
 
-        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl lblKeywordInfo;
 
         /// <summary>
         /// When checked, keywords come from keywordMemo one per line; otherwise one check runs
         /// against the combo text alone.
         /// </summary>
-        private CheckBox multiKeywordCheckBox;
+        private CheckBox cbKeywordNotWarning;
 
-        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.LabelControl lblNoWarning;
 
-        private DevExpress.XtraEditors.MemoEdit keywordMemo;
+        private DevExpress.XtraEditors.MemoEdit txtKeywordInfo;
 
         private DevExpress.XtraEditors.PanelControl panelControl2;
 
-        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.LabelControl lbkeywordRankInterval;
 
         private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit2;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn19;
+        private DevExpress.XtraGrid.Columns.GridColumn GroupColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn20;
+        private DevExpress.XtraGrid.Columns.GridColumn KeywordColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn21;
+        private DevExpress.XtraGrid.Columns.GridColumn gDestUrlColumn;
 
-        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl lbkeywordBaseUrl;
 
-        private DevExpress.XtraEditors.LabelControl noticeLabel;
+        private DevExpress.XtraEditors.LabelControl lbNotLoadKeywordCount;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn22;
+        private DevExpress.XtraGrid.Columns.GridColumn gDestSearchUrlColumn;
 
         /// <summary>
         /// Hidden whenever the user returns to the edit panel.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn extraResultColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn GLocalRankColumn;
 
         /// <summary>
         /// Shown only when the user's SiteID is "3384"; hidden in the constructor otherwise,
         /// together with siteTabPage2.
         /// </summary>
-        private DevExpress.XtraTab.XtraTabPage siteTabPage1;
+        private DevExpress.XtraTab.XtraTabPage tabNoticePage;
 
-        private DevExpress.XtraGrid.GridControl gridControl2;
+        private DevExpress.XtraGrid.GridControl gridLocalResultKeywordControl;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridLocalResultKeywordView;
 
         private DevExpress.XtraEditors.PanelControl panelControl3;
 
-        private DevExpress.XtraEditors.PanelControl panelControl4;
+        private DevExpress.XtraEditors.PanelControl panelControl15;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton5;
 
-        private DevExpress.XtraEditors.MemoEdit memoEdit1;
+        private DevExpress.XtraEditors.MemoEdit txtLocalKeywords;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton6;
+        private DevExpress.XtraEditors.SimpleButton btnAddLocalKeywords;
 
-        private DevExpress.XtraEditors.CheckEdit checkEdit2;
+        private DevExpress.XtraEditors.CheckEdit cbxKeywordType;
 
-        private DevExpress.XtraEditors.CheckEdit checkEdit3;
+        private DevExpress.XtraEditors.CheckEdit cbLogItemCheckedRank;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView batchResultGridView;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridKeywordView;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn23;
+        private DevExpress.XtraGrid.Columns.GridColumn gSearchEngineColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn24;
+        private DevExpress.XtraGrid.Columns.GridColumn gQuickRankColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn25;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn26;
+        private DevExpress.XtraGrid.Columns.GridColumn gUpdateTimeColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn27;
+        private DevExpress.XtraGrid.Columns.GridColumn gResultColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn28;
+        private DevExpress.XtraGrid.Columns.GridColumn gAddTimeColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn29;
+        private DevExpress.XtraGrid.Columns.GridColumn gEndTimeColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn30;
+        private DevExpress.XtraGrid.Columns.GridColumn gUpdateInfoColumn;
 
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbHangup;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton7;
+        private DevExpress.XtraEditors.SimpleButton btnCheckUrl;
 
-        private BindingSource bindingSource2;
+        private BindingSource localResultBindingSource;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn31;
+        private DevExpress.XtraGrid.Columns.GridColumn gStatusColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn32;
+        private DevExpress.XtraGrid.Columns.GridColumn btnJumpUrl;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn33;
+        private DevExpress.XtraGrid.Columns.GridColumn gStartTimeColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn34;
+        private DevExpress.XtraGrid.Columns.GridColumn gDaysColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn35;
+        private DevExpress.XtraGrid.Columns.GridColumn gOperationColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn36;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalSearchKeyword;
 
         private DevExpress.XtraEditors.ProgressBarControl progressBarControl1;
 
-        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl lbLocalKeywordTip;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton8;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit3;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit keywordRepos;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn37;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalPcResult;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
+        private DevExpress.XtraTab.XtraTabPage tabLocalResultPage;
 
-        private DevExpress.XtraTab.XtraTabPage siteTabPage2;
+        private DevExpress.XtraTab.XtraTabPage tabHistoryPage;
 
-        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl lbLocalKeywordHelp;
 
-        private DevExpress.XtraGrid.GridControl gridControl3;
+        private DevExpress.XtraGrid.GridControl gridHistoryControl;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridHistoryView;
 
         private DevExpress.XtraEditors.TextEdit textEdit1;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton9;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton10;
+        private DevExpress.XtraEditors.SimpleButton btnStopLocalRank;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn38;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalYesterdayResult;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn39;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalSearchEngineResult;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn40;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalQuickResult;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn41;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalResultDestUrl;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn42;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalChangeResult;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn43;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalBestRankResult;
 
-        private BindingSource bindingSource3;
+        private BindingSource historyBindingSource;
 
-        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.LabelControl lbRemark;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn44;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalCheckColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn45;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankKeyword;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit4;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemOperationLink;
 
         /// <summary>
         /// Chooses DHYvvHY5sr and the batch columns instead of BLcvNAMBdD for both single and list
         /// checks.
         /// </summary>
-        private CheckBox batchModeCheckBox;
+        private CheckBox cbAutoKeywordRank;
 
         /// <summary>
         /// Shown only in batch list mode, where it is placed at visible index 2 and batchColumn2 at
         /// index 3.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn batchColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gYesterday;
 
-        private DevExpress.XtraGrid.Columns.GridColumn batchColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gGroupInfo;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn46;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankQuick;
 
-        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.LabelControl lbLocalStatusMessage;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
+        private DevExpress.XtraTab.XtraTabPage tabPageFindLocal;
 
         private DevExpress.XtraLayout.LayoutControl layoutControl2;
 
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
 
         private DevExpress.XtraEditors.PanelControl panelControl5;
 
-        private DevExpress.XtraGrid.GridControl gridControl4;
+        private DevExpress.XtraGrid.GridControl gridLocalItems;
 
         private DevExpress.XtraGrid.Views.Grid.GridView gridView4;
 
@@ -320,157 +319,298 @@ namespace SEO.UserControls
 
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn47;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankCount;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn48;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankTime;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn49;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankArea;
 
-        private DevExpress.XtraEditors.TextEdit textEdit2;
+        private DevExpress.XtraEditors.TextEdit txtCount;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton11;
 
         private DevExpress.XtraEditors.PanelControl panelControl6;
 
-        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.LabelControl lbLocalStatus;
 
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
 
         private DevExpress.XtraEditors.ProgressBarControl progressBarControl2;
 
-        private BindingSource bindingSource4;
+        private BindingSource KeywordRankInfodemobindingSource;
 
         private DevExpress.XtraCharts.ChartControl chartControl1;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton12;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn50;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankInfo;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit5;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemSearchLink;
 
         private DevExpress.XtraEditors.SimpleButton simpleButton13;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton14;
+        private DevExpress.XtraEditors.SimpleButton btnManualAdd;
 
-        private RadioButton radioButton1;
+        private RadioButton radioButton9;
 
-        private RadioButton radioButton2;
+        private RadioButton radioButton10;
 
-        private RadioButton radioButton3;
+        private RadioButton radioButton11;
 
-        private CheckBox checkBox1;
+        private CheckBox cbxIgnoreNetCafe;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton15;
+        private DevExpress.XtraEditors.SimpleButton btnStartLocalRank;
 
         /// <summary>
         /// Visible only to the 系统管理员 role; the constructor hides it and adminColumn2 for every
         /// other role.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn adminColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gBestRankColumn;
 
-        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.LabelControl lbCount;
 
-        private CheckBox checkBox2;
+        private CheckBox cbRankChange;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn51;
+        private DevExpress.XtraGrid.Columns.GridColumn gLocalRankUrl;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemLocalCheck;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton16;
+        private DevExpress.XtraEditors.SimpleButton btnRefreshLocalRank;
 
-        private DevExpress.XtraEditors.TextEdit textEdit3;
+        private DevExpress.XtraEditors.TextEdit txtDays;
 
-        private DevExpress.XtraEditors.LabelControl labelControl14;
+        private DevExpress.XtraEditors.LabelControl lbDays;
 
-        private DevExpress.XtraEditors.LabelControl labelControl15;
+        private DevExpress.XtraEditors.LabelControl lbArea;
 
-        private DevExpress.XtraEditors.LabelControl labelControl16;
+        private DevExpress.XtraEditors.LabelControl lbSearchEngine;
 
-        private DevExpress.XtraEditors.TextEdit textEdit4;
+        private DevExpress.XtraEditors.TextEdit txtArea;
 
-        private DevExpress.XtraEditors.TextEdit textEdit5;
+        private DevExpress.XtraEditors.TextEdit txtSearchEngine;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton17;
+        private DevExpress.XtraEditors.SimpleButton btnHistoryExport;
 
-        private DevExpress.XtraEditors.TextEdit textEdit6;
+        private DevExpress.XtraEditors.TextEdit txtKeyword;
 
-        private DevExpress.XtraEditors.LabelControl labelControl17;
+        private DevExpress.XtraEditors.LabelControl lbKeyword;
 
-        private DevExpress.XtraEditors.TextEdit textEdit7;
+        private DevExpress.XtraEditors.TextEdit txtUrl;
 
-        private DevExpress.XtraEditors.LabelControl labelControl18;
+        private DevExpress.XtraEditors.LabelControl lbUrl;
 
-        private DevExpress.XtraEditors.TextEdit textEdit8;
+        private DevExpress.XtraEditors.TextEdit txtContact;
 
-        private DevExpress.XtraEditors.LabelControl labelControl19;
+        private DevExpress.XtraEditors.LabelControl lbContact;
 
-        private DevExpress.XtraEditors.TextEdit textEdit9;
+        private DevExpress.XtraEditors.TextEdit txtNumber;
 
-        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraEditors.LabelControl lbNumber;
 
-        private DevExpress.XtraEditors.TextEdit textEdit10;
+        private DevExpress.XtraEditors.TextEdit txtHistorySearch;
 
-        private DevExpress.XtraEditors.LabelControl labelControl21;
+        private DevExpress.XtraEditors.LabelControl lbLocalRankHelp;
 
-        private DevExpress.XtraEditors.MemoEdit memoEdit2;
+        private DevExpress.XtraEditors.MemoEdit txtRemark;
 
-        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.LabelControl lbLocalRankTip;
 
-        private DevExpress.XtraEditors.LabelControl labelControl23;
+        private DevExpress.XtraEditors.LabelControl lbNotice;
 
-        private DevExpress.XtraEditors.LabelControl labelControl24;
+        private DevExpress.XtraEditors.LabelControl lbHistoryHelp;
 
-        private DevExpress.XtraEditors.PanelControl panelControl7;
+        private DevExpress.XtraEditors.PanelControl panelLocalRank;
 
-        private DevExpress.XtraGrid.GridControl gridControl5;
+        private DevExpress.XtraGrid.GridControl gridLocalRankControl;
 
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView5;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridLocalRankView;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn52;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryGroup;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit6;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemLocalRankLink;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn53;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryDate;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn54;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryArea;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemLocalRankCheck;
 
-        private DevExpress.XtraEditors.LabelControl labelControl25;
+        private DevExpress.XtraEditors.LabelControl lbChartInfo;
 
-        private DevExpress.XtraEditors.SimpleButton simpleButton18;
+        private DevExpress.XtraEditors.SimpleButton btnHistorySearch;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn55;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryUrl;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn56;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryRank;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn57;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryQuickRank;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn58;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryRowTime;
 
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
 
-        private DevExpress.XtraGrid.Columns.GridColumn adminColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn GYesterdayColumn;
 
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn59;
+        private DevExpress.XtraGrid.Columns.GridColumn gHistoryOperation;
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit7;
+        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHistoryLink;
 
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl2;
+        private DevExpress.XtraTab.XtraTabControl keywordTab;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
+        private DevExpress.XtraTab.XtraTabPage tabKeywordPage;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage5;
+        private DevExpress.XtraTab.XtraTabPage tabKeywordResultPage;
 
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl3;
+        private DevExpress.XtraTab.XtraTabControl tbResultPage;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage6;
+        private DevExpress.XtraTab.XtraTabPage tabResult;
 
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage7;
+        private DevExpress.XtraTab.XtraTabPage tabPage2;
 
-        private CheckBox checkBox3;
+        private CheckBox checkBoxLocal;
 
-        private CheckBox checkBox4;
+        private CheckBox checkBox11;
+
+        // 其他各部分使用的控件名，指向设计器中的同一控件
+        private DevExpress.XtraGrid.Columns.GridColumn state => GChange;
+        private DevExpress.XtraGrid.Columns.GridColumn urlF => GGroupColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn extraResultColumn => GLocalRankColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn adminColumn2 => GYesterdayColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn Pgh4FMQTIj => KeywordColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn statee => KeywordGColumn;
+        private BindingSource keywordRankInfoBindingSource => KeywordRankInfodemobindingSource;
+        private BindingSource pHLyS0uQHt => KeywordRankInfodemobindingSource;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1 => _keywordView;
+        private DevExpress.XtraGrid.Views.Grid.GridView yscoFKyHkO => _keywordView;
+        private DevExpress.XtraGrid.Views.Grid.GridView resultGridView => _keywordView;
+        private DevExpress.XtraEditors.SimpleButton fEJoN9Wgnx => btnAddLocalKeywords;
+        private DevExpress.XtraEditors.SimpleButton oLdoRoKnJY => btnCheckUrl;
+        private DevExpress.XtraGrid.Columns.GridColumn Y9Xojn03q5 => btnJumpUrl;
+        private DevExpress.XtraEditors.SimpleButton GlaobtU8nV => btnManualAdd;
+        private DevExpress.XtraEditors.SimpleButton Q3gTJ5agBR => btnRefreshLocalRank;
+        private DevExpress.XtraEditors.SimpleButton WLhow8iMIo => btnRefreshLocalRank;
+        private DevExpress.XtraEditors.SimpleButton Qal48yPdx6 => btnSearchEngine;
+        private DevExpress.XtraEditors.SimpleButton simpleButton3 => btnSearchEngine;
+        private DevExpress.XtraEditors.SimpleButton u2byhxtTtU => btnStopLocalRank;
+        private DevExpress.XtraEditors.SimpleButton QqN45bb4BS => btnStopKeywordRank;
+        private CheckBox batchModeCheckBox => cbAutoKeywordRank;
+        private DevExpress.XtraEditors.CheckEdit Sd54017dMY => cbKeywordByGroup;
+        private DevExpress.XtraEditors.CheckEdit checkEdit1 => cbKeywordByGroup;
+        private CheckBox Bv5o4hUF4u => cbKeywordNotWarning;
+        private CheckBox multiKeywordCheckBox => cbKeywordNotWarning;
+        private DevExpress.XtraEditors.CheckEdit Find_rank_Checkbox => cbLogItemCheckedRank;
+        private CheckBox EccTP2lpoT => cbRankChange;
+        private CheckBox chkAllFind => cbRankChange;
+        private CheckBox KuyyvssPeT => cbxIgnoreNetCafe;
+        private DevExpress.XtraEditors.CheckEdit AIW4NegJrx => cbxKeywordType;
+        private DevExpress.XtraCharts.ChartControl U6pyPgPEUf => chartControl1;
+        private CheckBox xlUyxUTbVZ => checkBox11;
+        private CheckBox XicT7dmXL5 => checkBoxLocal;
+        private CheckBox chkVerify => checkBoxLocal;
+        private DevExpress.XtraEditors.ComboBoxEdit W8QoBMtcm9 => cmbHangup;
+        private DevExpress.XtraGrid.Columns.GridColumn j7goV9fnjP => gAddTimeColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn adminColumn1 => gBestRankColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn Xgg4PoTSWe => gDestSearchUrlColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn ckpokxwtDa => gDestUrl;
+        private DevExpress.XtraGrid.Columns.GridColumn gPr4GoLits => gEndTimeColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn batchColumn2 => gGroupInfo;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4 => gHistoryOperation;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5 => gHistoryUrl;
+        private DevExpress.XtraGrid.Columns.GridColumn EiOodctQro => gKeyword;
+        private DevExpress.XtraGrid.Columns.GridColumn BwwTl8XQyl => gLocalRankArea;
+        private DevExpress.XtraGrid.Columns.GridColumn yw0oLHy1UV => gLocalRankColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn HQsTscD8sp => gLocalRankInfo;
+        private DevExpress.XtraGrid.Columns.GridColumn m2toZBhYMx => gLocalSearchEngineResult;
+        private DevExpress.XtraGrid.Columns.GridColumn AdM46ASnsB => gOperationColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn RcDofqb3Ti => gRank;
+        private DevExpress.XtraGrid.Columns.GridColumn Dks4jkT2E5 => gResultColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn treport => gSelectGColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn TIBTND9INC => gStatusColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn DSG4nmtEPR => gUpdateInfoColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn I2w4Bjiip3 => gUpdateTimeColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn batchColumn1 => gYesterday;
+        private DevExpress.XtraGrid.Columns.GridColumn AF8428K67f => gbNum;
+        private DevExpress.XtraGrid.Columns.GridColumn tpEyMsjE2l => gridColumn12;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6 => gridColumn12;
+        private DevExpress.XtraGrid.Columns.GridColumn FXqyNFVEV9 => gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gLDycOS4d1 => gridColumn7;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView3 => gridHistoryView;
+        private DevExpress.XtraGrid.GridControl resultGridControl => gridKeywordControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView IvH4wWUxR9 => gridKeywordPageView;
+        private DevExpress.XtraGrid.Views.Grid.GridView wNL4KGOvIU => gridKeywordView;
+        private DevExpress.XtraGrid.Views.Grid.GridView batchResultGridView => gridKeywordView;
+        private DevExpress.XtraGrid.GridControl tnu4pvZU09 => gridLocalRankControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView cwjTmyZYy4 => gridLocalRankView;
+        private DevExpress.XtraGrid.Views.Grid.GridView IwIoQLl3kp => gridLocalResultKeywordView;
+        private DevExpress.XtraGrid.Views.Grid.GridView nkwys8o5g2 => gridView4;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2 => gridView4;
+        private DevExpress.XtraEditors.PanelControl resultPanel => groupControl1;
+        private DevExpress.XtraEditors.PanelControl editPanel => groupControl2;
+        private BindingSource includeUrlInfoBindingSource => historyBindingSource;
+        private DevExpress.XtraGrid.Columns.GridColumn NDq4qb10ob => keywordGColumn;
+        private DevExpress.XtraEditors.SimpleButton UsO4RHVl7X => keywordInterval;
+        private DevExpress.XtraEditors.SimpleButton checkButton => keywordInterval;
+        private BindingSource eeb4lNglXQ => keywordRankInfoItemsBindingSource;
+        private BindingSource checkKeyBindingSource => keywordRankInfoItemsBindingSource;
+        private BindingSource iyw4suDQFN => keywordRankInfoItemsBindingSource1;
+        private BindingSource keyDelegateBindingSource => keywordRankInfoItemsBindingSource1;
+        private DevExpress.XtraEditors.ComboBoxEdit zHPoXKNXSd => keywordRankInterval;
+        private DevExpress.XtraEditors.ComboBoxEdit WeEyT0WL4s => keywordRankInterval;
+        private DevExpress.XtraEditors.ComboBoxEdit domainComboBox => keywordRankInterval;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl2 => keywordTab;
+        private DevExpress.XtraEditors.LabelControl statusLabel => lbKeywordEngineMessage;
+        private DevExpress.XtraEditors.LabelControl moneyLabel => lbKeywordTaskPageMessage;
+        private DevExpress.XtraEditors.LabelControl tRv4h8BqLl => lbLoadMaxKeywordCount;
+        private DevExpress.XtraEditors.LabelControl jRcTasIKdl => lbLocalStatusMessage;
+        private DevExpress.XtraEditors.LabelControl T68oeZT9j1 => lbNotLoadKeywordCount;
+        private DevExpress.XtraEditors.LabelControl noticeLabel => lbNotLoadKeywordCount;
+        private BindingSource DemoEPMQMC => localResultBindingSource;
+        private DevExpress.XtraEditors.PanelControl aRyocKibKB => panelControl15;
+        private DevExpress.XtraEditors.PanelControl panelControl4 => panelControl15;
+        private DevExpress.XtraEditors.PanelControl a2foTWPtOa => panelControl2;
+        private DevExpress.XtraEditors.PanelControl M1Lo352MTo => panelControl3;
+        private DevExpress.XtraEditors.PanelControl panelControl7 => panelLocalRank;
+        private DevExpress.XtraEditors.ProgressBarControl checkProgressBar => progressBarControl1;
+        private DevExpress.XtraEditors.ProgressBarControl Jnjy6Xw2nZ => progressBarControl2;
+        private DevExpress.XtraEditors.ProgressBarControl fuWoIUHTMj => progressBarLocal;
+        private RadioButton zDnyBBJ36W => radioButton9;
+        private DevExpress.XtraEditors.SimpleButton ipsorjUj2J => simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton Ir64g7tBXD => simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton mFhyGwa0q5 => simpleButton12;
+        private DevExpress.XtraEditors.SimpleButton xBayj4VE8l => simpleButton13;
+        private DevExpress.XtraEditors.SimpleButton simpleButton4 => simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton KyVoOLBNiQ => simpleButton5;
+        private DevExpress.XtraEditors.SimpleButton simpleButton6 => simpleButton8;
+        private DevExpress.XtraTab.XtraTabPage siteTabPage2 => tabHistoryPage;
+        private DevExpress.XtraTab.XtraTabPage siteTabPage1 => tabNoticePage;
+        private DevExpress.XtraTab.XtraTabControl pCfouQr7L6 => keywordTab;
+        private DevExpress.XtraTab.XtraTabControl mainTabControl => tbContent;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl3 => tbResultPage;
+        private System.ComponentModel.IContainer qaA4kThLtk => components;
+
+        /// <summary>
+        /// 检测的域名（不含http://），托管、查看排名与报价都以它为目标网站
+        /// </summary>
+        private string er64DfnHSm => checkDomain;
+        private string CodingForGetSearchUrlOfMaxRank => checkDomain;
+        private bool iY54Jr5rh9 => isFirst;
+
+        /// <summary>
+        /// 批量删除进行中为 false
+        /// </summary>
+        private bool canSend = true;
+        private readonly List<Model.KeyDelegate> deletedKeys = new List<Model.KeyDelegate>();
+        private DevExpress.XtraEditors.TextEdit A17Tufgvwo => txtArea;
+        private DevExpress.XtraEditors.TextEdit RVOTXF2d4b => txtContact;
+        private DevExpress.XtraEditors.TextEdit MfSyUvLm5O => txtCount;
+        private DevExpress.XtraEditors.TextEdit m0FypjI425 => txtDays;
+        private DevExpress.XtraEditors.TextEdit DBobjectTextBox => txtHistorySearch;
+        private DevExpress.XtraEditors.TextEdit g8dTd2nIFP => txtKeyword;
+        private DevExpress.XtraEditors.MemoEdit keywordMemo => txtKeywordInfo;
+        private DevExpress.XtraEditors.MemoEdit RWAog2L5I1 => txtLocalKeywords;
+        private DevExpress.XtraEditors.TextEdit zbvyRgYT6H => txtNumber;
+        private DevExpress.XtraEditors.TextEdit WXwy2uWNcN => txtSearchEngine;
+        private DevExpress.XtraEditors.TextEdit XGFyq03bDL => txtUrl;
 
         #endregion
 
@@ -866,9 +1006,127 @@ namespace SEO.UserControls
         }
 
         /// <summary>
+        /// 返回编辑界面即中断查询
+        /// </summary>
+        private bool StopWork => !resultPanel.Visible;
+
+        /// <summary>
+        /// 关键字检测表中该关键词的行，没有时加入
+        /// </summary>
+        private CheckKey CheckRow(string key)
+        {
+            lock (checkKeys)
+            {
+                CheckKey row = checkKeys.Find(c => c.Key == key);
+                if (row == null)
+                {
+                    string note = null;
+                    checkKeys.Add(row = new CheckKey(key, "查询中", ref note));
+                }
+                return row;
+            }
+        }
+
+        /// <summary>
+        /// 查询关键词在检测域名下的百度排名
+        /// </summary>
+        private void BLcvNAMBdD(string key)
+        {
+            CheckKey row = CheckRow(key);
+            KeywordRankInfo info = new BLL.Client.Baidu().GetRankInfo(key, checkDomain, KeywordType.普通关键词, "", 0, false);
+            if (info == null)
+                row.State = "查询失败";
+            else
+            {
+                row.Rank = info.Rank;
+                row.CacheUrl = info.RealLinkUrl ?? "";
+                row.CacheTitle = info.KeywordTitle;
+                row.Url = checkDomain;
+                row.SeoBase = BaseConfig.SeoBase;
+                row.State = info.Rank > 0 ? "显示" : "无排名";
+            }
+            BeginInvoke(new ThreadStart(() => checkProgressBar.Increment(1)));
+        }
+
+        /// <summary>
+        /// 人工查询：外包平台对该关键词（批量记录取第一段）的报价与排名
+        /// </summary>
+        private void DHYvvHY5sr(string key)
+        {
+            CheckKey row = CheckRow(key.Split('_')[0]);
+            try
+            {
+                DelegateKeyWord web = BLL.Client.DelegateSeo.GetDelegateKeyWord(row.Key, checkDomain);
+                row.Id = web.Id;
+                row.State = web.State;
+                row.StateTitle = web.StateTitle;
+                row.WebPrice = (int)(double.Parse(web.Price) * 30d * BaseConfig.WebSeoBase);
+                row.Rank = IntPlus.Parse(web.Pm);
+                row.Level = web.Level.ToString();
+                row.Url = web.RealUrl;
+                row.Ip = web.Ip;
+                row.Mark = web.Standard;
+            }
+            catch (Exception ex)
+            {
+                row.State = "查询失败";
+                Logs.Error("人工查询失败：" + key, ex);
+            }
+            BeginInvoke(new ThreadStart(() => checkProgressBar.Increment(1)));
+        }
+
+        /// <summary>
+        /// 查询完成：显示结果与费用，画出排名分布
+        /// </summary>
+        private void OnCheckComplete()
+        {
+            List<CheckKey> list;
+            lock (checkKeys)
+                list = checkKeys.ToList();
+            Invoke(new ThreadStart(() =>
+            {
+                checkKeyBindingSource.DataSource = list;
+                ShowLoaded();
+                GetPrice();
+                ILbaEVHJ72(list.Select(c => c.Rank));
+            }));
+        }
+
+        /// <summary>
+        /// 查询结束（完成或中断）：放开按钮，显示状态；remind 为 0 时不另行提醒
+        /// </summary>
+        private void StopApplicationRemindPlus(int remind)
+        {
+            BeginInvoke(new ThreadStart(() =>
+            {
+                simpleButton3.Enabled = simpleButton4.Enabled = checkEdit1.Enabled = true;
+                statusLabel.Text = StopWork ? "查询已中断" : "查询完成";
+            }));
+        }
+
+        /// <summary>
+        /// 排名分布图：第一至第四页各有几个排名；ranks 为 null 时取本地排名列表当前显示的行
+        /// </summary>
+        private void ILbaEVHJ72(IEnumerable<int> ranks)
+        {
+            if (ranks == null)
+            {
+                List<int> shown = new List<int>();
+                for (int i = 0; i < nkwys8o5g2.RowCount; i++)
+                    shown.Add(((KeywordRankInfo)nkwys8o5g2.GetRow(i)).Rank);
+                ranks = shown;
+            }
+            string[] pages = { "第一页", "第二页", "第三页", "第四页" };
+            U6pyPgPEUf.Series[0].Points.Clear();
+            for (int p = 0; p < pages.Length; p++)
+                U6pyPgPEUf.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint(pages[p], new double[] { ranks.Count(r => r > p * 10 && r <= p * 10 + 10) }));
+            U6pyPgPEUf.Refresh();
+        }
+
+        /// <summary>
         /// 绘制rowhandle
         /// </summary>
-        private void OnCustomDrawRowIndicator(object c, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        private void GridView_CustomDrawRowIndicator(object c, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
         {
             // Numbers only data rows (handles of 0 or more), one-based: handle 0 is shown as "1"
             // and handle 9 as "10".

@@ -292,7 +292,7 @@ namespace SEO.UserControls
             {
                 adBrowser.Navigate("http://localhost/TalbeLorOnline/default.aspx?type=client");
                 Logs.Error("首页初始化广告Web时出现异常", ex);
-                SEO.BLL.Client.OprBugs.Error("首页初始化广告Web时出现异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[] { BaseConfig.UserInfo.SiteUrl });
+                BLL.Client.OprBugs.Error("首页初始化广告Web时出现异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[] { BaseConfig.UserInfo.SiteUrl });
             }
         }
 
@@ -536,7 +536,7 @@ namespace SEO.UserControls
                 {
                     foreach (Top3 top in result.Data)
                     {
-                        KeywordRankInfo rankInfo = new SEO.BLL.Client.Baidu().GetRankInfo(top.KeyWord, RequestPlus.GetRootUrl(top.Url), string.IsNullOrEmpty(top.Title) ? KeywordType.PC端 : KeywordType.PC端快照, top.Title, 0, false);
+                        KeywordRankInfo rankInfo = new BLL.Client.Baidu().GetRankInfo(top.KeyWord, RequestPlus.GetRootUrl(top.Url), string.IsNullOrEmpty(top.Title) ? KeywordType.PC端 : KeywordType.PC端快照, top.Title, 0, false);
                         if ((rankInfo != null) && (rankInfo.Rank >= 0))
                         {
                             apiManager.Request_Post<string>("Tops/AddRecord", new Top3Record
@@ -648,7 +648,7 @@ namespace SEO.UserControls
                     else
                     {
                         Logs.Error(MethodBase.GetCurrentMethod().DeclaringType, "通过系统计数器获取本软件实时Cpu使用率时出现异常", ex);
-                        SEO.BLL.Client.OprBugs.Error("通过系统计数器获取本软件实时Cpu使用率时出现异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[0]);
+                        BLL.Client.OprBugs.Error("通过系统计数器获取本软件实时Cpu使用率时出现异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[0]);
                     }
                 }
             }
@@ -709,7 +709,7 @@ namespace SEO.UserControls
                 {
                     return;
                 }
-                SEO.BLL.Client.OprBugs.Error("获取服务器状态时出错了!", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[0]);
+                BLL.Client.OprBugs.Error("获取服务器状态时出错了!", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new string[0]);
             }
         }
 
@@ -908,6 +908,7 @@ namespace SEO.UserControls
             updateDataButton.Text = "更新数据";
             updateDataButton.Click += new EventHandler(UpdateDataButton_Click);
 
+            scoreLabel.AllowHtmlString = true;
             scoreLabel.Location = new Point(14, 0x3a);
             scoreLabel.Name = "lbbalance";
             scoreLabel.Size = new Size(0x68, 14);

@@ -16,7 +16,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using BaseConfig;
 using BLL;
 using BLL.Client;
 using Common;
@@ -179,7 +178,7 @@ namespace SEO.UserControls
             }
             // Each returned ShotInfo supplies the RelateUrl, titles, shot time and rank read
             // below.
-            List<ShotInfo> list = BLL.GetLinks(new Keywords { Keyword = this.Keyword }, limit, true);
+            List<ShotInfo> list = BLL.GetLinks(new Model.Keywords { Keyword = this.Keyword }, limit, true);
 
             // This is the list bound in btnAnalyze_ItemClick; rows added to it appear in the grid
             // only after RefreshBindings runs.

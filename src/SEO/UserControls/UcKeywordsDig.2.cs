@@ -293,7 +293,7 @@ namespace SEO.UserControls
         /// The query for the current ranking pass; SeekKeyword replaces it, SeekKeywordStarted
         /// reads its keyword list, and saving reads its search engine and keyword type.
         /// </summary>
-        private IndependentQuery UpdateRanktagItem
+        private DigSiteInfo UpdateRanktagItem
         {
             get
             {
@@ -312,7 +312,9 @@ namespace SEO.UserControls
         /// </summary>
         private void SeekKeyword(string searchEngine, string url, string[] keylist, KeywordType keyType = KeywordType.普通关键词)
         {
-            IndependentQuery query = new IndependentQuery();
+            // The result panel shows the rows as they are ranked.
+            this.lookDetail.Visible = true;
+            DigSiteInfo query = new DigSiteInfo();
             query.SetSearchEngine(searchEngine);
             query.Url = url;
             query.SetKeyType(keyType);

@@ -20,11 +20,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using SEO.BLL.Client;
-using SEO.Common;
-using SEO.Model;
-using SEO.Model.Client;
-using Keywords = SEO.DataType.Send_Keywords.Model;
+using BLL.Client;
+using Common;
+using Model;
+using Model.Client;
+using Keywords = DataType.Send_Keywords.Model;
 using Label = System.Windows.Forms.Label;
 
 namespace SEO.UserControls
@@ -117,7 +117,7 @@ namespace SEO.UserControls
             //如果打开关键词管理界面，则定位到已导出的关键词
             var uckeywords = this.FindControl(typeof(UcKeywords), "") as UcKeywords;
             // When the keyword management control exists, switches it to tab 0 and asks its child
-            // "ucKeywordsManage" to select keywords matching the two text fields; each call is
+            // "ucKeywordsAll" to select keywords matching the two text fields; each call is
             // marshalled if needed.
             if (uckeywords != null)
             {
@@ -126,7 +126,7 @@ namespace SEO.UserControls
                 else
                     uckeywords.SelectTabIndex(0);
 
-                var keywordsManager = uckeywords.FindControl(typeof(UcKeywordsManage), "ucKeywordsManage") as UcKeywordsManage;
+                var keywordsManager = uckeywords.FindControl(typeof(UcKeywordsManage), "ucKeywordsAll") as UcKeywordsManage;
                 if (keywordsManager != null)
                 {
                     if (InvokeRequired)
@@ -184,7 +184,7 @@ namespace SEO.UserControls
             tpDigFormBaidu.Progress(new ThreadProgress.Function(() => DigSearchedKeywords(key, url, tpDigFormBaidu)));
             // The dig condition (independent keyword type, Baidu engine, this URL) is published
             // right after the worker starts.
-            var condition = new DigCondition();
+            var condition = new DigSiteInfo();
             condition.SetKeywordType(KeywordType.独立关键词);
             condition.SetEnginType(UcHelper.SearchEngine.百度.ToString());
             condition.Url = url;
@@ -207,7 +207,7 @@ namespace SEO.UserControls
             var sh = new BLL.SiteHelper();
             var keywordsList = new List<Keywords>();
 
-            I7VDTQtVqc.Invoke((ThreadStart)(() => I7VDTQtVqc.DataSource = keywordsList));
+            I7VDTQtVqc.Invoke((ThreadStart)(() => qfqe4XxZux.DataSource = keywordsList));
             foreach (var k in list)
             {
                 try
@@ -365,7 +365,7 @@ namespace SEO.UserControls
                         return;
                     }
                     // A right click opens the iframe search, and only for roles at or above 高级用户.
-                    if (e.Button == MouseButtons.Right && BaseConfig.UserInfo.Role >= UserType.高级用户)
+                    if (e.Button == MouseButtons.Right && BaseConfig.UserInfo.Role >= UserRole.高级用户)
                     {
                         UcSeeRank.Init(@"http://www.baidu.com/iframe/ns/baidu.html", 0, "", "query=" + row.Keywords);
                     }

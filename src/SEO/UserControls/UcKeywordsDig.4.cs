@@ -73,7 +73,7 @@ namespace SEO.UserControls
                         }
                     }
                 }
-                aBZAxJuZgfS4RjbcKu style = new aBZAxJuZgfS4RjbcKu();
+                DigSiteInfo style = new DigSiteInfo();
                 style.MTIioDWpqtL(Common.KeywordType.独立关键词);
                 style.zn9iooqSsDl("查询");
                 jXRLttIQC6(style);
@@ -207,7 +207,7 @@ namespace SEO.UserControls
             }
             // The style object is given the keyword type, the "查询" text and the root address, and
             // is applied before the run starts.
-            aBZAxJuZgfS4RjbcKu style = new aBZAxJuZgfS4RjbcKu();
+            DigSiteInfo style = new DigSiteInfo();
             style.MTIioDWpqtL(Common.KeywordType.独立关键词);
             style.zn9iooqSsDl("查询");
             style.Url = url;

@@ -232,9 +232,9 @@ namespace SEO.UserControls
             this.detailGridView.OptionsView.EnableAppearanceEvenRow = true;
             this.detailGridView.OptionsView.EnableAppearanceOddRow = true;
             this.detailGridView.OptionsView.ShowGroupPanel = false;
-            this.detailGridView.RowCellClick += new RowCellClickEventHandler(this.GridView_RowCellClick);
-            this.detailGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
-            this.detailGridView.CellValueChanging += new CellValueChangedEventHandler(this.GridView_CellValueChanged);
+            this.detailGridView.RowCellClick += new RowCellClickEventHandler(this.gvKeywords_CellClick);
+            this.detailGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gvKeywords_RowIndicatorCustomDrawEventHandler);
+            this.detailGridView.CellValueChanging += new CellValueChangedEventHandler(this.gv_keywords_CellValueChanged);
             this.detailSelectColumn.Caption = StringTable.Get(3602);
             this.detailSelectColumn.ColumnEdit = this.selectCheckEdit;
             this.detailSelectColumn.FieldName = StringTable.Get(47430);
@@ -307,9 +307,9 @@ namespace SEO.UserControls
             this.resultsGridView.OptionsView.EnableAppearanceEvenRow = true;
             this.resultsGridView.OptionsView.EnableAppearanceOddRow = true;
             this.resultsGridView.OptionsView.ShowGroupPanel = false;
-            this.resultsGridView.RowCellClick += new RowCellClickEventHandler(this.GridView_RowCellClick);
-            this.resultsGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
-            this.resultsGridView.CellValueChanged += new CellValueChangedEventHandler(this.GridView_CellValueChanged);
+            this.resultsGridView.RowCellClick += new RowCellClickEventHandler(this.gvKeywords_CellClick);
+            this.resultsGridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gvKeywords_RowIndicatorCustomDrawEventHandler);
+            this.resultsGridView.CellValueChanged += new CellValueChangedEventHandler(this.gv_keywords_CellValueChanged);
             this.selectColumn.Caption = StringTable.Get(3602);
             this.selectColumn.ColumnEdit = this.selectCheckEdit;
             this.selectColumn.FieldName = StringTable.Get(47430);
@@ -416,7 +416,7 @@ namespace SEO.UserControls
             this.lookupStartButton.Size = new Size(0x57, 0x17);
             this.lookupStartButton.TabIndex = 11;
             this.lookupStartButton.Text = StringTable.Get(10390);
-            this.lookupStartButton.Click += new EventHandler(this.LookupStartButton_Click);
+            this.lookupStartButton.Click += new EventHandler(this.simpleButton6_Click);
             this.lookupOptionsLabel.Location = new Point(20, 0x67);
             this.lookupOptionsLabel.Name = StringTable.Get(11294);
             this.lookupOptionsLabel.Size = new Size(60, 14);
@@ -530,7 +530,7 @@ namespace SEO.UserControls
             this.keywordsStartButton.Size = new Size(0x57, 0x17);
             this.keywordsStartButton.TabIndex = 13;
             this.keywordsStartButton.Text = StringTable.Get(10390);
-            this.keywordsStartButton.Click += new EventHandler(this.KeywordsStartButton_Click);
+            this.keywordsStartButton.Click += new EventHandler(this.simpleButton10_Click);
             this.keywordsSiteLabel.Location = new Point(0x2c, 0x43);
             this.keywordsSiteLabel.Name = StringTable.Get(3460);
             this.keywordsSiteLabel.Size = new Size(0x24, 14);
@@ -610,7 +610,7 @@ namespace SEO.UserControls
             this.memoStartButton.Size = new Size(0x57, 0x17);
             this.memoStartButton.TabIndex = 0x18;
             this.memoStartButton.Text = StringTable.Get(10390);
-            this.memoStartButton.Click += new EventHandler(this.MemoStartButton_Click);
+            this.memoStartButton.Click += new EventHandler(this.sbtnGetDig_Click);
             this.memoSiteCombo.Location = new Point(0x56, 0x41);
             this.memoSiteCombo.Name = StringTable.Get(49308);
             this.memoSiteCombo.Properties.BorderStyle = BorderStyles.Simple;
@@ -618,7 +618,7 @@ namespace SEO.UserControls
             this.memoSiteCombo.Size = new Size(0x15f, 0x15);
             this.memoSiteCombo.TabIndex = 0x16;
             this.memoSiteCombo.Click += new EventHandler(this.SiteEdit_Click);
-            this.memoSiteCombo.KeyPress += new KeyPressEventHandler(this.SiteCombo_KeyPress);
+            this.memoSiteCombo.KeyPress += new KeyPressEventHandler(this.cbUrl_KeyPress);
             this.searchPanel.Controls.Add(this.searchOptionCheck4);
             this.searchPanel.Controls.Add(this.searchOptionCheck3);
             this.searchPanel.Controls.Add(this.searchHintLabel);
@@ -681,7 +681,7 @@ namespace SEO.UserControls
             this.searchStartButton.Size = new Size(0x57, 0x17);
             this.searchStartButton.TabIndex = 0x2e;
             this.searchStartButton.Text = StringTable.Get(10390);
-            this.searchStartButton.Click += new EventHandler(this.SearchStartButton_Click);
+            this.searchStartButton.Click += new EventHandler(this.seekKeywordButton_Click);
             this.searchTextEdit.Location = new Point(0x56, 0x66);
             this.searchTextEdit.Name = StringTable.Get(49742);
             this.searchTextEdit.Properties.BorderStyle = BorderStyles.Simple;
@@ -846,19 +846,19 @@ namespace SEO.UserControls
             this.selectAllCheck.Properties.Caption = StringTable.Get(50330);
             this.selectAllCheck.Size = new Size(0x12, 0x13);
             this.selectAllCheck.TabIndex = 0x40;
-            this.selectAllCheck.CheckedChanged += new EventHandler(this.SelectAllCheck_CheckedChanged);
+            this.selectAllCheck.CheckedChanged += new EventHandler(this.cb_all_CheckedChanged);
             this.resultsActionButton1.Location = new Point(0x1bf, 0x172);
             this.resultsActionButton1.Name = StringTable.Get(50338);
             this.resultsActionButton1.Size = new Size(0x57, 0x17);
             this.resultsActionButton1.TabIndex = 0x43;
             this.resultsActionButton1.Text = StringTable.Get(50366);
-            this.resultsActionButton1.Click += new EventHandler(this.ResultsActionButton1_Click);
+            this.resultsActionButton1.Click += new EventHandler(this.btnQueryIndex_Click);
             this.resultsActionButton2.Location = new Point(0x21c, 0x172);
             this.resultsActionButton2.Name = StringTable.Get(50376);
             this.resultsActionButton2.Size = new Size(0x57, 0x17);
             this.resultsActionButton2.TabIndex = 0x41;
             this.resultsActionButton2.Text = StringTable.Get(50406);
-            this.resultsActionButton2.Click += new EventHandler(this.ResultsActionButton2_Click);
+            this.resultsActionButton2.Click += new EventHandler(this.btnDig_Click);
             this.depthLabel.Location = new Point(0xa3, 410);
             this.depthLabel.Name = StringTable.Get(50420);
             this.depthLabel.Size = new Size(0x3c, 14);
@@ -876,7 +876,7 @@ namespace SEO.UserControls
             this.depthCombo.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
             this.depthCombo.Size = new Size(0x30, 0x15);
             this.depthCombo.TabIndex = 0x3e;
-            this.depthCombo.EditValueChanged += new EventHandler(this.DepthCombo_EditValueChanged);
+            this.depthCombo.EditValueChanged += new EventHandler(this.cbSearchEngin_SelectedIndexChanged);
             this.levelLabel.Location = new Point(0x20, 410);
             this.levelLabel.Name = StringTable.Get(50504);
             this.levelLabel.Size = new Size(60, 14);
@@ -887,13 +887,13 @@ namespace SEO.UserControls
             this.cancelButton.Size = new Size(0x57, 0x17);
             this.cancelButton.TabIndex = 0x3f;
             this.cancelButton.Text = StringTable.Get(26548);
-            this.cancelButton.Click += new EventHandler(this.CancelButton_Click);
+            this.cancelButton.Click += new EventHandler(this.ResetDig);
             this.okButton.Location = new Point(0x1bf, 0x197);
             this.okButton.Name = StringTable.Get(50588);
             this.okButton.Size = new Size(0x57, 0x17);
             this.okButton.TabIndex = 0x39;
             this.okButton.Text = StringTable.Get(30688);
-            this.okButton.Click += new EventHandler(this.OkButton_Click);
+            this.okButton.Click += new EventHandler(this.btnSaveAndContinue_Click);
             this.limitTextEdit.EditValue = StringTable.Get(2066);
             this.limitTextEdit.Enabled = false;
             this.limitTextEdit.Location = new Point(0x62, 0x174);
@@ -905,8 +905,8 @@ namespace SEO.UserControls
             this.limitTextEdit.Properties.NullText = StringTable.Get(2066);
             this.limitTextEdit.Size = new Size(0x30, 0x15);
             this.limitTextEdit.TabIndex = 61;
-            this.limitTextEdit.EditValueChanged += new EventHandler(this.LimitTextEdit_EditValueChanged);
-            this.limitTextEdit.KeyPress += new KeyPressEventHandler(this.LimitTextEdit_KeyPress);
+            this.limitTextEdit.EditValueChanged += new EventHandler(this.cbScore_Leave);
+            this.limitTextEdit.KeyPress += new KeyPressEventHandler(this.txtKeyword_KeyPress);
             this.resultsInfoLabel.AllowHtmlString = true;
             this.resultsInfoLabel.Appearance.BackColor = Color.Transparent;
             this.resultsInfoLabel.Appearance.ForeColor = Color.Black;
@@ -989,7 +989,7 @@ namespace SEO.UserControls
             this.textStartButton.Size = new Size(0x57, 0x17);
             this.textStartButton.TabIndex = 0x35;
             this.textStartButton.Text = StringTable.Get(10390);
-            this.textStartButton.Click += new EventHandler(this.TextStartButton_Click);
+            this.textStartButton.Click += new EventHandler(this.btnStartDig_Click);
             this.textInputEdit.Location = new Point(0x56, 0x66);
             this.textInputEdit.Name = StringTable.Get(51216);
             this.textInputEdit.Properties.BorderStyle = BorderStyles.Simple;
@@ -1003,7 +1003,7 @@ namespace SEO.UserControls
             this.textSiteCombo.Size = new Size(0x15f, 0x15);
             this.textSiteCombo.TabIndex = 0x33;
             this.textSiteCombo.Click += new EventHandler(this.SiteEdit_Click);
-            this.textSiteCombo.KeyPress += new KeyPressEventHandler(this.SiteCombo_KeyPress);
+            this.textSiteCombo.KeyPress += new KeyPressEventHandler(this.cbUrl_KeyPress);
             this.listPanel.BorderStyle = BorderStyles.NoBorder;
             this.listPanel.Controls.Add(this.listWarningLabel);
             this.listPanel.Controls.Add(this.listStartButton);
@@ -1028,7 +1028,7 @@ namespace SEO.UserControls
             this.listStartButton.Size = new Size(0x4b, 0x17);
             this.listStartButton.TabIndex = 0x35;
             this.listStartButton.Text = StringTable.Get(10390);
-            this.listStartButton.Click += new EventHandler(this.ListStartButton_Click);
+            this.listStartButton.Click += new EventHandler(this.btnImportCache_Click);
             this.listSiteCombo.Location = new Point(0x56, 0x41);
             this.listSiteCombo.Name = StringTable.Get(51474);
             this.listSiteCombo.Properties.BorderStyle = BorderStyles.Simple;
@@ -1098,13 +1098,13 @@ namespace SEO.UserControls
             this.linkStartButton.Size = new Size(0x4b, 0x17);
             this.linkStartButton.TabIndex = 0x37;
             this.linkStartButton.Text = StringTable.Get(10390);
-            this.linkStartButton.Click += new EventHandler(this.LinkStartButton_Click);
+            this.linkStartButton.Click += new EventHandler(this.btnImportKeys_Click);
             this.linkBrowseButton.Location = new Point(0x17e, 100);
             this.linkBrowseButton.Name = StringTable.Get(51960);
             this.linkBrowseButton.Size = new Size(0x4b, 0x17);
             this.linkBrowseButton.TabIndex = 0x36;
             this.linkBrowseButton.Text = StringTable.Get(35580);
-            this.linkBrowseButton.Click += new EventHandler(this.LinkBrowseButton_Click);
+            this.linkBrowseButton.Click += new EventHandler(this.btnSelect_Click);
             this.linkPathEdit.Enabled = false;
             this.linkPathEdit.Location = new Point(0x56, 0x66);
             this.linkPathEdit.Name = StringTable.Get(51992);
@@ -1143,7 +1143,7 @@ namespace SEO.UserControls
             this.linkHyperLink.Properties.BorderStyle = BorderStyles.NoBorder;
             this.linkHyperLink.Size = new Size(0x36, 0x13);
             this.linkHyperLink.TabIndex = 0;
-            this.linkHyperLink.Click += new EventHandler(this.LinkHyperLink_Click);
+            this.linkHyperLink.Click += new EventHandler(this.btnExportToTxt_Click);
             base.AutoScaleDimensions = new SizeF(7f, 14f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.memoPanel);
@@ -1225,5 +1225,48 @@ namespace SEO.UserControls
             ((ISupportInitialize) this.linkHyperLink.Properties).EndInit();
             base.ResumeLayout(false);
         }
+
+        // The layout's controls.
+        private GridView detailGridView, resultsGridView;
+        private GridColumn detailSelectColumn, detailKeywordColumn, detailCountColumn, detailInfoColumn,
+                           detailLinkColumn, selectColumn, keywordColumn, countColumn, notesColumn,
+                           linkColumn, metricColumn, secondMetricColumn;
+        private RepositoryItemCheckEdit selectCheckEdit;
+        private RepositoryItemHyperLinkEdit linkEdit;
+        private GridControl resultsGrid;
+        private BindingSource resultsBindingSource, sitesBindingSource;
+        private Panel lookupPanel, progressPanel, keywordsPanel, memoPanel, searchPanel, statusPanel,
+                      resultsPanel;
+        private RadioGroup lookupSourceRadio, keywordsSourceRadio, memoSourceRadio, searchSourceRadio,
+                           textSourceRadio, listSourceRadio, linkSourceRadio;
+        private LabelControl lookupHintLabel, lookupOptionsLabel, lookupSiteLabel, lookupSourceLabel,
+                             secondProgressLabel, firstProgressLabel, secondProgressCaption,
+                             firstProgressCaption, keywordsHelpLabel, keywordsWarningLabel, keywordsHintLabel,
+                             keywordsSiteLabel, keywordsSourceLabel, memoHelpLabel, inputLabel, memoSiteLabel,
+                             memoSourceLabel, searchHintLabel, searchSiteLabel, searchOptionsLabel,
+                             searchInputLabel, searchSourceLabel, statusCaption4, statusCaption3,
+                             statusValueLabel2, statusValueLabel1, statusCaption2, statusCaption1,
+                             resultsSiteLabel, resultsSiteValueLabel, textOnlyLabel, resultsHelpLabel,
+                             minimumLabel, depthLabel, levelLabel, resultsInfoLabel, textHintLabel,
+                             textSiteLabel, textInputLabel, textSourceLabel, listWarningLabel, listInputLabel,
+                             listSourceLabel, listSiteLabel, linkWarningLabel, linkNoticeLabel, linkPathLabel,
+                             linkSiteLabel, linkSourceLabel;
+        private CheckEdit lookupOptionCheck1, lookupOptionCheck2, searchOptionCheck4, searchOptionCheck3,
+                          searchOptionCheck1, searchOptionCheck2, selectAllCheck;
+        private SimpleButton lookupStartButton, keywordsStartButton, memoStartButton, searchStartButton,
+                             resultsActionButton1, resultsActionButton2, cancelButton, okButton,
+                             textStartButton, listStartButton, linkStartButton, linkBrowseButton;
+        private LookUpEdit lookupSiteEdit, keywordsSiteEdit, searchSiteEdit;
+        private ProgressBarControl secondProgressBar, firstProgressBar, statusProgressBar4,
+                                   statusProgressBar3, statusProgressBar2, statusProgressBar1,
+                                   resultsProgressBar;
+        private MemoEdit inputMemo, listMemo;
+        private ComboBoxEdit memoSiteCombo, depthCombo, textSiteCombo, listSiteCombo;
+        private TextEdit searchTextEdit, limitTextEdit, textInputEdit, linkPathEdit;
+        private DataGridViewLinkColumn keywordLinkColumn;
+        private DataGridViewTextBoxColumn countTextColumn;
+        private Label statusLabel, separatorLabel;
+        private PanelControl textPanel, listPanel, linkPanel;
+        private HyperLinkEdit linkHyperLink;
     }
 }

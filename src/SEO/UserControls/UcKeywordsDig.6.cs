@@ -7,7 +7,7 @@
  * the method throws NullReferenceException.
  */
 using Common;
-using DataType.Send_Keywords;
+using static DataType.Send_Keywords;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -22,11 +22,6 @@ namespace SEO.UserControls
 {
 	public partial class UcKeywordsDig : BaseClientControl
 	{
-		/// <summary>
-		/// Same shape as EventHandler: a sender and EventArgs, with no return value.
-		/// </summary>
-		public delegate void KeywordAddedDelegate(object sender, EventArgs e);
-
 		/// <summary>
 		/// Holds one dig source: name and keys through get/set methods, Url through a property, and
 		/// a KeywordType. No value is checked, so name, url and keys stay null until set.
@@ -79,6 +74,19 @@ namespace SEO.UserControls
 			{
 				keywordType = value;
 			}
+
+			// The names the other pieces give these members.
+			public string GetSearchEngine() => GetName();
+			public void SetSearchEngine(string value) => SetName(value);
+			public string GetEnginType() => GetName();
+			public void SetEnginType(string value) => SetName(value);
+			public string iomio4mPm7c() => GetName();
+			public void zn9iooqSsDl(string value) => SetName(value);
+			public List<string> GetKeylist() => GetKeys();
+			public void SetKeylist(List<string> value) => SetKeys(value);
+			public KeywordType GetKeyType() => GetKeywordType();
+			public void SetKeyType(KeywordType value) => SetKeywordType(value);
+			public void MTIioDWpqtL(KeywordType value) => SetKeywordType(value);
 		}
 
 		private sealed class AizhanProgressInit

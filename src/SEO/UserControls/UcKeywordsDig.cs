@@ -12,8 +12,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using SEO.Cache;
-using SEO.Common;
+using Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -41,17 +40,17 @@ namespace SEO.UserControls
 
 		private IContainer components;
 
-		private Panel panel6;
+		private Panel panel6 => lookupPanel;
 
-		private Panel panel11;
+		private Panel panel11 => progressPanel;
 
-		private Panel panel5;
+		private Panel panel5 => keywordsPanel;
 
-		private Panel panel4;
+		private Panel panel4 => memoPanel;
 
-		private Panel panel3;
+		private Panel panel3 => searchPanel;
 
-		private Panel panel2;
+		private Panel panel2 => statusPanel;
 
 		private DataGridViewLinkColumn 导出关键词;
 
@@ -67,11 +66,11 @@ namespace SEO.UserControls
 
 		private SimpleButton simpleButton6;
 
-		private RadioGroup radioGroup2;
+		private RadioGroup radioGroup2 => keywordsSourceRadio;
 
 		private SimpleButton simpleButton10;
 
-		private RadioGroup radioGroup1;
+		private RadioGroup radioGroup1 => memoSourceRadio;
 
 		private LabelControl labelControl1;
 
@@ -79,7 +78,7 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl3;
 
-		private MemoEdit memoEdit1;
+		private MemoEdit memoEdit1 => inputMemo;
 
 		private LabelControl labelControl10;
 
@@ -87,9 +86,9 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl12;
 
-		private CheckEdit checkEdit2;
+		private CheckEdit checkEdit2 => lookupOptionCheck2;
 
-		private CheckEdit checkEdit1;
+		private CheckEdit checkEdit1 => lookupOptionCheck1;
 
 		private SimpleButton simpleButton11;
 
@@ -101,9 +100,9 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl17;
 
-		private ProgressBarControl progressBar1;
+		private ProgressBarControl progressBar1 => firstProgressBar;
 
-		private ProgressBarControl progressBar2;
+		private ProgressBarControl progressBar2 => secondProgressBar;
 
 		private LabelControl labelControl18;
 
@@ -137,7 +136,7 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl34;
 
-		private LabelControl labelControl35;
+		private LabelControl labelControl35 => resultsSiteValueLabel;
 
 		private LabelControl labelControl37;
 
@@ -157,7 +156,7 @@ namespace SEO.UserControls
 
 		private SimpleButton sbtnExport;
 
-		private Panel panel7;
+		private Panel panel7 => resultsPanel;
 
 		private GridControl gcBatchResult;
 
@@ -173,7 +172,7 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl47;
 
-		private RadioGroup rgUseProxyERB;
+		private RadioGroup rgUseProxyERB => searchSourceRadio;
 
 		private GridView gridView2;
 
@@ -187,7 +186,7 @@ namespace SEO.UserControls
 
 		private GridColumn colDescription2;
 
-		private PanelControl panel12;
+		private PanelControl panel12 => textPanel;
 
 		private LabelControl labelControl45;
 
@@ -199,19 +198,19 @@ namespace SEO.UserControls
 
 		private TextEdit textEdit7;
 
-		private BindingSource urlInfoBindingSource;
+		private BindingSource urlInfoBindingSource => sitesBindingSource;
 
-		private LookUpEdit url_ClientUrlId;
+		private LookUpEdit url_ClientUrlId => keywordsSiteEdit;
 
-		private LookUpEdit url_ClientUrlId2;
+		private LookUpEdit url_ClientUrlId2 => lookupSiteEdit;
 
 		private LookUpEdit url_ClientUrlId3;
 
 		private CheckEdit chkEx;
 
-		private ComboBoxEdit cbKeywordGroup;
+		private ComboBoxEdit cbKeywordGroup => textSiteCombo;
 
-		private ComboBoxEdit cbEngineType;
+		private ComboBoxEdit cbEngineType => memoSiteCombo;
 
 		private LabelControl labelControl4;
 
@@ -237,9 +236,9 @@ namespace SEO.UserControls
 
 		private SimpleButton btnGLBatchClear;
 
-		private PanelControl panel18;
+		private PanelControl panel18 => listPanel;
 
-		private PanelControl panel19;
+		private PanelControl panel19 => linkPanel;
 
 		private LabelControl labelControl22;
 
@@ -259,7 +258,7 @@ namespace SEO.UserControls
 
 		private LabelControl labelControl48;
 
-		private ComboBoxEdit comboBoxEdit1;
+		private ComboBoxEdit comboBoxEdit1 => listSiteCombo;
 
 		private TextEdit textEdit2;
 
@@ -287,11 +286,11 @@ namespace SEO.UserControls
 
 		private GridColumn colUrl2;
 
-		private SimpleButton sbtnSaveRankAndJump;
+		private SimpleButton sbtnSaveRankAndJump => resultsActionButton2;
 
-		private GridColumn gridColumn1;
+		private GridColumn gridColumn1 => metricColumn;
 
-		private GridColumn gridColumn2;
+		private GridColumn gridColumn2 => secondMetricColumn;
 
 		private LabelControl labelControl53;
 
@@ -301,7 +300,129 @@ namespace SEO.UserControls
 
 		private KeywordsDigType _KeywordsDigType;
 
-		private UcKeywordsDig.KeywordDigState digState;
+		private UcKeywordsDig.DigSiteInfo digState = new UcKeywordsDig.DigSiteInfo();
+
+		// The names the other pieces give the layout's controls and this piece's members.
+		private Panel UrlKeywordsPanel => keywordsPanel;
+		private Panel pnlBatch => memoPanel;
+		private Panel pnlFindFromWeb => lookupPanel;
+		private Panel pnlFindFromWebProgress => progressPanel;
+		private Panel pnlFindFromKeyWord => searchPanel;
+		private Panel ucLoading1 => statusPanel;
+		private Panel lookDetail => resultsPanel;
+		private Panel a4LDyxCDHN => resultsPanel;
+		private PanelControl pnlIndependent => textPanel;
+		private PanelControl gPUD3cU0O8 => textPanel;
+		private PanelControl pnlBatchCachePanel => listPanel;
+		private PanelControl cRkDhVHZel => listPanel;
+		private PanelControl pnlBatchCacheImportPanel => linkPanel;
+		private GridControl I7VDTQtVqc => resultsGrid;
+		private GridView tm1DmNS7Q8 => resultsGridView;
+		private GridView dXeDJvHQio => detailGridView;
+		private BindingSource gridRank => resultsBindingSource;
+		private BindingSource qfqe4XxZux => resultsBindingSource;
+		private GridColumn vQbDCZ1XKk => selectColumn;
+		private GridColumn dEgDkTCdUr => detailSelectColumn;
+		private GridColumn fuRemwqYfW => keywordColumn;
+		private GridColumn jBkDHih2LV => countColumn;
+		private GridColumn EKZDsIqJwl => detailCountColumn;
+		private GridColumn cDqDca8Vlt => linkColumn;
+		private GridColumn wbxDfxMuYZ => metricColumn;
+		private GridColumn NG6DlwIfFo => secondMetricColumn;
+		private LookUpEdit txtT_URL => lookupSiteEdit;
+		private LookUpEdit txtT_URL_Keyword => searchSiteEdit;
+		private ComboBoxEdit dE8DnFXHTP => memoSiteCombo;
+		private ComboBoxEdit awrDMWdRAM => textSiteCombo;
+		private ComboBoxEdit dehD6WOdtl => textSiteCombo;
+		private ComboBoxEdit BnhDzMZIew => listSiteCombo;
+		private ComboBoxEdit UreDLXEbBH => depthCombo;
+		private ComboBoxEdit cbxMonitorType => depthCombo;
+		private RadioGroup cbxEngine => searchSourceRadio;
+		private TextEdit txtKeywords => searchTextEdit;
+		private TextEdit oj1DOvGGDq => textInputEdit;
+		private TextEdit cThDtRdGRa => limitTextEdit;
+		private ComboBoxEdit cbxWebSite => depthCombo;
+		private TextEdit o4gedPcnS3 => linkPathEdit;
+		private TextEdit sstLSde6YF => linkPathEdit;
+		private MemoEdit FG2D1gQXM4 => listMemo;
+		private CheckEdit chkGetHomePageKey => lookupOptionCheck1;
+		private CheckEdit chkGetChinaz => lookupOptionCheck2;
+		private CheckEdit chkSo => searchOptionCheck1;
+		private CheckEdit chkBaidu => searchOptionCheck2;
+		private CheckEdit chkAizhan => searchOptionCheck3;
+		private CheckEdit chkChinaz => searchOptionCheck4;
+		private CheckEdit vDwD7XKlmi => selectAllCheck;
+		private SimpleButton seekKeywordText => searchStartButton;
+		private SimpleButton IYgeHVgrAC => resultsActionButton1;
+		private SimpleButton VAgDIbnt43 => resultsActionButton2;
+		private SimpleButton HlWD47n58h => okButton;
+		private SimpleButton uS4DoEroXK => cancelButton;
+		private ProgressBarControl ucProgressBar1 => firstProgressBar;
+		private ProgressBarControl z3MLWGUW5t => firstProgressBar;
+		private ProgressBarControl ucProgressBar2 => secondProgressBar;
+		private ProgressBarControl WpELY96oyc => secondProgressBar;
+		private ProgressBarControl cbxsoProgress => statusProgressBar1;
+		private ProgressBarControl LbwLpjKtEs => statusProgressBar1;
+		private ProgressBarControl cbxbaiduProgress => statusProgressBar2;
+		private ProgressBarControl iQPL8Req1t => statusProgressBar2;
+		private ProgressBarControl cbxkeywordsProgress => statusProgressBar3;
+		private ProgressBarControl aP9DZktC7I => statusProgressBar3;
+		private ProgressBarControl cbxcbxchinazProgress => statusProgressBar4;
+		private ProgressBarControl JuJDY29nOy => statusProgressBar4;
+		private ProgressBarControl prgSeekKeyword => resultsProgressBar;
+		private ProgressBarControl OcpDum6AYy => resultsProgressBar;
+		private LabelControl lblKeywordsTip => lookupHintLabel;
+		private LabelControl aiXDd6i1wM => resultsSiteValueLabel;
+		private LabelControl txtSaveRemark => resultsSiteValueLabel;
+		private LabelControl rKVL1QGYGO => textOnlyLabel;
+		private LabelControl cbxMonitoringSearchengine => textOnlyLabel;
+		private LabelControl t2pDitHfek => resultsInfoLabel;
+		private LabelControl wnBLqANQpo => depthLabel;
+		private Label yctDaJuysv => statusLabel;
+		private IContainer cwvLHvAgnE => components;
+		private UcKeywordsDig.KeywordAddedDelegate QyiLm8751J { get => keywordAddedHandler; set => keywordAddedHandler = value; }
+		private List<string> allKeywords { get => keywordList; set => keywordList = value; }
+		private int enqueueCount { get => counter1; set => counter1 = value; }
+		private int y7PL4u0nfZ { get => counter1; set => counter1 = value; }
+		private int getItemCount { get => counter2; set => counter2 = value; }
+		private int jqULoNSKnv { get => counter2; set => counter2 = value; }
+		private int getRankCount { get => counter3; set => counter3 = value; }
+		private int hGoLyTFVLK { get => counter3; set => counter3 = value; }
+		private UcKeywordsDig.DigSiteInfo tagItem { get => digState; set => digState = value; }
+		private UcKeywordsDig.DigSiteInfo Engine() => digState;
+		private UcKeywordsDig.DigSiteInfo tZZLA1VPEq() => digState;
+		private void SetDigCondition(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
+		private void jXRLttIQC6(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
+		private KeywordsDigType GetDigType() => DigType;
+		private void AddUrlItem(Model.Client.UrlInfo info) => AddUrlToCombos(info);
+		private bool IsEnteredUrl(Model.Client.UrlInfo info) => IsSelectedRootUrl(info);
+		private void StartDig(string searchEngine, string url, string[] keylist, KeywordType keyType) => SeekKeyword(searchEngine, url, keylist, keyType);
+		private void FromWebProgress_Completed(object sender, EventArgs e) => digKey_OnCompleted(sender, e);
+		private void ResetFromWeb() => ResetProgressBars();
+		private void SeekKeywordEnqueued() => RefreshListAndSummary();
+		private void UpdateSeekKeywordProgress() => RefreshListAndSummary();
+		private void gZMCP3wlv2() => SetProgress();
+		private void SeekKeywordFinished() => SetButtonStatus(true);
+		private void tt7C7sM4xV(bool status) => SetButtonStatus(status);
+		private void tpAddKeywords_OnCompleted(object sender, EventArgs e) => ResetDig(sender, e);
+		private void SaveDigKeywords(object sender, EventArgs e) => btnSaveAndContinue_Click(sender, e);
+		private void RefreshDigProgress() => RefreshListAndSummaryOnDig();
+		private void Ij7Cq6c4Ft() => RefreshListAndSummaryOnImport();
+		private void GjnCzRlbEh() => RefreshListAndSummaryOnCache();
+		private void zxdLdH2oHT() => RefreshListAfterUpdate();
+		private void AliLi2eEK2() => ShowIndexQueryResult();
+		private void HWACV0hQLd() => RefreshUrlCombos();
+		private void QilC4KicwU(ThreadProgress sender) => DigKey(sender);
+		private void aEhCmhjPVh(ThreadProgress sender) => SeekKeywordStart(sender);
+		private void fcrCkl3RNp(ThreadProgress sender) => AddKeywords(sender);
+		private void J2RCQYwMpn(string key, string url, ThreadProgress sender) => DigSearchedKeywords(key, url, sender);
+		private void qQhCEFrikQ(List<Model.KeysView> keylist, ThreadProgress sender) => QueryRank(keylist, sender);
+		private void cuBCYFVngN(string[] keys, string url, string inputUrl, ThreadProgress sender) => QueryRank(keys, url, inputUrl, sender);
+		private void Fi5CIy26mT(List<DataType.Send_Keywords.Model> list) => CheckBaiduIndex(list);
+
+		// Controls that the saving code clears but the layout does not hold.
+		private TextEdit txtSaveUrl = new TextEdit(), txtSaveTitle = new TextEdit();
+		private LabelControl cbxKeyType = new LabelControl();
 
 		/// <summary>
 		/// Set once by the constructor before InitControls, whose switch reads it to choose the
@@ -404,6 +525,39 @@ namespace SEO.UserControls
 			{
 				this.gridColumn2.Visible = this.gridColumn1.Visible = false;
 			}
+			// The layout reads its texts, choices and field names from a string table that holds no
+			// text here; these are the ones that the code of this class reads or writes elsewhere.
+			this.url_ClientUrlId.Properties.DisplayMember = this.url_ClientUrlId.Properties.ValueMember = "Url";
+			this.url_ClientUrlId2.Properties.DisplayMember = this.url_ClientUrlId2.Properties.ValueMember = "Url";
+			this.txtT_URL_Keyword.Properties.DisplayMember = this.txtT_URL_Keyword.Properties.ValueMember = "Url";
+			this.selectColumn.FieldName = this.detailSelectColumn.FieldName = "IsChecked";
+			this.keywordColumn.FieldName = this.detailKeywordColumn.FieldName = "Keywords";
+			this.countColumn.FieldName = this.detailCountColumn.FieldName = "Ranking";
+			this.notesColumn.FieldName = "Status";
+			this.linkColumn.FieldName = "LinkUrl";
+			this.metricColumn.FieldName = "Index";
+			this.secondMetricColumn.FieldName = "IncludeNum";
+			this.detailInfoColumn.FieldName = "Title";
+			this.detailLinkColumn.FieldName = "Url";
+			this.keywordColumn.Caption = this.detailKeywordColumn.Caption = "关键词";
+			this.countColumn.Caption = this.detailCountColumn.Caption = "排名";
+			this.secondMetricColumn.Caption = "收录数";
+			this.linkColumn.Caption = "着陆页";
+			this.detailInfoColumn.Caption = "标题";
+			this.detailLinkColumn.Caption = "URL";
+			this.chkSo.Properties.Caption = "搜狗";
+			this.chkBaidu.Properties.Caption = "百度";
+			this.chkAizhan.Properties.Caption = this.chkGetHomePageKey.Properties.Caption = "爱站";
+			this.chkChinaz.Properties.Caption = this.chkGetChinaz.Properties.Caption = "站长";
+			// The multipliers are numbered in the order of the layout's choices.
+			object[] multipliers = new object[this.UreDLXEbBH.Properties.Items.Count];
+			for (int i = 0; i < multipliers.Length; i++)
+			{
+				multipliers[i] = (i + 1).ToString();
+			}
+			this.UreDLXEbBH.Properties.Items.Clear();
+			this.UreDLXEbBH.Properties.Items.AddRange(multipliers);
+			this.ResetDig(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -422,6 +576,26 @@ namespace SEO.UserControls
 				this.comboBoxEdit1.Properties.Items.Clear();
 				BaseConfig.UrlList.ForEach(this.AddUrlItem);
 				this.urlInfoBindingSource.ResetBindings(false);
+			}
+		}
+
+		/// <summary>
+		/// A click on a site box takes in the sites added since the boxes were filled.
+		/// </summary>
+		private void SiteEdit_Click(object sender, EventArgs e)
+		{
+			this.RefreshUrlCombos();
+		}
+
+		/// <summary>
+		/// A click on the competitors' box clears the hint it may hold, as the start button does.
+		/// </summary>
+		private void InputMemo_Click(object sender, EventArgs e)
+		{
+			if (this.memoEdit1.Text.Contains("输入网址 例如:http://www.ceshi.com"))
+			{
+				this.memoEdit1.Text = "";
+				this.memoEdit1.ForeColor = Color.Black;
 			}
 		}
 
@@ -480,9 +654,9 @@ namespace SEO.UserControls
 				this.memoEdit1.Focus();
 				return;
 			}
-			// The box is rewritten with GetDryUrl's result before the scheme check, so the check
-			// and StartDig both see the rewritten address.
-			this.cbEngineType.Text = RequestPlus.GetDryUrl(this.cbEngineType.Text);
+			// The box is rewritten with the address's host, with its scheme, before the scheme
+			// check, so the check and StartDig both see the rewritten address.
+			this.cbEngineType.Text = RequestPlus.GetHttpUrl(RequestPlus.GetDryUrl(this.cbEngineType.Text));
 			if (!StringHelper.IsMatch(this.cbEngineType.Text.Trim(), "^(?:http://|ftp://|https://|ttp://)(.*?)$", RegexOptions.IgnoreCase))
 			{
 				BaseClientControl.ShowToolTip(this.cbEngineType, "网址错误,必须是http://,或者ftp://开头!", 5000, "提示信息");
@@ -546,7 +720,7 @@ namespace SEO.UserControls
 			// The task is built before validation and is simply dropped if a check fails; owner
 			// gives Run access back to this control.
 			UcKeywordsDig.FromWebTask task = new UcKeywordsDig.FromWebTask();
-			task.owner = this;
+			task.control = this;
 			string url = this.url_ClientUrlId2.Text.Trim();
 			string trim = url.ToLower().Replace("http://", "");
 			if (trim.Length < 3)

@@ -24,7 +24,7 @@ namespace SEO.UserControls
         private void UpOrStopKeywords_Click(object sender, EventArgs e)
         {
             // Case-query mode is read-only, so every action button does nothing there.
-            if (this.KeywordsType == SEO.Common.KeywordsType.案例查询)
+            if (this.KeywordsType == Common.KeywordsType.案例查询)
             {
                 return;
             }
@@ -80,7 +80,7 @@ namespace SEO.UserControls
             List<DataType.Get_Keywords.Model> gridViewMode = this.dgcKeywordsList.DataSource as List<DataType.Get_Keywords.Model>;
             if (gridViewMode != null)
             {
-                List<DataType.Get_Keywords.Model> lstModel = gridViewMode.FindAll(v => v.IsSelect == true);
+                List<DataType.Get_Keywords.Model> lstModel = gridViewMode.FindAll(v => v.IsSelected == true);
                 // The subscription period comes from cmbSubType's selected item; for example, a
                 // selected "30" gives 30 days.
                 int SubmitSeo = Convert.ToInt32(cmbSubType.SelectedItem);
@@ -114,7 +114,7 @@ namespace SEO.UserControls
 
                     // The points needed are compared with the cached balance in
                     // BaseConfig.UserInfo.Score before any request is built.
-                    if (GetUpdateUrlKeywordsScore() > SEO.BaseConfig.UserInfo.Score)
+                    if (GetUpdateUrlKeywordsScore() > BaseConfig.UserInfo.Score)
                     {
                         if (DialogResult.Yes == DevExpress.XtraEditors.XtraMessageBox.Show("点券余额不足！要充值吗？", "关键词", MessageBoxButtons.YesNo))
                         {
@@ -185,9 +185,9 @@ namespace SEO.UserControls
         /// </summary>
         void SubmitUpdateKeywords(UpdateKeywordsRequset action)
         {
-            // Every action stops here if this library is missing from the System folder under the
-            // startup path.
-            if (!System.IO.File.Exists(Application.StartupPath + "/System/nativechrome.dll"))
+            // Every action stops here if this library is missing from the System folder beside the
+            // program.
+            if (!System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/System/nativechrome.dll"))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("检测到浏览器相关配置丢失！请通过更新软件重新更新，如果仍没解决请联系客服处理！", "关键词");
                 return;
@@ -214,7 +214,7 @@ namespace SEO.UserControls
                 }
                 try
                 {
-                    DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(SEO.BaseConfig.UserInfo, reqList, action.Action, action.Score, action.SubmitSeoTime);
+                    DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(BaseConfig.UserInfo, reqList, action.Action, action.Score, action.SubmitSeoTime);
                     // A null response is treated as a network failure, and the list is not
                     // reloaded.
                     if (res == null)
@@ -306,7 +306,7 @@ namespace SEO.UserControls
                     Loading ld = new Loading();
                     ld.SetText(string.Format("正在提交{0}关键词排名结果，请关闭该窗口！\r\n共{1}个关键词,请求前{2}个", this.SubmitUpdateKeywordsReq.Action, listCount.Count, _AyncKeywordsModelList.Count));
                     SEO.Dal.Keywords bll = new SEO.Dal.Keywords();
-                    DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(SEO.BaseConfig.UserInfo, listCount, this.SubmitUpdateKeywordsReq.Action, this.SubmitUpdateKeywordsReq.Score, this.SubmitUpdateKeywordsReq.SubmitSeoTime);
+                    DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(BaseConfig.UserInfo, listCount, this.SubmitUpdateKeywordsReq.Action, this.SubmitUpdateKeywordsReq.Score, this.SubmitUpdateKeywordsReq.SubmitSeoTime);
                     ld.HideLoading(base.FindForm());
                     if (res == null)
                     {
@@ -407,15 +407,15 @@ namespace SEO.UserControls
                             // pass an empty title.
                             if (item.KeywordClass == Common.KeywordType.独立关键词)
                             {
-                                result = new SEO.BLL.Client.Baidu().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.独立关键词, item.PageTitle, 0, false);
+                                result = new BLL.Client.Baidu().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.独立关键词, item.PageTitle, 0, false);
                             }
                             else
                             {
-                                result = new SEO.BLL.Client.Baidu().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.普通关键词, "", 0, false);
+                                result = new BLL.Client.Baidu().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.普通关键词, "", 0, false);
                             }
                             break;
                         case Common.EngineName.奇虎360:
-                            result = new SEO.BLL.So().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.普通关键词, "", 0);
+                            result = new BLL.So().GetRankInfo(item.Keyword, Common.RequestPlus.GetRootUrl(item.FullUrl), Common.KeywordType.普通关键词, "", 0);
                             break;
                     }
                     // A keyword with no result is not recorded, so it drops out of both the
@@ -461,7 +461,7 @@ namespace SEO.UserControls
         /// </summary>
         private void btnDelKeywords_Click(object sender, EventArgs e)
         {
-            if (this.KeywordsType == SEO.Common.KeywordsType.案例查询)
+            if (this.KeywordsType == Common.KeywordsType.案例查询)
             {
                 return;
             }
@@ -478,12 +478,12 @@ namespace SEO.UserControls
                 List<DataType.Get_Keywords.Model> gridViewMode = this.dgcKeywordsList.DataSource as List<DataType.Get_Keywords.Model>;
                 if (gridViewMode != null)
                 {
-                    List<DataType.Get_Keywords.Model> lstModel = gridViewMode.FindAll(v => v.IsSelect == true);
+                    List<DataType.Get_Keywords.Model> lstModel = gridViewMode.FindAll(v => v.IsSelected == true);
                     foreach (DataType.Get_Keywords.Model m in lstModel)
                     {
                         // Keywords in any other state are skipped, so a mixed selection deletes
                         // only the stopped ones.
-                        if (m.KeywordType == SEO.Common.KeywordsType.停止优化)
+                        if (m.KeywordType == Common.KeywordsType.停止优化)
                         {
                             list.Add(new DataType.Send_UpdateKeywords.Model()
                             {
@@ -519,7 +519,7 @@ namespace SEO.UserControls
             ld.SetText("正在将关键词设置为：" + action);
             ld.ShowLoading(base.FindForm());
             SEO.Dal.Keywords bll = new SEO.Dal.Keywords();
-            DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(SEO.BaseConfig.UserInfo, list, action, 0, 0);
+            DataType.Send_UpdateKeywords.Get res = bll.UpdateKeywordsStatus(BaseConfig.UserInfo, list, action, 0, 0);
             // A null response is ignored here; only an error response shows a message.
             if (res != null && res.IsError)
             {
@@ -666,7 +666,7 @@ namespace SEO.UserControls
         {
             // Refresh is ignored in case-query mode; otherwise it reloads with the stored site and
             // m_QuerySearchEngeer.
-            if (this.KeywordsType == SEO.Common.KeywordsType.案例查询)
+            if (this.KeywordsType == Common.KeywordsType.案例查询)
             {
                 return;
             }
@@ -679,7 +679,7 @@ namespace SEO.UserControls
             // the case panel and loads 百度 results for no site. Otherwise it toggles the grid's
             // find panel and swaps the caption between 查找 and 关闭查找.
             btnBackUp_Click(sender, null);
-            if (this.KeywordsType == SEO.Common.KeywordsType.案例查询)
+            if (this.KeywordsType == Common.KeywordsType.案例查询)
             {
                 this.pnlCaseQuery.Visible = true;
                 this.pnlKeywordsQuery.Visible = false;

@@ -129,7 +129,7 @@ namespace SEO.UserControls
                 // Every click that reaches this point first checks that dalroren.xml exists under
                 // the data folder beside the executable. If it is missing, the user is told to
                 // reinstall and nothing else runs.
-                if (!File.Exists(Application.StartupPath + @"\data\dalroren.xml"))
+                if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\data\dalroren.xml"))
                 {
                     XtraMessageBox.Show("系统检测到本地文件丢失。\r\n\r\n请先卸载在安装.\r\n", "错误");
                     return;

@@ -164,7 +164,7 @@ namespace SEO.UserControls
             this.checkEditTop2.ToolTip = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(57218);
             this.checkEditTop2.ToolTipController = this.toolTipController;
             this.checkEditTop2.ToolTipIconType = ToolTipIconType.Hand;
-            this.checkEditTop2.CheckStateChanged += new EventHandler(this.checkEditTop2_CheckStateChanged);
+            this.checkEditTop2.CheckStateChanged += new EventHandler(this.OptionCheck_CheckedChanged);
             // 
             // btnTopAction
             // 
@@ -175,7 +175,7 @@ namespace SEO.UserControls
             this.btnTopAction.Size = new Size(75, 23);
             this.btnTopAction.TabIndex = 77;
             this.btnTopAction.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(28866);
-            this.btnTopAction.Click += new EventHandler(this.btnTopAction_Click);
+            this.btnTopAction.Click += new EventHandler(this.btnSearch_Click);
             // 
             // comboPageType
             // 
@@ -194,7 +194,7 @@ namespace SEO.UserControls
             this.comboPageType.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboPageType.Size = new Size(76, 21);
             this.comboPageType.TabIndex = 76;
-            this.comboPageType.SelectedIndexChanged += new EventHandler(this.comboPageType_SelectedIndexChanged);
+            this.comboPageType.SelectedIndexChanged += new EventHandler(this.KeywordType_EditValueChanged);
             // 
             // comboFilter2
             // 
@@ -206,7 +206,7 @@ namespace SEO.UserControls
             this.comboFilter2.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboFilter2.Size = new Size(103, 21);
             this.comboFilter2.TabIndex = 73;
-            this.comboFilter2.SelectedIndexChanged += new EventHandler(this.comboFilter2_SelectedIndexChanged);
+            this.comboFilter2.SelectedIndexChanged += (s, e) => this.RefreshInfos(RefreshInfoStrs.Fil);
             // 
             // comboFilter1
             // 
@@ -218,7 +218,7 @@ namespace SEO.UserControls
             this.comboFilter1.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboFilter1.Size = new Size(79, 21);
             this.comboFilter1.TabIndex = 72;
-            this.comboFilter1.SelectedIndexChanged += new EventHandler(this.comboFilter1_SelectedIndexChanged);
+            this.comboFilter1.SelectedIndexChanged += new EventHandler(this.cmbSearchEnege_SelectedIndexChanged);
             // 
             // comboFilter3
             // 
@@ -231,7 +231,7 @@ namespace SEO.UserControls
             this.comboFilter3.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboFilter3.Size = new Size(70, 21);
             this.comboFilter3.TabIndex = 71;
-            this.comboFilter3.SelectedIndexChanged += new EventHandler(this.comboFilter3_SelectedIndexChanged);
+            this.comboFilter3.SelectedIndexChanged += (s, e) => this.RefreshInfos(RefreshInfoStrs.Screen);
             // 
             // textResult
             // 
@@ -243,7 +243,7 @@ namespace SEO.UserControls
             this.textResult.Size = new Size(89, 21);
             this.textResult.TabIndex = 74;
             this.textResult.Visible = false;
-            this.textResult.Click += new EventHandler(this.textResult_Click);
+            this.textResult.Click += new EventHandler(this.KeywordSearch_Enter);
             // 
             // btnGenerate
             // 
@@ -252,7 +252,7 @@ namespace SEO.UserControls
             this.btnGenerate.Size = new Size(57, 23);
             this.btnGenerate.TabIndex = 75;
             this.btnGenerate.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54342);
-            this.btnGenerate.Click += new EventHandler(this.btnGenerate_Click);
+            this.btnGenerate.Click += new EventHandler(this.btnRefresh_Click);
             // 
             // progressBar
             // 
@@ -289,7 +289,7 @@ namespace SEO.UserControls
             this.btnAction4.Size = new Size(53, 23);
             this.btnAction4.TabIndex = 12;
             this.btnAction4.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(53434);
-            this.btnAction4.Click += new EventHandler(this.selectedRowsButton_Click);
+            this.btnAction4.Click += new EventHandler(this.UpOrStopKeywords_Click);
             // 
             // chkSelectAll
             // 
@@ -298,7 +298,7 @@ namespace SEO.UserControls
             this.chkSelectAll.Properties.Caption = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(50330);
             this.chkSelectAll.Size = new Size(50, 19);
             this.chkSelectAll.TabIndex = 0;
-            this.chkSelectAll.CheckedChanged += new EventHandler(this.chkSelectAll_CheckedChanged);
+            this.chkSelectAll.CheckedChanged += new EventHandler(this.chkAll_CheckedChanged);
             // 
             // labelPage
             // 
@@ -335,7 +335,7 @@ namespace SEO.UserControls
             this.comboPageNumber.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboPageNumber.Size = new Size(46, 21);
             this.comboPageNumber.TabIndex = 10;
-            this.comboPageNumber.SelectedIndexChanged += new EventHandler(this.comboPageNumber_SelectedIndexChanged);
+            this.comboPageNumber.SelectedIndexChanged += new EventHandler(this.ucMonth_SelectedIndexChanged);
             // 
             // btnAction6
             // 
@@ -344,7 +344,7 @@ namespace SEO.UserControls
             this.btnAction6.Size = new Size(53, 23);
             this.btnAction6.TabIndex = 9;
             this.btnAction6.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(38288);
-            this.btnAction6.Click += new EventHandler(this.btnAction6_Click);
+            this.btnAction6.Click += new EventHandler(this.btnExportKeywords_Click);
             // 
             // btnAction5
             // 
@@ -353,7 +353,7 @@ namespace SEO.UserControls
             this.btnAction5.Size = new Size(53, 23);
             this.btnAction5.TabIndex = 8;
             this.btnAction5.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54326);
-            this.btnAction5.Click += new EventHandler(this.btnAction5_Click);
+            this.btnAction5.Click += new EventHandler(this.btnDelKeywords_Click);
             // 
             // btnAction3
             // 
@@ -362,7 +362,7 @@ namespace SEO.UserControls
             this.btnAction3.Size = new Size(53, 23);
             this.btnAction3.TabIndex = 7;
             this.btnAction3.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(57586);
-            this.btnAction3.Click += new EventHandler(this.selectedRowsButton_Click);
+            this.btnAction3.Click += new EventHandler(this.UpOrStopKeywords_Click);
             // 
             // btnAction2
             // 
@@ -371,7 +371,7 @@ namespace SEO.UserControls
             this.btnAction2.Size = new Size(53, 23);
             this.btnAction2.TabIndex = 6;
             this.btnAction2.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(53426);
-            this.btnAction2.Click += new EventHandler(this.selectedRowsButton_Click);
+            this.btnAction2.Click += new EventHandler(this.UpOrStopKeywords_Click);
             // 
             // labelSelection
             // 
@@ -391,8 +391,8 @@ namespace SEO.UserControls
             this.txtCount.Properties.Mask.ShowPlaceHolders = false;
             this.txtCount.Size = new Size(46, 21);
             this.txtCount.TabIndex = 3;
-            this.txtCount.EditValueChanged += new EventHandler(this.txtCount_EditValueChanged);
-            this.txtCount.KeyPress += new KeyPressEventHandler(this.txtCount_KeyPress);
+            this.txtCount.EditValueChanged += new EventHandler(this.pPerDayKeyWordsCount_Validating);
+            this.txtCount.KeyPress += new KeyPressEventHandler(this.KeywordSearch_KeyPress);
             // 
             // labelCount
             // 
@@ -409,7 +409,7 @@ namespace SEO.UserControls
             this.btnStart.Size = new Size(79, 23);
             this.btnStart.TabIndex = 1;
             this.btnStart.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(50406);
-            this.btnStart.Click += new EventHandler(this.btnStart_Click);
+            this.btnStart.Click += new EventHandler(this.StartButton_Click);
             // 
             // gridControl
             // 
@@ -575,12 +575,12 @@ namespace SEO.UserControls
             this.gridView.OptionsMenu.EnableColumnMenu = false;
             this.gridView.OptionsView.EnableAppearanceEvenRow = true;
             this.gridView.OptionsView.EnableAppearanceOddRow = true;
-            this.gridView.RowCellClick += new RowCellClickEventHandler(this.gridView_RowCellClick);
-            this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
-            this.gridView.RowCellStyle += new RowCellStyleEventHandler(this.gridView_RowCellStyle);
-            this.gridView.CustomColumnSort += new CustomColumnSortEventHandler(this.gridView_CustomColumnSort);
-            this.gridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridView_CustomUnboundColumnData);
-            this.gridView.MouseMove += new MouseEventHandler(this.gridView_MouseMove);
+            this.gridView.RowCellClick += new RowCellClickEventHandler(this.GridView_RowCellClick);
+            this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
+            this.gridView.RowCellStyle += new RowCellStyleEventHandler(this.GridView_RowCellStyle);
+            this.gridView.CustomColumnSort += new CustomColumnSortEventHandler(this.GridView_CustomColumnSort);
+            this.gridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.GridView_CustomUnboundColumnData);
+            this.gridView.MouseMove += new MouseEventHandler(this.M3ue8NYOsv);
             // 
             // gridColumn1
             // 
@@ -601,7 +601,7 @@ namespace SEO.UserControls
             // 
             this.repositoryItemCheckEdit.AutoHeight = false;
             this.repositoryItemCheckEdit.Name = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(28176);
-            this.repositoryItemCheckEdit.CheckStateChanged += new EventHandler(this.repositoryItemCheckEdit_CheckStateChanged);
+            this.repositoryItemCheckEdit.CheckStateChanged += new EventHandler(this.repositoryItemCheckEdit1_CheckedChanged);
             // 
             // gridColumn2
             // 
@@ -868,7 +868,7 @@ namespace SEO.UserControls
             this.Controls.Add(this.splitContainer);
             this.Name = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(58480);
             this.Size = new Size(1172, 463);
-            this.Load += new EventHandler(this.UcKeywordsManage_Load);
+            this.Load += new EventHandler(this.btnSelectUrl_Click);
             ((ISupportInitialize)(this.panelTop)).EndInit();
             this.panelTop.ResumeLayout(false);
             ((ISupportInitialize)(this.checkEditTop1.Properties)).EndInit();

@@ -3,14 +3,12 @@
  * predicates test a keyword model against the text box, the selected URL or its IsSelected flag.
  * The progress helpers size, step and reset xtYkLhBHCI. The score helpers subtract a cost from the
  * shared BaseConfig.UserInfo and then call EUJelZQCu8. UpdateKeywordsTask carries one update run's
- * action, number, position and keyword list, and SetProgressMaximum reads that list, so the list
- * must be filled before it is called.
+ * action, number, position and keyword list. RunUpdateTask and SetProgressMaximum work on the
+ * current request of the action buttons (SubmitUpdateKeywordsReq), whose list must be set first.
  */
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common = DataType.Common;
-using BaseConfig = SEO.BLL.BaseConfig;
 
 
 namespace SEO.UserControls
@@ -28,7 +26,7 @@ namespace SEO.UserControls
 
         private void ReloadWithDefaultFilter()
         {
-            J16ec0RPBa(default(uVPKieytTw5WMU9GXo));
+            RefreshInfos(default(RefreshInfoStrs));
         }
 
         private bool KeywordContainsFilterText(DataType.Get_Keywords.Model c)
@@ -58,7 +56,7 @@ namespace SEO.UserControls
         }
         private void RunUpdateTask()
         {
-            CT1eS7ptot(RRXJgpbtje);
+            SubmitUpdateKeywords(SubmitUpdateKeywordsReq);
         }
         private void DeductScoreAndRefresh()
         {
@@ -70,7 +68,7 @@ namespace SEO.UserControls
         private void SetProgressMaximum()
         {
             // An empty keyword list gives a maximum of 0.
-            xtYkLhBHCI.Maximum = RRXJgpbtje.Keywords.Count;
+            xtYkLhBHCI.Maximum = SubmitUpdateKeywordsReq.List.Count;
         }
         private void ResetProgress()
         {

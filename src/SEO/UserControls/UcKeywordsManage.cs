@@ -73,60 +73,142 @@ namespace SEO.UserControls
         /// </summary>
         private bool isSearching = true;
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.SimpleButton btnGetKeywordsAndDomains;
-        private DevExpress.XtraEditors.TextEdit teKeywords;
-        private DevExpress.XtraEditors.PanelControl panelControl2;
-        private DevExpress.XtraEditors.TextEdit pPerDayKeyWordsCount;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.SimpleButton btnExportKeywords;
-        private DevExpress.XtraEditors.CheckEdit chkAll;
-        private DevExpress.XtraGrid.GridControl gcKeyWords;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvKeyWords;
-        private DevExpress.XtraEditors.LabelControl lbMessageDesc;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton3;
-        private DevExpress.XtraEditors.SimpleButton simpleButton4;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn10;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private DevExpress.XtraEditors.ComboBoxEdit rcbSearchEngine;
-        private DevExpress.XtraEditors.ComboBoxEdit rceScreenScore;
-        private DevExpress.XtraEditors.ComboBoxEdit rteHomePage;
-        private DevExpress.XtraEditors.ComboBoxEdit ucMonth;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private DevExpress.XtraEditors.PanelControl panelControl3;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit1;
-        private DevExpress.XtraEditors.ComboBoxEdit cbeSearchEngine;
-        private DevExpress.XtraEditors.SimpleButton simpleButton5;
-        private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
-        private DevExpress.Utils.ToolTipController toolTipController1;
-        private System.Windows.Forms.BindingSource bsKeywords;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn11;
-        private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit2;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn12;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
-        private DevExpress.XtraGrid.Columns.GridColumn gvIndex;
-        private DevExpress.XtraEditors.SimpleButton simpleButton6;
-        private DevExpress.XtraEditors.CheckEdit checkEdit1;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn13;
-        private DevExpress.XtraEditors.CheckEdit checkEdit2;
+        private DevExpress.XtraEditors.PanelControl panelControl1 => panelTop;
+        private DevExpress.XtraEditors.SimpleButton btnGetKeywordsAndDomains => btnGenerate;
+        private DevExpress.XtraEditors.TextEdit teKeywords => textResult;
+        private DevExpress.XtraEditors.PanelControl panelControl2 => panelBottom;
+        private DevExpress.XtraEditors.TextEdit pPerDayKeyWordsCount => txtCount;
+        private DevExpress.XtraEditors.LabelControl labelControl1 => labelCount;
+        private DevExpress.XtraEditors.SimpleButton btnExportKeywords => btnAction6;
+        private DevExpress.XtraEditors.CheckEdit chkAll => chkSelectAll;
+        private DevExpress.XtraGrid.GridControl gcKeyWords => gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvKeyWords => gridView;
+        private DevExpress.XtraEditors.LabelControl lbMessageDesc => labelSelection;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1 => btnTopAction;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2 => btnAction2;
+        private DevExpress.XtraEditors.SimpleButton simpleButton3 => btnAction3;
+        private DevExpress.XtraEditors.SimpleButton simpleButton4 => btnAction4;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1 => repositoryItemCheckEdit;
+        private DevExpress.XtraEditors.ComboBoxEdit rcbSearchEngine => comboFilter1;
+        private DevExpress.XtraEditors.ComboBoxEdit rceScreenScore => comboFilter3;
+        private DevExpress.XtraEditors.ComboBoxEdit rteHomePage => comboFilter2;
+        private DevExpress.XtraEditors.ComboBoxEdit ucMonth => comboPageNumber;
+        private DevExpress.XtraEditors.LabelControl labelControl2 => labelPage;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1 => layoutControl;
+        private DevExpress.XtraEditors.PanelControl panelControl3 => panelLeft;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1 => layoutControlGroupRoot;
+        private DevExpress.XtraEditors.ComboBoxEdit cbeSearchEngine => comboPageType;
+        private DevExpress.XtraEditors.SimpleButton simpleButton5 => btnAction5;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1 => repositoryItemPictureEdit;
+        private DevExpress.Utils.ToolTipController toolTipController1 => toolTipController;
+        private System.Windows.Forms.BindingSource bsKeywords => bindingSource;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1 => layoutItemTop;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2 => layoutItemGrid;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3 => layoutItemBottom;
+        private System.Windows.Forms.ProgressBar progressBar1 => progressBar;
+        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1 => splitContainer;
+        private DevExpress.XtraGrid.Columns.GridColumn gvIndex => gridColumn6;
+        private DevExpress.XtraEditors.SimpleButton simpleButton6 => btnStart;
+        private DevExpress.XtraEditors.CheckEdit checkEdit1 => checkEditTop1;
+        private DevExpress.XtraEditors.CheckEdit checkEdit2 => checkEditTop2;
+
+        // The names the other pieces give the layout's controls and this piece's members.
+        private BindingSource dgcKeywordsList => bindingSource;
+        private BindingSource nsbkop3L3M => bindingSource;
+        private DevExpress.XtraGrid.GridControl R0KJBpou7Q => gridControl;
+        private GridView gvKeywordsList => gridView;
+        private GridView R6TJrBCBg3 => gridView;
+        private GridColumn oafJv7Y1JP => gridColumn1;
+        private GridColumn CMQkmCFhH5 => gridColumn3;
+        private GridColumn fYBJ0KQZF4 => gridColumn4;
+        private GridColumn Gw3JROt2I8 => gridColumn4;
+        private GridColumn CNiksMpHEc => gridColumn9;
+        private GridColumn ae8J9wNTOx => gridColumn10;
+        private GridColumn k2ZkefniMo => gridColumn13;
+        private GridColumn emWkytDafM => gridColumn14;
+        private ComboBoxEdit cmbSearchEnege => comboFilter1;
+        private ComboBoxEdit rCcJ2llZqc => comboFilter1;
+        private ComboBoxEdit rtuJq3HRBD => comboFilter2;
+        private ComboBoxEdit YBMkAcD5Fv => comboPageType;
+        private ComboBoxEdit cmbSubType => comboPageNumber;
+        private TextEdit txtBuyExpression => txtCount;
+        private TextEdit l7jJPCxJVh => textResult;
+        private CheckEdit N1KklC14JV => checkEditTop1;
+        private CheckEdit suykk0f4qM => checkEditTop2;
+        private SimpleButton btnSearch => btnTopAction;
+        private SimpleButton btnVisitSite => btnTopAction;
+        private SimpleButton btnSelectUrl => btnGenerate;
+        private SimpleButton btnUpKeywords => btnAction2;
+        private SimpleButton btnRenewKeywords => btnAction3;
+        private SimpleButton btnStopKeywords => btnAction4;
+        private SimpleButton btnExport => btnAction6;
+        private SimpleButton aB5kJWjMRe => btnStart;
+        private SplitContainerControl pnlUrlList => splitContainer;
+        private PanelControl pnlMainUrlList => panelLeft;
+        private DevExpress.XtraLayout.LayoutControl pnlMain => layoutControl;
+        private DevExpress.Utils.ToolTipController LYxk4r88S2 => toolTipController;
+        private ProgressBar xtYkLhBHCI => progressBar;
+        private IContainer ab0JFLUnSC => components;
+        private UcSitesList uscSiteSelector { get => _ucGetWebSite; set => _ucGetWebSite = value; }
+        private UcSitesList Gi0Jwl0QBy => _ucGetWebSite;
+        private string m_KeywordsUrl { get => _getUrl; set => _getUrl = value; }
+        private string whOJQ1htN2 => _getUrl;
+        private string m_QuerySearchEngeer => _defaultUrl;
+        private string xBpJ3YldxY => _defaultUrl;
+        private int GetUpdateUrlKeywordsScore() => RefreshSelectedLabelTextAndDetailText();
+        private int cNYegVAsh0() => RefreshSelectedLabelTextAndDetailText();
+        private bool IsKeywordNull(Common.UpdateKeywordsAction action) => RefreshInputInfo(action);
+        private void LoadingKeywordsList(string url, string searchEngine) => EnumEdit(url, searchEngine);
+        private void EUJelZQCu8(string url, string searchEngine) => EnumEdit(url, searchEngine);
+        private void LoadingUrlList() => SortSitesList();
+        private void AddSearchEngine(Model.SearchEngineInfo engine) => AddSearchEngineItem(engine);
+        private void geaehnGbkc(Get_Keywords.Model model, string searchEngine, string rankType) => UpdateKeywordRank(model, searchEngine, rankType);
+        private void K9RJle7HuB() => RestoreLoadButton();
+        private void jGLJD3BLLW() => ResetKeywordBindings1();
+        private void aZ0JeW6bkP() => ResetKeywordBindings2();
+        private void ec1JJP11NC() => ResetKeywordBindings3();
+        private void MSJJkpx976() => ResetKeywordBindings4();
+        private void TvCJsZIqev() => ResetKeywordBindings5();
+
+        /// <summary>
+        /// Cleared while the rank query of all bound keywords runs, so one pass runs at a time.
+        /// </summary>
+        private bool fqaJOiyW3N = true;
+
+        // Controls that the action code sets but the layout does not hold.
+        private ProgressBarControl pblAvgRank = new ProgressBarControl(), pblFirstPageRate = new ProgressBarControl(), pbQueryProgress = new ProgressBarControl();
+        private TextEdit txtQueryCount = new TextEdit();
+        private PanelControl pnlCaseQuery = new PanelControl(), pnlKeywordsQuery = new PanelControl();
+
+        /// <summary>
+        /// A clicked row and this control, for the rank update that runs on a thread of its own:
+        /// lj looks up the PC rank and lk the mobile one, on the engine of the last query.
+        /// </summary>
+        private class cj
+        {
+            public UcKeywordsManage li;
+            public Get_Keywords.Model data;
+
+            public void lj() { li.UpdateKeywordRank(data, li._defaultUrl, "电脑端"); }
+
+            public void lk() { li.UpdateKeywordRank(data, li._defaultUrl, "移动端"); }
+        }
+
+        private enum ExportFormat { Xls, Xlsx }
+
+        /// <summary>
+        /// The grid exports .xls only, so both formats give an .xls file.
+        /// </summary>
+        private void ExportKeywords(ExportFormat format) => ExportDataGridViewToExcel(gvKeyWords);
+
+        /// <summary>
+        /// Back from the case query to the keyword list.
+        /// </summary>
+        private void btnBackUp_Click(object sender, EventArgs e)
+        {
+            pnlCaseQuery.Visible = false;
+            pnlKeywordsQuery.Visible = true;
+        }
 
         /// <summary>
         /// 绑定关键词记录记录数
@@ -157,6 +239,45 @@ namespace SEO.UserControls
             }
             else
                 gvKeyWords.GroupPanelText = "提示：你可在“左侧关键词榜”面板 点击关键词实时查看最新5个站点的排名情况" + gvKeyWords.GroupPanelText;
+
+            // The layout reads its texts, choices and field names from a string table that holds no
+            // text here; these are the ones that the code of this class reads or writes elsewhere.
+            gridColumn1.FieldName = "IsSelected";
+            gridColumn2.FieldName = "Keyword";
+            gridColumn4.FieldName = "CurrentRanking";
+            gridColumn5.FieldName = "StartRanking";
+            gridColumn6.FieldName = "CurrentNum";
+            gridColumn7.FieldName = "TotalNum";
+            gridColumn8.FieldName = "Rate";
+            gridColumn9.FieldName = "UpdateMBaiduRank";
+            gridColumn11.FieldName = "ScoreStartTime";
+            gridColumn12.FieldName = "ScoreEndTime";
+            gridColumn14.FieldName = "UpdateKeyStatue";
+            gridColumn2.Caption = "关键词";
+            gridColumn3.Caption = "关键词类型";
+            gridColumn4.Caption = "当前排名";
+            gridColumn5.Caption = "初始排名";
+            gridColumn11.Caption = "起始日期";
+            gridColumn12.Caption = "结束日期";
+            btnUpKeywords.Text = Common.UpdateKeywordsAction.优化.ToString();
+            btnRenewKeywords.Text = "申请续期";
+            btnStopKeywords.Text = "删除";
+            btnAction5.Text = "删除关键词";
+            btnExport.Text = "导出数据";
+            btnSearch.Text = "查找";
+            btnGetKeywordsAndDomains.Text = "刷新";
+            RestoreLoadButton();
+            YBMkAcD5Fv.Properties.Items.Clear();
+            YBMkAcD5Fv.Properties.Items.AddRange(new object[] { "全部状态", "正在优化", "停止优化", "已经删除" });
+            // The months are numbered in the order of the layout's choices.
+            var months = new object[ucMonth.Properties.Items.Count];
+            for (var i = 0; i < months.Length; i++)
+                months[i] = (i + 1).ToString();
+            ucMonth.Properties.Items.Clear();
+            ucMonth.Properties.Items.AddRange(months);
+            ucMonth.SelectedIndex = 0;
+            pPerDayKeyWordsCount.Text = "1";
+            YBMkAcD5Fv.EditValue = KeywordsType.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,7 +310,7 @@ namespace SEO.UserControls
                 _getUrl = url;
                 _defaultUrl = searchEngine;
 
-                var m_KeyWords = new Keywords();
+                var m_KeyWords = new Dal.Keywords();
                 Get_Keywords.Get getKeywords;
                 // Only case queries (案例查询) pass the trimmed text box value as an extra filter to
                 // GetKeywords.
@@ -383,7 +504,7 @@ namespace SEO.UserControls
                 }
                 ShowToolTip(btnGetKeywordsAndDomains,
                     string.Format("对链接{0}使用{1}查找到{2}个关键词", _getUrl,
-                        cbeSearchEngine.EditValue, rcbSearchEngine.Text, bsKeywords.Count), 5000);
+                        rcbSearchEngine.Text, bsKeywords.Count), 5000);
                 // The cost is recomputed after every rebind because it counts only selected rows
                 // in the bound list.
                 RefreshSelectedLabelTextAndDetailText();

@@ -95,7 +95,7 @@ namespace SEO.UserControls
             this.GridColumnUrl.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.GridColumnUrl.Caption = "链接";
             this.GridColumnUrl.ColumnEdit = this.RepositoryItemMemo;
-            this.GridColumnUrl.FieldName = "Url";
+            this.GridColumnUrl.FieldName = "LinkUrl";
             this.GridColumnUrl.Name = "GridColumnUrl";
             this.GridColumnUrl.Visible = true;
             this.GridColumnUrl.VisibleIndex = 0;
@@ -108,7 +108,7 @@ namespace SEO.UserControls
             // 
             this.GridColumnTitle.Caption = "标题";
             this.GridColumnTitle.ColumnEdit = this.RepositoryItemMemo;
-            this.GridColumnTitle.FieldName = "Title";
+            this.GridColumnTitle.FieldName = "LinkName";
             this.GridColumnTitle.Name = "GridColumnTitle";
             this.GridColumnTitle.Visible = true;
             this.GridColumnTitle.VisibleIndex = 1;

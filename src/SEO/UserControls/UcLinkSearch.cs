@@ -34,7 +34,7 @@ namespace SEO.UserControls
 		{
 			InitializeComponent();
             this.Dock = DockStyle.Fill;
-            foreach (Model.Client.UrlInfo m in Model.Client.BaseConfig.UrlList)
+            foreach (Model.Client.UrlInfo m in BaseConfig.UrlList)
             {
                 RepositoryItemUrl.Items.Add(m.Url);
             }

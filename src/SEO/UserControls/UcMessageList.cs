@@ -17,7 +17,7 @@ namespace SEO.UserControls
 	{
 		private IContainer components;
 
-		private WebBrowser webBrowser;
+		private MultiWebBrowser webBrowser;
 
 		public UcMessageList()
 		{
@@ -51,7 +51,7 @@ namespace SEO.UserControls
 		}
 		private void InitializeComponent()
 		{
-			this.webBrowser = new WebBrowser();
+			this.webBrowser = new MultiWebBrowser();
 			base.SuspendLayout();
 			this.webBrowser.Dock = DockStyle.Fill;
 			this.webBrowser.IsWebBrowserContextMenuEnabled = false;

@@ -17,7 +17,7 @@ namespace SEO.UserControls
 	{
 		private IContainer components;
 
-		private WebBrowser webBrowser;
+		private MultiWebBrowser webBrowser;
 
 		public UcOnLine()
 		{
@@ -48,7 +48,7 @@ namespace SEO.UserControls
 		}
 		private void InitializeComponent()
 		{
-			this.webBrowser = new WebBrowser();
+			this.webBrowser = new MultiWebBrowser();
 			base.SuspendLayout();
 			this.webBrowser.Dock = DockStyle.Fill;
 			this.webBrowser.IsWebBrowserContextMenuEnabled = false;

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections.Generic;
-using GlobalUtility;
 
 namespace SEO.UserControls
 {
@@ -55,7 +54,7 @@ namespace SEO.UserControls
             BaseBarManager.lb_text.Caption = "请输入网址:";
             // Business users get a different lead-in sentence. Either sentence is prepended to the
             // hint text set by the designer.
-            if (GlobalUtility.BaseConfig.UserInfo.UserLevel == Common.UserLevel.企业用户)
+            if (BaseConfig.UserInfo.UserLevel == Common.UserLevel.企业用户)
             {
                 LabelControlTishi.Text = "一站式，快速打通搜索通道！" + LabelControlTishi.Text;
             }
@@ -88,7 +87,7 @@ namespace SEO.UserControls
 
             // The balance check follows confirmation. An ordinary user holding 80 credits
             // confirms, then 80 < 100 refuses. A business user holding 80 passes, since 80 ≥ 50.
-            if (GlobalUtility.BaseConfig.UserInfo.Score < scorecountConsume)
+            if (BaseConfig.UserInfo.Score < scorecountConsume)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("本次操作需要消费" + scorecountConsume, "提示");
                 return;
@@ -108,7 +107,7 @@ namespace SEO.UserControls
             SEO.Dal.IncludeUrl includeObj = new SEO.Dal.IncludeUrl();
             // When the thread runs, the address is read again from the bar's text box and trimmed,
             // rather than taken from e.Url.
-            DataType.Send_IncludeUrl.Get pm = includeObj.SendUrl(GlobalUtility.BaseConfig.UserInfo, BaseBarManager.tbx_url.EditValue.ToString().Trim());
+            DataType.Send_IncludeUrl.Get pm = includeObj.SendUrl(BaseConfig.UserInfo, BaseBarManager.tbx_url.EditValue.ToString().Trim());
             // A null reply shows nothing. Otherwise the server's message text is shown whether or
             // not the call succeeded.
             if (pm != null)
@@ -233,7 +232,7 @@ namespace SEO.UserControls
             SEO.Dal.IncludeUrl includeObj = new SEO.Dal.IncludeUrl();
             // Resends by record id with the same user info, and the reply is handled the same way
             // as in StartIncludeNow.
-            DataType.Send_IncludeCheck.Get pm = includeObj.IncludeCheck(GlobalUtility.BaseConfig.UserInfo, id);
+            DataType.Send_IncludeCheck.Get pm = includeObj.IncludeCheck(BaseConfig.UserInfo, id);
             if (pm != null)
             {
                 if (pm.Result.IsSuccess)
@@ -410,7 +409,7 @@ namespace SEO.UserControls
             // CheckColumn
             // 
             this.CheckColumn.Caption = "检测";
-            this.CheckColumn.FieldName = "check";
+            this.CheckColumn.FieldName = "CheckTime";
             this.CheckColumn.Name = "check";
             this.CheckColumn.OptionsColumn.AllowEdit = false;
             this.CheckColumn.Visible = true;
@@ -420,7 +419,7 @@ namespace SEO.UserControls
             // 
             this.ReIncludeColumn.Caption = "操作";
             this.ReIncludeColumn.ColumnEdit = this.MyrepositoryItemHyperLinkEditReInclude;
-            this.ReIncludeColumn.FieldName = "state";
+            this.ReIncludeColumn.FieldName = "Status";
             this.ReIncludeColumn.Name = "ReIncludeColumn";
             this.ReIncludeColumn.OptionsColumn.AllowEdit = false;
             this.ReIncludeColumn.Visible = true;
@@ -435,7 +434,7 @@ namespace SEO.UserControls
             // IndexColumn
             // 
             this.IndexColumn.Caption = "状态";
-            this.IndexColumn.FieldName = "state";
+            this.IndexColumn.FieldName = "Status";
             this.IndexColumn.Name = "state";
             this.IndexColumn.OptionsColumn.AllowEdit = false;
             this.IndexColumn.Visible = true;

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Model.Client;
-using SEO.Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -208,7 +208,7 @@ namespace SEO.UserControls
                 // in place and new rows are appended, then a reset makes the grid show them.
                 List<ColumnData> data = bindingSource1.DataSource as List<ColumnData>;
 
-                Baidu bd = new Baidu();
+                BLL.Baidu bd = new BLL.Baidu();
 
                 Google gg = new Google();
 
@@ -535,7 +535,7 @@ namespace SEO.UserControls
                 GridColumn gc1 = new GridColumn();
                 gc1.Caption = list[i];
                 gc1.VisibleIndex = i + 1;
-                gc1.FieldName = "col" + (i + 1);
+                gc1.FieldName = "row" + (i + 1);
                 gridView1.Columns.Add(gc1);
 
                 // Keys are built from the loop index and so are unique. The check only keeps Add

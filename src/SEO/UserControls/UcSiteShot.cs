@@ -185,7 +185,7 @@ namespace SEO.UserControls
             {
                 var url = RequestPlus.GetHttpUrl(Url);
                 url = url.Contains("http://") ? url.Replace("http://", "") : url;
-                getSearchList = string.Format("{0}&number={1}&url={2}", BLL.Baidu.GetBaiduUrl(true), (int)SiteShotType, url);
+                getSearchList = string.Format("{0}/baidu.php?number={1}&url={2}", BLL.Baidu.GetBaiduUrl(true), (int)SiteShotType, url);
                 HttpClient httpClient = new HttpClient(getSearchList);
                 string c = httpClient.GetString();
                 // The ShotInfo items that SiteHelper.GetLinks extracts from the response text are
@@ -290,9 +290,9 @@ namespace SEO.UserControls
             }
             finally
             {
-                // Only errored rows get link text; other rows get empty strings, which
-                // OnRowCellClick ignores, so only failed pages can be inspected or re-checked.
-                if (shotInfo.Status == "错误")
+                // Only rows whose cache differs from the live page (CheckCache's 有变化) get link
+                // text; other rows get empty strings, which OnRowCellClick ignores.
+                if (shotInfo.Status == "有变化")
                 {
                     shotInfo.ShowError = "显示原因";
                     shotInfo.Refresh = "刷新";
@@ -327,8 +327,8 @@ namespace SEO.UserControls
                 // values set in InitializeComponent.
                 if (e.Column.FieldName == "status")
                 {
-                    // 失效 shows green, 等待 blue, and any other status, including 错误, red.
-                    if (e.CellValue.ToString() == "失效")
+                    // 没变化 shows green, 等待 blue, and any other status, including 有变化, red.
+                    if (e.CellValue.ToString() == "没变化")
                     {
                         e.Appearance.ForeColor = Color.Green;
                     }

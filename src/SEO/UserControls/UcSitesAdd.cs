@@ -28,7 +28,7 @@ namespace SEO.UserControls
         /// <summary>
         /// Both panels fill the control, so Visible alone decides which one shows, and the add
         /// panel starts visible. The three top-level lookups take their lists from BaseConfig and
-        /// use ChannelID as value, so EditValue holds the id that Add later parses as a Guid.
+        /// use ID as value, so EditValue holds the id that Add later parses as a Guid.
         /// luSmaillType and luCity get no list here and are filled when their parent lookup
         /// changes.
         /// </summary>
@@ -41,21 +41,21 @@ namespace SEO.UserControls
             this.pnlBind.Dock = DockStyle.Fill;
             this.pnlBind.Visible = false;
 
-            this.luZone.Properties.ValueMember = "ChannelID";
+            this.luZone.Properties.ValueMember = "ID";
             this.luZone.Properties.DisplayMember = "ChannelName";
             this.luZone.Properties.NullText = "请选择地区";
             this.luZone.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo { Caption = "请选择地区", FieldName = "ChannelName" });
             this.luZone.Properties.DataSource = BaseConfig.Zone;
             this.luZone.Properties.BestFit();
 
-            this.luBigType.Properties.ValueMember = "ChannelID";
+            this.luBigType.Properties.ValueMember = "ID";
             this.luBigType.Properties.DisplayMember = "ChannelName";
             this.luBigType.Properties.NullText = "请选择网站类型";
             this.luBigType.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo { Caption = "请选择网站类型", FieldName = "ChannelName" });
             this.luBigType.Properties.DataSource = BaseConfig.SiteClass;
             this.luBigType.Properties.BestFit();
             
-            this.luSitetype.Properties.ValueMember = "ChannelID";
+            this.luSitetype.Properties.ValueMember = "ID";
             this.luSitetype.Properties.DisplayMember = "ChannelName";
             this.luSitetype.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo { Caption = "请选择建站方式", FieldName = "ChannelName" });
             this.luSitetype.Properties.DataSource = BaseConfig.SiteType;
@@ -229,7 +229,7 @@ namespace SEO.UserControls
             {
                 var urlsDal = new Dal.Urls();
                 string title = UrlHelper.GetTitle(webUrl);
-                // Each lookup's EditValue is its ChannelID, turned into a Guid. The page title is
+                // Each lookup's EditValue is its ID, turned into a Guid. The page title is
                 // fetched with the lowercased address.
                 var result = urlsDal.AddSite(BaseConfig.UserInfo.Username, BaseConfig.UserInfo.Password, this.txtUrl.Text.Trim(), this.txtSiteName.Text.Trim(), title, new Guid(this.luBigType.EditValue.ToString()), new Guid(this.luSmaillType.EditValue.ToString()), new Guid(this.luSitetype.EditValue.ToString()), new Guid(this.luZone.EditValue.ToString()), new Guid(this.luCity.EditValue.ToString()));
 
@@ -370,19 +370,23 @@ namespace SEO.UserControls
             }
 
             ReLogin();
-            this.pnlBind.Visible = false;
-            this.pnlAdd.Visible = true;
-            Form frm = this.ParentForm;
-            if (frm != null)
+            // The screen is changed on the UI thread, where ReLogin's loading note comes and goes.
+            this.Invoke(new ThreadStart(delegate ()
             {
-                // Searches the whole form tree for a control named tabControl1 and selects its
-                // first page.
-                XtraTabControl xtc = frm.Controls.Find("tabControl1", true)[0] as XtraTabControl;
-                if (xtc != null)
+                this.pnlBind.Visible = false;
+                this.pnlAdd.Visible = true;
+                Form frm = this.ParentForm;
+                if (frm != null)
                 {
-                    xtc.SelectedTabPageIndex = 0;
+                    // Searches the whole form tree for a control named tabControl1 and selects its
+                    // first page.
+                    XtraTabControl xtc = frm.Controls.Find("tabControl1", true)[0] as XtraTabControl;
+                    if (xtc != null)
+                    {
+                        xtc.SelectedTabPageIndex = 0;
+                    }
                 }
-            }
+            }));
         }
 
         /// <summary>
@@ -425,7 +429,7 @@ namespace SEO.UserControls
                 {
                     if (item.ChannelName == channelName)
                     {
-                        this.luCity.Properties.ValueMember = "ChannelID";
+                        this.luCity.Properties.ValueMember = "ID";
                         this.luCity.Properties.DisplayMember = "ChannelName";
                         this.luCity.Properties.NullText = "请选择地区";
                         // Columns are cleared first, because this runs on every change and would
@@ -452,7 +456,7 @@ namespace SEO.UserControls
                 {
                     if (item.ChannelName == channelName)
                     {
-                        this.luSmaillType.Properties.ValueMember = "ChannelID";
+                        this.luSmaillType.Properties.ValueMember = "ID";
                         this.luSmaillType.Properties.DisplayMember = "ChannelName";
                         this.luSmaillType.Properties.NullText = "请选择二级分类";
                         this.luSmaillType.Properties.Columns.Clear();

@@ -12,12 +12,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using SEO.Common;
+using Common;
 using DevExpress.XtraEditors;
 using System.IO;
 using SEO.Dal;
 using System.Collections;
-using SEO.Model.Client;
+using Model.Client;
 using SEO.Properties;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Base;
@@ -113,8 +113,8 @@ namespace SEO.UserControls
                         gridControl1.MainView = bandedGridView1;
                         colSiteUrl.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
                         // The designer turns the column menu off; only roles ranked at or above
-                        // 业务员 get it back.
-                        if (BaseConfig.UserInfo.Role >= DataType.View_UsersInfo.RoleEnum.业务员)
+                        // 销售 (业务员) get it back.
+                        if (BaseConfig.UserInfo.Role >= UserRole.销售)
                         {
                             bandedGridView1.OptionsMenu.EnableColumnMenu = true;
                         }
@@ -129,7 +129,7 @@ namespace SEO.UserControls
                         // and the Baidu and price bands; hiding colSiteType is also what
                         // Click_GotoGysitesReport later checks to decide on highlighting.
                         colSiteType.Visible = colKeywordsCount.Visible = bdgBaidu.Visible = bdgPriceSet.Visible = colKeywordsReport.Visible = colEdit.Visible = false;
-                        if (BaseConfig.UserInfo.Role >= DataType.View_UsersInfo.RoleEnum.业务员)
+                        if (BaseConfig.UserInfo.Role >= UserRole.销售)
                         {
                             bandedGridView1.OptionsMenu.EnableColumnMenu = true;
 
@@ -171,12 +171,12 @@ namespace SEO.UserControls
         #region 显示Sites事件
 
         /// <summary>
-        /// Supplies images for unbound picture columns. The branch is chosen by matching the
-        /// sender's exact runtime type name against "GridView", not by comparing references.
+        /// Supplies images for unbound picture columns: the banded view's operation columns, or
+        /// the plain view's type star.
         /// </summary>
         private void gridViewSite_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            if (sender.GetType().Name == "GridView")
+            if (sender == bandedGridView1)
             {
                 UrlInfo row = (UrlInfo)bandedGridView1.GetRow(e.RowHandle);
                 // Two columns are matched by Name rather than by reference. colKeywordsReport has
@@ -205,7 +205,7 @@ namespace SEO.UserControls
                 if (e.Column.Name == "colUrlTypeBase")
                 {
                     // Only 无规则 sites get star1; every other UrlType gets star2.
-                    e.Value = row.UrlType == SEO.Common.SiteType.无规则 ? Resources.star1 : Resources.star2;
+                    e.Value = row.UrlType == SiteType.无规则 ? Resources.star1 : Resources.star2;
                 }
 
             }
@@ -313,7 +313,7 @@ namespace SEO.UserControls
                 {
                     // 独立网站 rows are refused before any panel switch; the message points to the
                     // edit screen for clearing the binding.
-                    if (row != null && row.UrlType == SEO.Common.SiteType.独立网站)
+                    if (row != null && row.UrlType == SiteType.独立网站)
                     {
                         XtraMessageBox.Show(row.Url + "已绑定域名，不能修改。如需修改，请到[网站编辑]-[清除域名绑定]中进行操作。", "提示");
                         return;
@@ -351,7 +351,7 @@ namespace SEO.UserControls
                             ctl.BaseConfig = base.BaseConfig;
                             ctl.UrlInfo = row;
                             ctl.Dock = DockStyle.Fill;
-                            SEO.BaseForm fm = new BaseForm();
+                            BaseForm fm = new BaseForm();
 
                             fm.Text = "关键词";
                             fm.ShowIcon = false;
@@ -412,7 +412,7 @@ namespace SEO.UserControls
                     {
                         // Unlike the colIsBind branch, editing is refused only when the row is
                         // both bound and 独立网站.
-                        if (row.IsBind && row.UrlType == SEO.Common.SiteType.独立网站)
+                        if (row.IsBind && row.UrlType == SiteType.独立网站)
                         {
 
                             XtraMessageBox.Show(row.Url + "已绑定域名，不能修改。\n\n如需修改，请用右键-[高级选项]-[清除域名绑定基本信息]，再进行操作。", "提示");
@@ -554,7 +554,7 @@ namespace SEO.UserControls
 
                     if (hitInfo.Column == colSiteType || hitInfo.Column == colUrlTypeBase)
                     {
-                        eg.ToolTip = row != null && row.UrlType == SEO.Common.SiteType.无规则 ? "无规则站点" : "独立网站";
+                        eg.ToolTip = row != null && row.UrlType == SiteType.无规则 ? "无规则站点" : "独立网站";
                     }
                     else if (hitInfo.Column == colIsBind)
                     {
@@ -628,7 +628,7 @@ namespace SEO.UserControls
                 if (e.Column.Name == "colIndex" && view != null)
                 {
 
-                    var urlinfos = view.DataSource as List<SEO.Model.Client.UrlInfo>;
+                    var urlinfos = view.DataSource as List<UrlInfo>;
                     if (urlinfos != null)
                     {
                         var roomInfo1 = urlinfos[e.ListSourceRowIndex1];
@@ -887,7 +887,7 @@ namespace SEO.UserControls
             this.colSiteType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colSiteType.Caption = "类型";
             this.colSiteType.ColumnEdit = this.repositoryItemPictureEdit1;
-            this.colSiteType.FieldName = "SiteTypeImage";
+            this.colSiteType.FieldName = "BindImg";
             this.colSiteType.FieldNameSortGroup = "UrlType";
             this.colSiteType.Name = "UrlType";
             this.colSiteType.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
@@ -927,6 +927,7 @@ namespace SEO.UserControls
             this.colIsBind.ImageIndex = 0;
             this.colIsBind.Name = "colIsBind";
             this.colIsBind.UnboundType = DevExpress.Data.UnboundColumnType.Object;
+            this.colIsBind.Visible = true;
             this.colIsBind.Width = 50;
             // 
             // bdgBaidu
