@@ -17,6 +17,7 @@ using Common;
 using Model;
 using Model.Client;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace StandIn
 {
@@ -144,7 +145,19 @@ namespace StandIn
             using (StreamReader reader = new StreamReader(stream))
                 store = JsonConvert.DeserializeObject<Store>(reader.ReadToEnd(), Settings);
             if (!string.IsNullOrEmpty(file) && File.Exists(file))
-                JsonConvert.PopulateObject(File.ReadAllText(file), store, Settings);
+            {
+                string json = File.ReadAllText(file);
+                JsonConvert.PopulateObject(json, store, Settings);
+                // a user in the file starts from the settings a new user gets (Config), as at registration
+                JArray users = JObject.Parse(json)["Users"] as JArray;
+                if (users != null)
+                    store.Users = users.Select(u =>
+                    {
+                        BaseConfigInfo user = JsonConvert.DeserializeObject<BaseConfigInfo>(JsonConvert.SerializeObject(store.Config));
+                        JsonConvert.PopulateObject(u.ToString(), user, Settings);
+                        return user;
+                    }).ToList();
+            }
             store.file = file;
             foreach (SiteData site in store.Sites)
                 foreach (PageData page in site.Pages)
