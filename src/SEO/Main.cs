@@ -398,11 +398,20 @@ namespace SEO
         }
 
         /// <summary>
+        /// 充值：积分不足时由关键词列表打开充值界面
+        /// </summary>
+        public void RechargePoints()
+        {
+            ShowPayForm();
+        }
+
+        /// <summary>
         /// 更新数据：按当前配置重建各面板
         /// </summary>
         public void UpdateView()
         {
             foreach (PanelControl item in pannels) { item.Dispose(); }
+            groupDelegateSeo.Visible = ClientConfig.Instance.BaseConfig.IsSEO;
             InitBaseTabControl();
         }
 

@@ -131,7 +131,7 @@ namespace DevExpress.Utils
     /// <summary>Shows hints on demand through a WinForms ToolTip.</summary>
     public class ToolTipController : Component
     {
-        readonly ToolTip tip = new ToolTip();
+        ToolTip tip; // made when first shown, on the thread of the control it shows on
         IWin32Window shownOn;
 
         public ToolTipController() { }
@@ -158,9 +158,12 @@ namespace DevExpress.Utils
 
         void Show(ToolTipControllerShowEventArgs e, Control on, Point at)
         {
-            if (on.IsDisposed || on.FindForm() == null) return; // a control on no window yet shows no hint
+            // a control on no window yet shows no hint, nor one not yet created: a thread other than
+            // the window's would make the hint's window (Mono's X11 windows belong to their thread)
+            if (on.IsDisposed || on.FindForm() == null || !on.IsHandleCreated) return;
             Dx.OnUi(on, () =>
             {
+                tip = tip ?? new ToolTip();
                 tip.ToolTipTitle = Dx.StripTags(e.Title ?? "");
                 tip.ToolTipIcon = e.IconType == ToolTipIconType.Information ? ToolTipIcon.Info
                     : e.IconType == ToolTipIconType.Warning || e.IconType == ToolTipIconType.Exclamation ? ToolTipIcon.Warning
@@ -178,7 +181,7 @@ namespace DevExpress.Utils
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) tip.Dispose();
+            if (disposing) tip?.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -7,7 +7,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json.Linq;
 using SEO;
 using SEO.Seting;
@@ -139,13 +141,25 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void CaseSearchOpensForSystemAdministrators()
+        public void CaseSearchFindsEveryUsersKeywordsThatHoldTheTypedWord()
         {
             using (Session session = new Session(standIn, new { Role = UserRole.系统管理员 }))
             {
+                JObject data = standIn.Data;
+                data["Keywords"] = JArray.FromObject(new[] { "a", "b" }.Select(u => new { UserName = u + session.User, Keyword = "seo " + session.User, FullUrl = "http://www.beta.example/", KeywordType = KeywordsType.正在优化 }));
+                standIn.Seed(data.ToString());
                 session.SignIn();
                 UcCaseSearch search = OpenDialog<UcCaseSearch>(session, "caseButton");
-                Assert.Equal(KeywordsType.案例查询, Ui.Do(() => Ui.Field<KeywordsType>(search.Controls[0], "KeywordsType")));
+                Control manage = Ui.Do(() => search.Controls[0]);
+                Assert.Equal(KeywordsType.案例查询, Ui.Do(() => Ui.Field<KeywordsType>(manage, "KeywordsType")));
+                // 查找 shows the keyword box; the administrator types a word and searches again
+                Ui.Do(() => Ui.Call(Ui.Field<Control>(manage, "btnTopAction"), "OnClick", EventArgs.Empty));
+                Assert.True(Ui.Do(() => Ui.Field<Control>(manage, "textResult").Visible));
+                Ui.Do(() => Ui.Field<Control>(manage, "textResult").Text = session.User);
+                Ui.Do(() => Ui.Call(Ui.Field<Control>(manage, "btnTopAction"), "OnClick", EventArgs.Empty));
+                GridView grid = Ui.Field<GridView>(manage, "gridView");
+                Assert.True(Ui.WaitFor(() => grid.RowCount == 2));
+                Assert.All(Ui.Do(() => Enumerable.Range(0, 2).Select(i => (DataType.Get_Keywords.Model)grid.GetRow(i)).ToList()), k => Assert.Equal("seo " + session.User, k.Keyword));
             }
         }
 
@@ -195,6 +209,7 @@ namespace Client.Tests
                 data["Keywords"] = JArray.FromObject(new[] { new { UserName = session.User, Keyword = "建材", FullUrl = "http://www.beta.example/", IsOptimization = true } });
                 standIn.Seed(data.ToString());
                 Assert.True((bool)Ui.Call(session.Index, "CheckUpdate"));
+                Assert.True(Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "系统更新" && f.Controls[0].Text.Contains("最新版本为\"9.9.9.9\""))));
 
                 Ui.Call(session.Index, "RankWorker_DoWork", null, null);
                 Assert.True((int)standIn.Data["Keywords"][0]["CurrentRanking"] > 0);
@@ -207,7 +222,11 @@ namespace Client.Tests
             using (Session first = new Session(standIn))
             using (Session second = new Session(standIn))
             {
+                JObject data = standIn.Data;
+                data["Users"].First(u => (string)u["UserInfo"]["Username"] == second.User)["IsSEO"] = true;
+                standIn.Seed(data.ToString());
                 Main main = first.SignIn();
+                Assert.False(Ui.Do(() => Ui.Field<RibbonPageGroup>(main, "groupDelegateSeo").Visible));
                 Ui.Post(() => Ui.Call(Ui.Field<object>(main, "btnChangeUser"), "OnClick"));
                 Assert.True(Ui.WaitFor(() => Ui.OpenForm<Login>()?.Modal == true));
                 Ui.Do(() =>
@@ -220,6 +239,8 @@ namespace Client.Tests
                 first.Main = main;
                 Assert.True(Ui.WaitFor(() => Ui.Field<Control>(first.Index, "nameLabel").Text.Contains(second.User)));
                 Assert.Equal(second.User, ClientConfig.Instance.BaseConfig.UserInfo.Username);
+                // the new user's outsourcing group shows at once
+                Assert.True(Ui.Do(() => Ui.Field<RibbonPageGroup>(main, "groupDelegateSeo").Visible));
             }
         }
     }

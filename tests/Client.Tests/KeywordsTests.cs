@@ -218,6 +218,18 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void OptimisingWithTooFewPointsOffersTheRecharge()
+        {
+            UcKeywordsManage manage = Manage(Open(score: 0, keywords: new[] { "SEO优化" }), 1);
+            Select(manage, "SEO优化");
+            Click(manage, "btnAction2");
+            Assert.True(Shown("点券余额不足！要充值吗？"));
+            Assert.True(Ui.WaitFor(() => Ui.OpenForm<Pay>()?.Visible == true));
+            Ui.Do(() => Ui.OpenForm<Pay>().Close());
+            Assert.Equal(KeywordsType.停止优化, (KeywordsType)(int)StoredKeyword("SEO优化")["KeywordType"]);
+        }
+
+        [Fact]
         public void DeletingRemovesOnlyTheStoppedKeywords()
         {
             UcKeywordsManage manage = Manage(Open(keywords: new[] { "SEO优化", "网站建设" }), 2);

@@ -552,7 +552,7 @@ namespace SEO.UserControls
                                     }
                                     this.BeginInvoke(new ThreadStart(delegate
                                     {
-                                        AlertMessage(this.FindForm(), "系统更新", string.Format("当前程序已过期，最新版本为\"{0}\",您的版本为\"{1}\",不更新接口会失效,请前往\"系统服务\"更新程序。", version, item.Attributes["Revision"].Value), 10);
+                                        AlertMessage(this.FindForm(), "系统更新", string.Format("当前程序已过期，最新版本为\"{0}\",您的版本为\"{1}\",不更新接口会失效,请前往\"系统服务\"更新程序。", item.Attributes["Revision"].Value, version), 10);
                                     }));
                                     break;
                                 }

@@ -178,7 +178,13 @@ namespace SEO.UserControls
         // Controls that the action code sets but the layout does not hold.
         private ProgressBarControl pblAvgRank = new ProgressBarControl(), pblFirstPageRate = new ProgressBarControl(), pbQueryProgress = new ProgressBarControl();
         private TextEdit txtQueryCount = new TextEdit();
-        private PanelControl pnlCaseQuery = new PanelControl(), pnlKeywordsQuery = new PanelControl();
+        private PanelControl pnlKeywordsQuery = new PanelControl();
+
+        /// <summary>
+        /// The case query's keyword box is the layout's search box, which stays hidden until 查找
+        /// shows it in case-query mode.
+        /// </summary>
+        private TextEdit pnlCaseQuery => textResult;
 
         /// <summary>
         /// A clicked row and this control, for the rank update that runs on a thread of its own:
@@ -278,13 +284,21 @@ namespace SEO.UserControls
             ucMonth.SelectedIndex = 0;
             pPerDayKeyWordsCount.Text = "1";
             YBMkAcD5Fv.EditValue = KeywordsType.ToString();
+            // The case query's keyword box stands where the state selector is, which that mode
+            // ignores.
+            if (KeywordsType == Common.KeywordsType.案例查询)
+            {
+                textResult.Bounds = cbeSearchEngine.Bounds;
+                textResult.BringToFront();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void EnumEdit(string url, string searchEngine)
         {
-            // Missing URL or engine means nothing to query, so no thread is started.
-            if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(searchEngine))
+            // Missing URL or engine means nothing to query, so no thread is started; a case query
+            // searches by its keyword, with no site.
+            if ((string.IsNullOrEmpty(url) && KeywordsType != Common.KeywordsType.案例查询) || string.IsNullOrEmpty(searchEngine))
                 return;
 
             if (!isSearching)
