@@ -98,17 +98,22 @@ namespace DevExpress.XtraGrid
             Table.CellValuePushed += (s, e) =>
             {
                 // An entry that does not convert to the field's type leaves the row as it was.
+                Pushing = true;
                 try { View?.SetRowCellValue(e.RowIndex, ColumnAt(e.ColumnIndex), e.Value); }
                 catch (Exception ex) when (ex is FormatException || ex.InnerException is FormatException || ex is InvalidCastException || ex is OverflowException) { }
+                finally { Pushing = false; }
             };
             Table.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) View?.FormatCell(e); };
             Table.CellPainting += (s, e) => View?.PaintCell(e);
             Table.CellMouseClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) View?.CellClicked(e); };
             Table.ColumnHeaderMouseClick += (s, e) => View?.HeaderClicked(ColumnAt(e.ColumnIndex));
-            Table.CurrentCellDirtyStateChanged += (s, e) => View?.CheckCellEdited();
+            // Mono's check cell toggles in its content click and raises no CurrentCellDirtyStateChanged.
+            Table.CellContentClick += (s, e) => View?.CheckCellEdited();
             Table.MouseMove += (s, e) => View?.RaiseMouseMove(e);
         }
 
+        /// <summary>True while the table writes an edited cell to the row (CellValueChanged handlers run then).</summary>
+        internal bool Pushing;
         internal GridView View => mainView as GridView;
         internal bool Initializing => init > 0;
         internal string FindText => findBox.Visible ? findBox.Text : "";
@@ -363,8 +368,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public virtual object GetRow(int rowHandle) => null;
         public virtual int RowCount => 0;
-        /// <summary>Ends the cell edit in progress, writing its value to the row.</summary>
-        public void PostEditor() { if (IsMain) grid.Table.EndEdit(); }
+        /// <summary>Ends the cell edit in progress, writing its value to the row; one being written already is left to finish.</summary>
+        public void PostEditor() { if (IsMain && !grid.Pushing) grid.Table.EndEdit(); }
     }
 
     public class ColumnView : BaseView
@@ -868,15 +873,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             column.SortOrder = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
         }
 
-        /// <summary>A ticked or cleared check cell is written to the row at once.</summary>
+        /// <summary>A ticked or cleared check cell is written to the row at once, and its edit ended.</summary>
         internal void CheckCellEdited()
         {
             DataGridViewCell cell = Table.CurrentCell;
-            if (cell == null || !(cell.OwningColumn is DataGridViewCheckBoxColumn) || !Table.IsCurrentCellDirty) return;
+            if (cell == null || !(cell.OwningColumn is DataGridViewCheckBoxColumn) || !Table.IsCurrentCellInEditMode) return;
             GridColumn column = GridControl.ColumnAt(cell.ColumnIndex);
             bool value = Convert.ToBoolean(cell.EditedFormattedValue);
             RaiseCellValueChanging(new CellValueChangedEventArgs { RowHandle = cell.RowIndex, Column = column, Value = value });
-            Table.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            Table.EndEdit();
             if (column.ColumnEdit is RepositoryItemCheckEdit check)
                 using (var editor = new XtraEditors.CheckEdit { Checked = value }) check.RaiseCheckStateChanged(editor);
         }

@@ -458,6 +458,33 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TickingOneDugRowChecksItOnceAndPricesIt()
+        {
+            UcKeywordsDig dig = Dig(Open(), "xtp长尾关键词");
+            Ui.Do(() => Ui.Field<BindingSource>(dig, "resultsBindingSource").DataSource = new List<DataType.Send_Keywords.Model>
+            {
+                new DataType.Send_Keywords.Model { Keywords = "a", Ranking = 3 }, new DataType.Send_Keywords.Model { Keywords = "b", Ranking = 5 }
+            });
+            int changed = 0;
+            Ui.Do(() =>
+            {
+                Ui.Field<GridView>(dig, "resultsGridView").CellValueChanged += (s, e) => changed++;
+                Ui.Field<TextEdit>(dig, "limitTextEdit").Text = "5";
+                Ui.Field<ComboBoxEdit>(dig, "depthCombo").SelectedIndex = 5;
+                DataGridView table = Ui.Field<GridControl>(dig, "resultsGrid").Controls.OfType<DataGridView>().Single();
+                int box = table.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == Ui.Field<GridColumn>(dig, "selectColumn")).Index;
+                // a click on the second row's box, then on the first row
+                table.CurrentCell = table[box, 1];
+                Ui.Call(table, "OnCellContentClick", new DataGridViewCellEventArgs(box, 1));
+                table.CurrentCell = table[box, 0];
+            });
+            Assert.Equal(new[] { false, true }, Ui.Do(() => Dug(dig).Select(r => r.IsChecked).ToArray()));
+            Assert.Equal(1, changed);
+            // ScoreUsedPerDay 1 × 1 row × 5 times × 6
+            Assert.Equal("30", Ui.Do(() => Ui.Field<LabelControl>(dig, "depthLabel").Text));
+        }
+
+        [Fact]
         public void BatchCacheRanksTheTypedKeywordsForThePage()
         {
             UcKeywordsDig dig = Dig(Open(), "tp批量缓存");
