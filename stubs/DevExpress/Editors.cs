@@ -162,7 +162,9 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The drop-down shows the DisplayMember column only, so there is nothing to fit.</summary>
         public void BestFit() { }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public object DataSource { get => dataSource; set { dataSource = value; OnChanged(); } }
+        /// <summary>The rows; a list-change notification (a BindingSource's ResetBindings) reads them again.</summary>
+        public object DataSource { get => dataSource; set { if (dataSource is IBindingList old) old.ListChanged -= ListChanged; dataSource = value; if (value is IBindingList list) list.ListChanged += ListChanged; OnChanged(); } }
+        void ListChanged(object sender, ListChangedEventArgs e) => OnChanged();
         public string DisplayMember { get => displayMember; set { displayMember = value; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value; OnChanged(); } }
 

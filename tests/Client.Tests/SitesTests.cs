@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraTab;
 using Model.Client;
 using Newtonsoft.Json.Linq;
 using SEO;
@@ -117,6 +118,18 @@ namespace Client.Tests
             Assert.Equal(new[] { "http://www.alpha.example", "http://www.beta.example" }, Ui.Do(() => Shown(list)));
             JToken alpha = Stored().First(u => (string)u["Url"] == "http://www.alpha.example");
             Assert.Equal(new[] { "阿尔法", "阿尔法网络 - SEO优化,网站建设", "0a000000-0000-0000-0001-000000000001" }, new[] { "UrlName", "Title", "City" }.Select(n => (string)alpha[n]));
+        }
+
+        [Fact]
+        public void ASiteAddedIsOfferedByTheDiggingSitePicker()
+        {
+            UcSites sites = Open(1);
+            LookUpEdit picker = Ui.Do(() => Ui.Field<LookUpEdit>(Ui.Field<XtraTabPage>(Ui.Field<UcKeywords>(main, "ucKeywords"), "xtp关键词_站内挖掘").Controls.OfType<UcKeywordsDig>().Single(), "keywordsSiteEdit"));
+            Fill(sites.siteAdd, "http://www.beta.example", "贝塔");
+            Click(sites.siteAdd, "btnSureAdd");
+            Assert.True(Ui.WaitFor(() => ClientConfig.Instance.BaseConfig.UrlList.Count == 1));
+            Ui.Do(() => Ui.Call(picker, "OnClick", EventArgs.Empty));
+            Assert.Equal("http://www.beta.example", Ui.Do(() => { picker.ItemIndex = 0; return picker.Text; }));
         }
 
         [Fact]
