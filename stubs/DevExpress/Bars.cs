@@ -392,7 +392,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowCustomizeItem { get; set; }
     }
 
-    /// <summary>Docked at the top; shows the selected page's visible groups side by side, each a strip of large buttons over its caption.</summary>
+    /// <summary>Docked at the top; shows the selected page's visible groups side by side, each a strip of large buttons over its caption, and scrolls sideways to those past its width.</summary>
     public class RibbonControl : Panel, ISupportInitialize
     {
         int init;
@@ -401,6 +401,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Dock = DockStyle.Top;
+            AutoScroll = true;
             Pages = new RibbonPageCollection(this);
         }
 
@@ -445,7 +446,7 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                     var caption = new Label { Dock = DockStyle.Bottom, Height = 20, Text = group.Text, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
                     int width = Math.Max(strip.PreferredSize.Width, TextRenderer.MeasureText(group.Text ?? "", caption.Font).Width) + 12;
-                    var box = new Panel { Bounds = new Rectangle(x, 2, width, Height - 4), BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                    var box = new Panel { Bounds = new Rectangle(x, 2, width, Height - 4 - SystemInformation.HorizontalScrollBarHeight), BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
                     box.Controls.Add(strip);
                     box.Controls.Add(caption);
                     Controls.Add(box);
