@@ -65,7 +65,8 @@ namespace DevExpress.XtraTab
             set { pendingSelection = value; if (value != null && TabPages.Contains(value)) SelectedTab = value; }
         }
 
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+        /// <summary>The selected page's place among all the pages, hidden ones included.</summary>
+        public int SelectedTabPageIndex { get => pages.IndexOf(SelectedTabPage); set => SelectedTabPage = value >= 0 && value < pages.Count ? pages[value] : null; }
 
         public new event TabPageCancelEventHandler Selecting;
 

@@ -485,6 +485,14 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void PointsDetailOpensTheLongTailPage()
+        {
+            UcKeywords keywords = Open();
+            Ui.Do(() => Ui.Call(Ui.Field<object>(main, "btnKeywordsPage5"), "OnClick"));
+            Assert.Same(Ui.Field<XtraTabPage>(keywords, "xtp长尾词"), Ui.Do(() => Ui.Field<XtraTabControl>(keywords, "tCbxTabsWorks").SelectedTabPage));
+        }
+
+        [Fact]
         public void BatchCacheRanksTheTypedKeywordsForThePage()
         {
             UcKeywordsDig dig = Dig(Open(), "tp批量缓存");
