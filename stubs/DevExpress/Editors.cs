@@ -297,7 +297,8 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
-        public SimpleButton() { Appearance.Changed += () => Appearance.ApplyTo(this); }
+        /// <summary>At least 23 pixels high: Mono's Button draws no caption below that.</summary>
+        public SimpleButton() { Appearance.Changed += () => Appearance.ApplyTo(this); MinimumSize = new Size(0, 23); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
     }
