@@ -279,10 +279,10 @@ namespace Client.Tests
                 Assert.True(Ui.WaitFor(() => view.RowCount == rows && !analysis.FindForm().Controls.OfType<Label>().Any(), 60000));
                 return Rows<KeywordsAnalysis>(view);
             };
-            List<KeywordsAnalysis> seo = run("seo", 6);
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, seo.Select(a => a.d10).ToArray());
+            List<KeywordsAnalysis> seo = run("seo", 10);
+            Assert.Equal(Enumerable.Range(1, 10), seo.Select(a => a.d10).ToArray());
             Ui.Do(() => Ui.Call(analysis, "btnCalculate_Click", null, EventArgs.Empty));
-            Assert.StartsWith("高于平均百度权重的网站数量 ： 5 个\n高于平均百度收录的网站数量 ： 6 个", Ui.Do(() => Ui.Field<LabelControl>(analysis, "lblResultCount").Text));
+            Assert.StartsWith("高于平均百度权重的网站数量 ： 1 个\n高于平均百度收录的网站数量 ： 10 个", Ui.Do(() => Ui.Field<LabelControl>(analysis, "lblResultCount").Text));
             List<KeywordsAnalysis> material = run("建材", 3);
             Assert.NotEqual(seo.Select(a => a.d2), material.Select(a => a.d2));
         }
