@@ -29,7 +29,14 @@ namespace StandIn
         /// </summary>
         public static HttpServer Start(int port, string dataFile)
         {
-            Store store = Store.Load(dataFile);
+            return Start(port, Store.Load(dataFile));
+        }
+
+        /// <summary>
+        /// 以给定的数据应答（测试在本进程中启动时用）
+        /// </summary>
+        public static HttpServer Start(int port, Store store)
+        {
             Dictionary<string, Func<Request, Response>> hosts = new Dictionary<string, Func<Request, Response>>();
             new SearchEngines(store).Register(hosts);
             new SeoSites(store).Register(hosts);

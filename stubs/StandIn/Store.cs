@@ -4,8 +4,9 @@
  * search these pages, and the SEO sites derive their figures from them: a site's backlinks are
  * the pages of other sites that link to it, its Baidu weight and Alexa rank follow its daily
  * visitors (DailyIp). The vendor part keeps what the client sends: users (each a BaseConfigInfo,
- * made from Config when they register, whose flags and balances the data file may set), keywords,
- * messages, orders and bug reports.
+ * made from Config when they register, whose role and IsSEO the data file may set; points, balance
+ * and level are bought, so a user has those of a new one, changed only by the jobs of this run),
+ * keywords, messages, orders and bug reports.
  * With STANDIN_DATA set, the lists in that JSON file (same shape as data.json) replace the
  * defaults, and the state is written back to it after each change.
  */
@@ -148,13 +149,21 @@ namespace StandIn
             {
                 string json = File.ReadAllText(file);
                 JsonConvert.PopulateObject(json, store, Settings);
-                // a user in the file starts from the settings a new user gets (Config), as at registration
+                // a user in the file starts from the settings a new user gets (Config), the reseller site and
+                // the free edition, as at registration, and keeps a new user's points, balance and level:
+                // they are bought, the file gives none
                 JArray users = JObject.Parse(json)["Users"] as JArray;
                 if (users != null)
                     store.Users = users.Select(u =>
                     {
                         BaseConfigInfo user = JsonConvert.DeserializeObject<BaseConfigInfo>(JsonConvert.SerializeObject(store.Config));
                         JsonConvert.PopulateObject(u.ToString(), user, Settings);
+                        user.UserInfo.SiteUrl = user.UserInfo.SiteUrl ?? VendorApi.AgentSite;
+                        user.IsFree = true;
+                        user.ClientType = ClientType.免费版;
+                        user.UserInfo.Score = 0;
+                        user.UserInfo.Money = 0;
+                        user.UserInfo.UserLevel = UserLevel.免费用户;
                         return user;
                     }).ToList();
             }

@@ -1,14 +1,13 @@
 /*
  * The client's start against the stand-in: the login window registers and signs a user in through
  * the real Login and Dal, and Main opens with its panels showing that user's data. Session is the
- * helper the home panel's tests share: a fresh user, flags set in the stand-in's data, signed in.
+ * helper the home panel's tests share: a fresh user, flags set on the stand-in, signed in.
  */
 using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Newtonsoft.Json.Linq;
 using SEO;
 using SEO.Seting;
 using SEO.UserControls;
@@ -26,7 +25,7 @@ namespace Client.Tests
         public Main Main;
 
         /// <summary>
-        /// Registers a new user; flags (e.g. Score, Money, Role, UserLevel) go into its UserInfo in the stand-in's data.
+        /// Registers a new user; flags (e.g. Score, Money, Role, UserLevel) are set in its UserInfo on the stand-in.
         /// </summary>
         public Session(StandInFixture standIn, object flags = null)
         {
@@ -34,12 +33,7 @@ namespace Client.Tests
             Ui.TakeMessages();
             Assert.True(new SEO.Dal.User().Reg(User, "pw", "", "", "", "", User, false, Guid.Empty, 0).IsReg);
             if (flags != null)
-            {
-                JObject data = standIn.Data;
-                JObject user = (JObject)data["Users"].First(u => (string)u["UserInfo"]["Username"] == User)["UserInfo"];
-                user.Merge(JObject.FromObject(flags));
-                standIn.Seed(data.ToString());
-            }
+                standIn.SetUser(User, flags);
         }
 
         public static Login ShowLogin(string user, string password)

@@ -66,9 +66,7 @@ namespace Client.Tests
             using (Session session = new Session(standIn))
             {
                 session.SignIn();
-                JObject data = standIn.Data;
-                data["Users"].First(u => (string)u["UserInfo"]["Username"] == session.User)["UserInfo"]["Score"] = 300;
-                standIn.Seed(data.ToString());
+                standIn.SetUser(session.User, new { Score = 300 });
                 Ui.Do(() => Ui.Field<Button>(session.Index, "reloginButton").PerformClick());
                 Assert.True(Ui.WaitFor(() => Ui.Field<Control>(session.Index, "scoreLabel").Text == "账户积分: 300"));
             }

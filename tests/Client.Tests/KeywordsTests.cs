@@ -50,16 +50,14 @@ namespace Client.Tests
         }
 
         /// <summary>
-        /// Sets the user's level, role, points, sites and keywords in the stand-in's data, signs in
-        /// as Login does and opens the main window on the keyword panel.
+        /// Sets the user's role, sites and keywords in the stand-in's data, then its level and points
+        /// on the stand-in, signs in as Login does and opens the main window on the keyword panel.
         /// </summary>
         private UcKeywords Open(UserLevel level = UserLevel.企业用户, UserRole role = UserRole.网站主, int score = 1000, int sites = 1, params string[] keywords)
         {
             JObject data = standIn.Data;
             JObject me = (JObject)data["Users"].First(u => (string)u["UserInfo"]["Username"] == user);
-            me["UserInfo"]["UserLevel"] = (int)level;
             me["UserInfo"]["Role"] = (int)role;
-            me["UserInfo"]["Score"] = score;
             me["UrlList"] = new JArray(Enumerable.Range(0, sites).Select(i => JObject.FromObject(new UrlInfo { UrlID = Guid.NewGuid().ToString(), Url = i == 0 ? Alpha : "http://www.site" + i + ".example" })));
             // a keyword given as "word@15" is ranked 15, else 9
             data["Keywords"] = new JArray(((JArray)data["Keywords"] ?? new JArray()).Concat(keywords.Select(k => new JObject
@@ -68,6 +66,7 @@ namespace Client.Tests
                 ["KeywordType"] = (int)KeywordsType.停止优化, ["CurrentRanking"] = k.Contains("@") ? int.Parse(k.Split('@')[1]) : 9, ["UpdateKeyStatue"] = "已更新"
             })));
             standIn.Seed(data.ToString());
+            standIn.SetUser(user, new { UserLevel = level, Score = score });
             BaseConfigInfo config = new SEO.Dal.User().Login(user, "pw", Guid.Empty).BaseConfig;
             config.UserInfo.Username = user;
             config.UserInfo.Password = "pw";

@@ -255,9 +255,7 @@ namespace Client.Tests
         {
             for (int i = 1; i <= 10; i++)
                 AddByDal("http://www.site" + i + ".example");
-            JObject data = standIn.Data;
-            data["Users"].First(u => (string)u["UserInfo"]["Username"] == user)["UserInfo"]["UserLevel"] = (int)UserLevel.企业用户;
-            standIn.Seed(data.ToString());
+            standIn.SetUser(user, new { UserLevel = UserLevel.企业用户 });
             UcSitesAdd add = Open(1).siteAdd;
             Fill(add, "http://www.gamma.example", "伽马");
             Click(add, "btnSureAdd");

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Model.Client;
-using Newtonsoft.Json.Linq;
 using SEO;
 using SEO.Seting;
 using SEO.UserControls;
@@ -49,11 +48,7 @@ namespace Client.Tests
         private void SignIn(int score = 0)
         {
             if (score > 0)
-            {
-                JObject data = standIn.Data;
-                data["Users"].First(u => (string)u["UserInfo"]["Username"] == user)["UserInfo"]["Score"] = score;
-                standIn.Seed(data.ToString());
-            }
+                standIn.SetUser(user, new { Score = score });
             BaseConfigInfo config = new SEO.Dal.User().Login(user, "pw", Guid.Empty).BaseConfig;
             config.UserInfo.Username = user;
             config.UserInfo.Password = "pw";

@@ -3,13 +3,16 @@
  * 127.0.0.1 with its state in a fresh data file (STANDIN_DATA), and makes it the default proxy, so
  * the requests the client's code sends reach it. Seed restarts it on the same port, once the
  * requests in hand are done, from the JSON given (the shape of stubs/StandIn/data.json: the lists
- * it holds replace the defaults), e.g. to give a user flags or points; Data reads the state the
- * stand-in has last written back (it writes it whole, by renaming). Tests that use
- * it share the collection "StandIn", since the proxy is process-wide.
+ * it holds replace the defaults), e.g. to give a user a role or IsSEO; Data reads the state the
+ * stand-in has last written back (it writes it whole, by renaming). The stand-in takes no points,
+ * balance or level from its file, as they are bought: SetUser sets them by code on its running
+ * Store, after any Seed (a Seed starts every user anew). Tests that use it share the collection
+ * "StandIn", since the proxy is process-wide.
  */
 using System;
 using System.IO;
 using System.Net;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -23,7 +26,7 @@ namespace StandIn.Tests
         public StandInFixture()
         {
             DataFile = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N") + ".json");
-            server = Program.Start(0, DataFile);
+            server = Program.Start(0, Store = Store.Load(DataFile));
             Url = "http://127.0.0.1:" + server.Port + "/";
             WebRequest.DefaultWebProxy = new WebProxy(Url);
         }
@@ -31,6 +34,8 @@ namespace StandIn.Tests
         public string Url { get; private set; }
 
         public string DataFile { get; private set; }
+
+        public Store Store { get; private set; }
 
         public JObject Data
         {
@@ -42,7 +47,20 @@ namespace StandIn.Tests
             int port = server.Port;
             server.Stop();
             File.WriteAllText(DataFile, json);
-            server = Program.Start(port, DataFile);
+            server = Program.Start(port, Store = Store.Load(DataFile));
+        }
+
+        /// <summary>
+        /// Sets members of the user's UserInfo on the running stand-in and saves its state, e.g.
+        /// SetUser(name, new { Score = 120, Money = 35.5m, UserLevel = UserLevel.企业用户 }).
+        /// </summary>
+        public void SetUser(string user, object values)
+        {
+            lock (Store)
+            {
+                JsonConvert.PopulateObject(JsonConvert.SerializeObject(values), Store.User(user).UserInfo);
+                Store.Save();
+            }
         }
 
         public void Dispose()
