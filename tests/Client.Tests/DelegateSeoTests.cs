@@ -6,8 +6,11 @@
  * with IsSEO set, whose delegated keywords, lost-rank keywords and submissions its data file sets.
  */
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraCharts;
@@ -49,9 +52,10 @@ namespace Client.Tests
 
         /// <summary>
         /// Gives the user IsSEO, the data's extra lists (sites whose pages put www.target.example
-        /// 12th for "widget", delegated keywords, ...), signs in and opens the outsourcing panel.
+        /// 12th for "widget", delegated keywords, ...) and what it has bought (e.g. new { Money = 500m }),
+        /// signs in and opens the outsourcing panel.
         /// </summary>
-        private UcDelegateSeo Open(JObject extra = null)
+        private UcDelegateSeo Open(JObject extra = null, object bought = null)
         {
             JObject data = standIn.Data;
             data["Users"].First(u => (string)u["UserInfo"]["Username"] == user)["IsSEO"] = true;
@@ -60,6 +64,8 @@ namespace Client.Tests
             foreach (var list in extra ?? new JObject())
                 data[list.Key] = list.Value;
             standIn.Seed(data.ToString());
+            if (bought != null)
+                standIn.SetUser(user, bought);
             BaseConfigInfo config = new SEO.Dal.User().Login(user, "pw", Guid.Empty).BaseConfig;
             config.UserInfo.Username = user;
             config.UserInfo.Password = "pw";
@@ -246,6 +252,44 @@ namespace Client.Tests
             Assert.True(Ui.WaitFor(() => Rows<NoRankKeyWord>(seo, "gridLocalRankView").Length == 1));
             Click(seo, "btnRecover_Click");
             Assert.True(Ui.SawMessage("需要400元以上的关键词才能排名恢复"));
+        }
+
+        [Fact]
+        public void TheFtpCheckEnablesRecoveryAndARequestOf400OrMoreMeetsTheUnpaidAnswer()
+        {
+            UcDelegateSeo seo = Open(new JObject { ["NoRankKeyWords"] = new JArray(JObject.FromObject(new { Keyword = "widget", Price = 450, Status = (int)NoRankKeyWordType.四小时恢复, UserName = user })) }, new { Money = 500m });
+            Click(seo, "btnQuery_Click");
+            Assert.True(Ui.WaitFor(() => Rows<NoRankKeyWord>(seo, "gridLocalRankView").Length == 1));
+            // Debian's FTP server (python3-pyftpdlib) on a free port, sharing a folder that holds a file
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ftp" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(folder, "index.html"), "");
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Process ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -d " + folder + " -u up -P secret") { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                Assert.True(Ui.WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }));
+                Ui.Do(() =>
+                {
+                    string[][] boxes = { new[] { "txtNumber", "127.0.0.1:" + port }, new[] { "txtDays", "up" }, new[] { "txtCount", "secret" }, new[] { "txtSearchEngine", "13800000000" },
+                        new[] { "txtContact", "me" }, new[] { "txtArea", "seo" }, new[] { "txtKeyword", "widget" }, new[] { "txtUrl", "http://www.target.example/" } };
+                    foreach (string[] box in boxes)
+                        Field<TextEdit>(seo, box[0]).Text = box[1];
+                });
+                Click(seo, "simpleButton1_Click");
+                Assert.True(Ui.SawMessage("您可以上传！"));
+                Assert.True(Ui.WaitFor(() => Field<SimpleButton>(seo, "btnStopLocalRank").Enabled));
+                Click(seo, "btnRecover_Click");
+                Assert.True(Ui.SawMessage("理论产生总费用：450元"));
+                Assert.True(Ui.SawMessage("余额不足，请先充值"));
+            }
+            finally
+            {
+                ftp.Kill();
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
