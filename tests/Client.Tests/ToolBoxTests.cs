@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Model.Client;
-using Newtonsoft.Json.Linq;
 using SEO;
 using SEO.Seting;
 using SEO.UserControls;
@@ -49,11 +48,7 @@ namespace Client.Tests
         private void SignIn(int score = 0)
         {
             if (score > 0)
-            {
-                JObject data = standIn.Data;
-                data["Users"].First(u => (string)u["UserInfo"]["Username"] == user)["UserInfo"]["Score"] = score;
-                standIn.Seed(data.ToString());
-            }
+                standIn.SetUser(user, new { Score = score });
             BaseConfigInfo config = new SEO.Dal.User().Login(user, "pw", Guid.Empty).BaseConfig;
             config.UserInfo.Username = user;
             config.UserInfo.Password = "pw";
@@ -279,10 +274,10 @@ namespace Client.Tests
                 Assert.True(Ui.WaitFor(() => view.RowCount == rows && !analysis.FindForm().Controls.OfType<Label>().Any(), 60000));
                 return Rows<KeywordsAnalysis>(view);
             };
-            List<KeywordsAnalysis> seo = run("seo", 6);
-            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, seo.Select(a => a.d10).ToArray());
+            List<KeywordsAnalysis> seo = run("seo", 10);
+            Assert.Equal(Enumerable.Range(1, 10), seo.Select(a => a.d10).ToArray());
             Ui.Do(() => Ui.Call(analysis, "btnCalculate_Click", null, EventArgs.Empty));
-            Assert.StartsWith("高于平均百度权重的网站数量 ： 5 个\n高于平均百度收录的网站数量 ： 6 个", Ui.Do(() => Ui.Field<LabelControl>(analysis, "lblResultCount").Text));
+            Assert.StartsWith("高于平均百度权重的网站数量 ： 1 个\n高于平均百度收录的网站数量 ： 10 个", Ui.Do(() => Ui.Field<LabelControl>(analysis, "lblResultCount").Text));
             List<KeywordsAnalysis> material = run("建材", 3);
             Assert.NotEqual(seo.Select(a => a.d2), material.Select(a => a.d2));
         }
