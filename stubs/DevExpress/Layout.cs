@@ -84,6 +84,7 @@ namespace DevExpress.XtraLayout
     {
         Point shift;
         Font captionFont;
+        int minHeight;
 
         public LayoutControl() { ResizeRedraw = true; }
 
@@ -97,7 +98,7 @@ namespace DevExpress.XtraLayout
         /// Undoes a scrolled designer layout (a root above or left of the corner), scrolls when the root is
         /// larger than the control, and anchors the items: those reaching the right edge stretch with the
         /// control's width; the tallest item whose height is free stretches with its height, with the items
-        /// below it following the bottom edge.
+        /// below it following the bottom edge. Made lower than the root with that item at its MinSize, it scrolls.
         /// </summary>
         public void EndInit()
         {
@@ -107,7 +108,9 @@ namespace DevExpress.XtraLayout
             bool fitsWidth = Root.Size.Width <= Width + 4, fitsHeight = Root.Size.Height <= Height + 4;
             AutoScroll = !fitsWidth || !fitsHeight;
             List<LayoutControlItem> items = Walk(Root, Point.Empty).Select(x => x.Item).OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Parent == this).ToList();
-            Control flex = fitsHeight ? items.Where(i => i.MaxSize.Height == 0).OrderByDescending(i => i.Control.Height).FirstOrDefault()?.Control : null;
+            LayoutControlItem flexItem = fitsHeight ? items.Where(i => i.MaxSize.Height == 0).OrderByDescending(i => i.Control.Height).FirstOrDefault() : null;
+            Control flex = flexItem?.Control;
+            if (fitsWidth && fitsHeight) minHeight = Root.Size.Height - (flexItem == null ? 0 : Math.Max(0, flexItem.Size.Height - flexItem.MinSize.Height));
             foreach (LayoutControlItem item in items)
             {
                 Control c = item.Control;
@@ -118,6 +121,12 @@ namespace DevExpress.XtraLayout
                 c.Anchor = anchor;
             }
             Invalidate();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            if (minHeight > 0) { AutoScrollMinSize = new Size(0, minHeight); AutoScroll = Height < minHeight; }
+            base.OnResize(e);
         }
 
         /// <summary>Every item under a group, with the top-left corner of its rectangle in this control.</summary>
