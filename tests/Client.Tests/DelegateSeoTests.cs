@@ -233,6 +233,21 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void AReRankedKeywordsLogShowsTheRecordedRank()
+        {
+            UcDelegateSeo seo = Open(Delegates(0));
+            Click(seo, "GladLoadKeyWord");
+            Assert.True(Ui.WaitFor(() => Rows<KeyDelegate>(seo, "gridKeywordPageView").Length == 1));
+            string id = Rows<KeyDelegate>(seo, "gridKeywordPageView").Single().Id.ToString();
+            CellClick(seo, "gridKeywordPageControl", "gQuickRankColumn", 0);
+            Assert.True(Ui.WaitFor(() => standIn.Data["DelegateRecords"]?.Any(r => (string)r["KeyId"] == id) == true));
+            CellClick(seo, "gridKeywordPageControl", "gOperationColumn", 0);
+            Assert.True(Ui.WaitFor(() => Ui.OpenForm<BaseForm>()?.Text == "【widget】投放日志 "));
+            Assert.EndsWith(DateTime.Now.ToString("yyyy-MM-dd") + "12", Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<MultiWebBrowser>().Single().Controls.OfType<TextBox>().Single().Text));
+            Ui.Do(() => Ui.OpenForm<BaseForm>().Close());
+        }
+
+        [Fact]
         public void NewKeywordsArePricedFromTheBaiduIndex()
         {
             UcDelegateSeo seo = Open();

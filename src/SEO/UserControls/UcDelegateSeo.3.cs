@@ -267,14 +267,14 @@ namespace SEO.UserControls
                     // Status above 1 labels the dialog as an adjustment log, otherwise as a
                     // delivery log.
                     frm.Text = string.Format("【{0}】{1}日志 ", data.Keyword, data.Status > 1 ? "调整" : "投放");
-                    WebBrowser browser = new WebBrowser();
+                    MultiWebBrowser browser = new MultiWebBrowser();
                     browser.Dock = DockStyle.Fill;
                     browser.IsWebBrowserContextMenuEnabled = false;
                     browser.ScriptErrorsSuppressed = true;
                     browser.WebBrowserShortcutsEnabled = false;
                     // The random rd value makes every request URL distinct so a cached page is not
                     // reused; is=true is added under the same Status above 1 test as the title.
-                    browser.Url = new Uri(string.Format(@"{0}/Help/KeyWord/KeyWordLogs.aspx?id={1}&rd={2}{3}", BaseConfig.UserInfo.SiteUrl, data.Id, (new Random()).NextDouble(), (data.Status > 1 ? "&is=true" : "")));
+                    browser.Navigate(string.Format(@"http://{0}/Help/KeyWord/KeyWordLogs.aspx?id={1}&rd={2}{3}", BaseConfig.UserInfo.SiteUrl, data.Id, (new Random()).NextDouble(), (data.Status > 1 ? "&is=true" : "")), "_self", null, null);
                     frm.Controls.Add(browser);
                     frm.ShowDialog();
                 }
