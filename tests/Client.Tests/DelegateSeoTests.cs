@@ -243,7 +243,7 @@ namespace Client.Tests
             Assert.True(Ui.WaitFor(() => standIn.Data["DelegateRecords"]?.Any(r => (string)r["KeyId"] == id) == true));
             CellClick(seo, "gridKeywordPageControl", "gOperationColumn", 0);
             Assert.True(Ui.WaitFor(() => Ui.OpenForm<BaseForm>()?.Text == "【widget】投放日志 "));
-            Assert.EndsWith(DateTime.Now.ToString("yyyy-MM-dd") + "12", Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<MultiWebBrowser>().Single().Controls.OfType<TextBox>().Single().Text));
+            Assert.EndsWith(DateTime.Now.ToString("yyyy-MM-dd") + "\t12", Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<MultiWebBrowser>().Single().Controls.OfType<TextBox>().Single().Text));
             Ui.Do(() => Ui.OpenForm<BaseForm>().Close());
         }
 

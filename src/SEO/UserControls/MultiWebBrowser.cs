@@ -3,11 +3,13 @@
  * when a page opens a new window, so the host can show that window in a tab of its own by handing
  * back the new browser's Application object (Internet Explorer's DWebBrowserEvents2 event).
  * Where the runtime has no browser engine (Mono), Navigate still sends the request itself, with
- * the post data and a cookie store that follows redirects, and shows the page's text; a failed
+ * the post data and a cookie store that follows redirects, and shows the page's text, its table
+ * cells apart and its rows and blocks on lines of their own; a failed
  * request throws to the caller as a navigation error would be reported.
  */
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -82,6 +84,9 @@ namespace SEO.UserControls
                 page = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
                 Controls.Add(page);
             }
+            // table cells apart and the title, rows, lines and blocks on lines of their own, as an engine lays them out
+            foreach (HtmlAgilityPack.HtmlNode node in document.DocumentNode.SelectNodes("//title|//td|//th|//tr|//br|//p|//div|//li") ?? Enumerable.Empty<HtmlAgilityPack.HtmlNode>())
+                node.AppendChild(document.CreateTextNode(node.Name == "td" || node.Name == "th" ? "\t" : "\r\n"));
             page.Text = HtmlAgilityPack.HtmlEntity.DeEntitize(document.DocumentNode.InnerText).Trim();
         }
 
