@@ -599,7 +599,7 @@ namespace BLL
                                 hot = IntPlus.Parse(node.SelectSingleNode(node.XPath + "//span[@class='cos_rate']").InnerText);
                                 break;
                             }
-                            else if (hot == 0 && n.SelectSingleNode(n.XPath + "//strong[1]").InnerText.ToLower() == key.ToLower() && node.SelectSingleNode(node.XPath + "//span[@class='cos_rate']") != null)
+                            else if (hot == 0 && n.SelectSingleNode(n.XPath + "//strong[1]") != null && n.SelectSingleNode(n.XPath + "//strong[1]").InnerText.ToLower() == key.ToLower() && node.SelectSingleNode(node.XPath + "//span[@class='cos_rate']") != null)
                             {
                                 // Fallback match on the first strong element inside the link, for
                                 // items whose full link text differs from key.
@@ -614,9 +614,8 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Any exception, including a missing strong element in the fallback test, is
-                // logged and ends the scan; hot is set only just before a break, so the result is
-                // then 0.
+                // Any exception is logged and ends the scan; hot is set only just before a break,
+                // so the result is then 0.
                 Logs.Error(ex);
             }
             return hot;
@@ -665,7 +664,7 @@ namespace BLL
                 }
                 else
                 {
-                    result = temp[0].Equals("```") ? 0 : 1;
+                    result = temp.Length == 0 || temp[0].Equals("```") ? 0 : 1;
                 }
             }
             return Newtonsoft.Json.JsonConvert.SerializeObject(result);

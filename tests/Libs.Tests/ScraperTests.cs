@@ -71,6 +71,14 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void KeyHotSkipsARelatedWordWhoseLinkHasNoStrongText()
+        {
+            ThroughProxy((request, body) => "<ul class=\"word-list\"><li><a href=\"#\">seo优化</a><span class=\"cos_rate\">10</span></li>" +
+                                            "<li><a href=\"#\">seo</a><span class=\"cos_rate\">2480</span></li></ul>",
+                () => Assert.Equal(2480, Baidu.GetKeyHot("seo")));
+        }
+
+        [Fact]
         public void BaiduReadsRankCountAndSnapshotDateFromAResultPage()
         {
             Baidu baidu = new Baidu();
