@@ -45,8 +45,8 @@ namespace BLL
             // stay unset.
             if (ipNode != null)
             {
-                result.IP = StringPlus.RegularInput(@"<li>ip:</i>(.*?)</li>", ipNode.InnerText);
-                result.Area = StringPlus.RegularInput(@"<li>位置:</i>(.*?)</li>", ipNode.InnerText);
+                result.IP = StringPlus.RegularInput(@"<li>ip:</i>(?<result>.*?)</li>", sHTML);
+                result.Area = StringPlus.RegularInput(@"<li>位置:</i>(?<result>.*?)</li>", sHTML);
             }
 
             return result;
