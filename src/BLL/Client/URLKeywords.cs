@@ -104,8 +104,8 @@ namespace BLL.Client
         }
 
         /// <summary>
-        /// Every work item from CheckKeywords accumulates here; worker threads update the items,
-        /// and the final filtered list is handed out as KeywordsEventArgs.ModelList.
+        /// Work items from the latest CheckKeywords call are kept here; worker threads update the
+        /// items, and the final filtered list is handed out as KeywordsEventArgs.ModelList.
         /// </summary>
         private List<DataType.Send_Keywords.Model> SearchRules_ = new List<DataType.Send_Keywords.Model>();
         /// <summary>
@@ -277,9 +277,9 @@ namespace BLL.Client
                         result = txt.Split(split, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string r in result)
                         {
-                            // Only exact duplicates are skipped here; unlike the title path, there
-                            // is no separate check for blank entries.
-                            if (!info.Keywords.Contains(r.Trim()))
+                            // Exact duplicates and blank entries are skipped here, as in the title
+                            // path.
+                            if (!info.Keywords.Contains(r.Trim()) && r.Trim() != string.Empty)
                             {
                                 info.Keywords.Add(r.Trim());
                             }
@@ -368,6 +368,7 @@ namespace BLL.Client
         public void CheckKeywords(List<CheckKeywords> keywordsList)
         {
             KeywordsEventArgs keyworkdsArgs = new KeywordsEventArgs();
+            SearchRules_ = new List<DataType.Send_Keywords.Model>();
 
             // Creates one item per engine and keyword in engine-major order. For example, 2
             // engines and 3 keywords give 6 items: engine 0 with keywords 1-3, then engine 1 with
@@ -457,8 +458,9 @@ namespace BLL.Client
         {
             List<DataType.Send_Keywords.Model> list = obj as List<DataType.Send_Keywords.Model>;
             // One HTTP client per thread is reused for all of that thread's items by resetting its
-            // Url.
+            // Url and encoding.
             HttpClient climet = new HttpClient();
+            var climetEncoding = climet.DefaultEncoding;
 
             foreach (DataType.Send_Keywords.Model model in list)
             {
@@ -510,11 +512,12 @@ namespace BLL.Client
                         break;
                 }
 
-                // Google, Sogou and Youdao use this URL: the raw keyword for Google and Youdao,
+                // Google, Sogou and Youdao use this URL: the encoded keyword for Google and Youdao,
                 // the pre-encoded one for Sogou. Baidu, Soso and Bing replace it in the switch
                 // below.
-                string url = model.SearchEngine.Replace("{$KEYWORD}", keyword);
+                string url = model.SearchEngine.Replace("{$KEYWORD}", searchEngName == "搜狗" ? keyword : enKeyword);
 
+                climet.DefaultEncoding = climetEncoding;
                 try
                 {
                     climet.Url = url;
@@ -714,7 +717,12 @@ namespace BLL.Client
         {
             // Aborts every thread still listed in ModelList_; threads that already finished have
             // removed themselves.
-            foreach (Thread thread in ModelList_)
+            Thread[] threads;
+            lock (ModelList_)
+            {
+                threads = ModelList_.ToArray();
+            }
+            foreach (Thread thread in threads)
             {
                 thread.Abort();
             }
