@@ -34,7 +34,7 @@ namespace BLL
 
                     string source = tool.GetString();
                     doc.LoadHtml(source);
-                    HtmlNode pageNode = doc.DocumentNode.SelectSingleNode("//div[@class='page']/a[@class='n']");
+                    HtmlNode pageNode = doc.DocumentNode.SelectSingleNode("(//div[@class='page']/a[@class='n'])[last()]");
                     if (pageNode != null)
                     {
                         nextUrl = StringHelper.HtmlDecode(pageNode.Attributes["href"].Value.Replace("amp;page=", "page="));
@@ -73,8 +73,8 @@ namespace BLL
 
                                 model.Title = StringHelper.Replace(model.Title, "<(\".*?\"|[\\s\\S])*?checked=checked[\\s\\S]*?>", "").Trim();
 
-                                model.Abs = model.Abs.Replace(model.Site + "-" + model.Date, "").Trim();
-                                model.Rank = j == 1 ? i + 1 : j * 10 + (i + 1);
+                                model.Abs = model.Abs == null ? null : model.Abs.Replace(model.Site + "-" + model.Date, "").Trim();
+                                model.Rank = (j - 1) * 100 + (i + 1);
                                 break;
                             }
                             else

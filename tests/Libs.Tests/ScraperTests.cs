@@ -79,6 +79,23 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void MobileBaiduFollowsTheNextPageLinkAndCountsAHundredAPage()
+        {
+            Func<string, string> result = site => "<div><h3><a href=\"http://" + site + "/\">T</a></h3><div>x</div><div><div><cite>" + site + "/</cite><span>2014-05-03</span></div></div></div>";
+            Func<int, string> link = pn => "<a class=\"n\" href=\"/s?usm=4&amp;rn=100&amp;ie=utf-8&amp;wd=seo&amp;pn=" + pn + "\">" + pn + "</a>";
+            ThroughProxy((request, body) =>
+            {
+                int pn = int.Parse(request.QueryString["pn"]);
+                string list = pn == 200 ? result("www.example.com") : string.Concat(System.Linq.Enumerable.Repeat(result("www.other.com"), 100));
+                return "<div id=\"content_left\">" + list + "</div><div class=\"page\">" + (pn > 0 ? link(pn - 100) : "") + link(pn + 100) + "</div>";
+            }, () =>
+            {
+                string error = "";
+                Assert.Equal(201, new BLL.Mbaidu().GetBaiduModelRank("seo", "www.example.com", ref error).Rank);
+            });
+        }
+
+        [Fact]
         public void BaiduReadsRankCountAndSnapshotDateFromAResultPage()
         {
             Baidu baidu = new Baidu();
