@@ -151,12 +151,12 @@ namespace BLL
                         var title = node.Attributes["title"];
                         if (title == null || string.IsNullOrEmpty(title.Value))
                         {
-                            report.FrameCount += frameList.Count;
+                            report.FrameCount += 1;
                         }
                     }
                     else
                     {
-                        report.FrameCount += frameList.Count;
+                        report.FrameCount += 1;
                     }
                 }
             }
@@ -170,12 +170,12 @@ namespace BLL
                         var title = node.Attributes["title"];
                         if (title == null || string.IsNullOrEmpty(title.Value))
                         {
-                            report.FrameCount += iframeList.Count;
+                            report.FrameCount += 1;
                         }
                     }
                     else
                     {
-                        report.FrameCount += iframeList.Count;
+                        report.FrameCount += 1;
                     }
                 }
             }
@@ -189,12 +189,12 @@ namespace BLL
                         var title = node.Attributes["title"];
                         if (title == null || string.IsNullOrEmpty(title.Value))
                         {
-                            report.FrameCount += inputList.Count;
+                            report.FrameCount += 1;
                         }
                     }
                     else
                     {
-                        report.FrameCount += inputList.Count;
+                        report.FrameCount += 1;
                     }
                 }
             }
