@@ -34,7 +34,7 @@ namespace BLL
                         case Common.DateType.day: Url += "&gpc=stf=" + Common.TimeHelper.GetCurrDayStamp().ToString() + "," + Common.TimeHelper.GetCurrDayStamp().ToString() + "|stftype=1"; break;
                         case Common.DateType.week: Url += "&gpc=stf=" + Common.TimeHelper.GetNearlyAWeekStamp().ToString() + "," + Common.TimeHelper.GetCurrDayStamp().ToString() + "|stftype=1"; break;
                         case Common.DateType.month: Url += "&gpc=stf=" + Common.TimeHelper.GetNearlyAMonthStamp().ToString() + "," + Common.TimeHelper.GetCurrDayStamp().ToString() + "|stftype=1"; break;
-                        case Common.DateType.all: Url += "0"; break;
+                        case Common.DateType.all: break;
                     }
                     httpClient.Url = Url;
                     string result = httpClient.GetString();
@@ -204,7 +204,9 @@ namespace BLL
                             DateTime TempTime;
                             if (InfoNode.InnerText.Contains("天前"))
                             {
-                                TempTime = DateTime.Now;
+                                int Days;
+                                int.TryParse(Common.StringHelper.getMatchValue(InfoNode.InnerText, @"\d+(?=天前)", RegexOptions.IgnoreCase), out Days);
+                                TempTime = DateTime.Now.AddDays(-Days);
                                 ShotTimeStr = TempTime.ToShortDateString();
                             }
                             DateTime TempShotTime;
@@ -314,7 +316,7 @@ namespace BLL
             else
                 re = httpClient.GetString();
             HtmlDocument doc = new HtmlDocument();
-            doc.LoadHtml(re.ToLower());
+            doc.LoadHtml(re);
              var TitleNode = doc.DocumentNode.SelectSingleNode(@"//title");
                     if (TitleNode != null)
                     {
@@ -390,10 +392,10 @@ namespace BLL
         {
             var Doc = new HtmlDocument();
             Doc.LoadHtml(html);
-            string xpath = string.Format(@"//a[@href~='{0}']", includeUrl);
+            string xpath = string.Format(@"//a[contains(@href,'{0}')]", includeUrl);
             if (include)
             {
-                xpath = string.Format(@"//a[@href^='http://{0}']", includeUrl);
+                xpath = string.Format(@"//a[starts-with(@href,'http://{0}')]", includeUrl);
             }
             var Nodes = Doc.DocumentNode.SelectNodes(xpath);
             var r = new List<string>();
@@ -658,12 +660,12 @@ namespace BLL
                         var Src = frame.Attributes["src"];
                         if (Src == null || string.IsNullOrEmpty(Src.Value))
                         {
-                            result.FrameCount += FrameNodes.Count;
+                            result.FrameCount += 1;
                         }
                     }
                     else
                     {
-                        result.FrameCount += FrameNodes.Count;
+                        result.FrameCount += 1;
                     }
                 }
             }
@@ -677,12 +679,12 @@ namespace BLL
                         var Src = frame.Attributes["src"];
                         if (Src == null || string.IsNullOrEmpty(Src.Value))
                         {
-                            result.FrameCount += IframeNodes.Count;
+                            result.FrameCount += 1;
                         }
                     }
                     else
                     {
-                        result.FrameCount += IframeNodes.Count;
+                        result.FrameCount += 1;
                     }
                 }
             }
@@ -696,12 +698,12 @@ namespace BLL
                         var Src = flash.Attributes["src"];
                         if (Src == null || string.IsNullOrEmpty(Src.Value))
                         {
-                            result.FrameCount += FlashNodes.Count;
+                            result.NoTextFlashCount += 1;
                         }
                     }
                     else
                     {
-                        result.FrameCount += FlashNodes.Count;
+                        result.NoTextFlashCount += 1;
                     }
                 }
             }
@@ -715,12 +717,12 @@ namespace BLL
                         var Src = embed.Attributes["src"];
                         if (Src == null || string.IsNullOrEmpty(Src.Value))
                         {
-                            result.NoTextFlashCount += EmbedNodes.Count;
+                            result.NoTextFlashCount += 1;
                         }
                     }
                     else
                     {
-                        result.NoTextFlashCount += EmbedNodes.Count;
+                        result.NoTextFlashCount += 1;
                     }
                 }
             }
@@ -877,7 +879,7 @@ namespace BLL
                 string respo = httpClient.GetString();
                 url = StringHelper.getMatchValue(respo, @"(?<=(REG_Q=)).*(?=(&))", RegexOptions.IgnoreCase).Replace("%", "%25").Replace(@"\", "").Replace("&", "%26");
                 httpClient.Url = @"http://whois.chinaz.com/history/?q=" + url;
-                httpClient.GetString();
+                respo = httpClient.GetString();
                 string relink = StringHelper.getMatchValue(respo, @"(?<=(#))[\s\S]*?(?=(#))", RegexOptions.IgnoreCase);
                 return relink;
             }
@@ -1006,12 +1008,12 @@ namespace BLL
                 var kw = GetKeywordsHtmlNode(Doc);
                 if (kw != null)
                 {
-                    d["keywords"] = kw.InnerText.Trim();
+                    d["keywords"] = kw.GetAttributeValue("content", "").Trim();
                 }
                 var desc = GetDescriptionHtmlNode(Doc);
                 if (desc != null)
                 {
-                    d["Description"] = desc.InnerText.Trim();
+                    d["Description"] = desc.GetAttributeValue("content", "").Trim();
                 }
             }
             catch (Exception ex)
@@ -1244,7 +1246,8 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                throw ex;
+                Logs.Error(@"获取网站的Alexa数据出错：" + url, ex);
+                return null;
             }
 
             return dic;

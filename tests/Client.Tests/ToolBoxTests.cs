@@ -143,7 +143,7 @@ namespace Client.Tests
             Ui.Post(() => CellClick(Ui.Field<GridControl>(shots, "gridControl"), Ui.Field<GridColumn>(shots, "colShowError"), 0));
             Assert.True(Ui.WaitFor(() => Ui.OpenForm<BaseForm>() != null && Ui.OpenForm<BaseForm>().Visible));
             UcCacheInfo cache = Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<UcCacheInfo>().Single());
-            Assert.Equal(new[] { "seo服务_阿尔法网络", "seo优化服务_阿尔法网络" }, Ui.Do(() => new[] { "textboxCacheTitle", "textboxWebTitle" }.Select(n => Ui.Field<MemoEdit>(cache, n).Text).ToArray()));
+            Assert.Equal(new[] { "SEO服务_阿尔法网络", "SEO优化服务_阿尔法网络" }, Ui.Do(() => new[] { "textboxCacheTitle", "textboxWebTitle" }.Select(n => Ui.Field<MemoEdit>(cache, n).Text).ToArray()));
             Ui.Do(() => Ui.OpenForm<BaseForm>().Close());
 
             beta = run("http://www.beta.example");

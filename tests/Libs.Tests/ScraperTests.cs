@@ -126,6 +126,25 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void SnapshotSomeDaysOldIsDatedThatManyDaysBack()
+        {
+            string html = "<table><tr><td class=\"f\" id=\"1\"><h3><a href=\"http://www.a.com/\">A</a></h3>" +
+                          "<font>www.a.com/ 3天前 <nobr><a class=\"m\" href=\"http://cache/1\">快照</a></nobr></font></td></tr></table>";
+            Assert.Equal(DateTime.Today.AddDays(-3), Assert.Single(new SiteHelper().GetLinks(html, true)).ShotTime);
+        }
+
+        [Fact]
+        public void SiteReportCountsAFlashObjectAsFlashNotAsAFrame()
+        {
+            ThroughProxy((request, body) => "<html><head><title>A</title></head><body><object data=\"a.swf\"></object></body></html>", () =>
+            {
+                DataType.Get_SiteReport report = new SiteHelper().GetSiteReport("http://www.a.com");
+                Assert.Equal(0, report.FrameCount);
+                Assert.Equal(1, report.NoTextFlashCount);
+            });
+        }
+
+        [Fact]
         public void BugReportsGoEncryptedToTheConfiguredEndpoint()
         {
             var received = new ManualResetEvent(false);
