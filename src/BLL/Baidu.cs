@@ -165,8 +165,8 @@ namespace BLL
         public int GetIncludeNum(string url)
         {
             // %3a is the encoded colon, so the query is site:url followed by an encoded space; url
-            // itself is not encoded and the host may change on every call.
-            string schurl = string.Format("{0}/s?wd=site%3a{1}%20", GetBaiduUrl(),url);
+            // itself is URL-encoded and the host may change on every call.
+            string schurl = string.Format("{0}/s?wd=site%3a{1}%20", GetBaiduUrl(),StringHelper.UrlEncode(url, Encoding.UTF8));
             return GetResults(schurl);
         }
 
@@ -286,7 +286,7 @@ namespace BLL
         /// <param name="url">Url地址.</param>
         public int GetRefLinks(string url)
         {
-            string schurl = string.Format("{0}/links?wd={1}", GetBaiduUrl(),url);
+            string schurl = string.Format("{0}/links?wd={1}", GetBaiduUrl(),StringHelper.UrlEncode(url, Encoding.UTF8));
             return GetResults(schurl);
         }
 

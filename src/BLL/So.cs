@@ -29,8 +29,8 @@ namespace BLL
         public int GetIncludeNum(string url)
         {
             // A "site:" query, with the colon already escaped as %3A. The url itself is appended
-            // without encoding.
-            string schurl = "http://www.so.com/s?q=site%3A" + url;
+            // URL-encoded.
+            string schurl = "http://www.so.com/s?q=site%3A" + StringHelper.UrlEncode(url, Encoding.UTF8);
            
             return GetResults(schurl);
         }
@@ -62,7 +62,7 @@ namespace BLL
         {
             // The backlink query passes the url as pc_url with src=linkscape, and its count is
             // read the same way as GetIncludeNum's.
-            string schurl = "http://www.so.com/s?pc_url=" + url + "&src=linkscape";
+            string schurl = "http://www.so.com/s?pc_url=" + StringHelper.UrlEncode(url, Encoding.UTF8) + "&src=linkscape";
             return GetResults(schurl);
         }
 
@@ -87,8 +87,11 @@ namespace BLL
                     HttpClient httpClient = new HttpClient(text2);
                     string @string = httpClient.GetString(Encoding.UTF8);
                     // The next page's address is built by appending to the address the server
-                    // answered with, not to the original query.
-                    text = httpClient.ResponseUri.ToString();
+                    // answered with for the first page, not to the original query.
+                    if (i == 1)
+                    {
+                        text = httpClient.ResponseUri.ToString();
+                    }
                     htmlDocument.LoadHtml(@string);
                     int resultNum = GetResultNum(@string);
                     // Matches result titles by exact class strings, including trailing or doubled

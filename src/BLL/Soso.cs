@@ -24,12 +24,12 @@ namespace BLL
 
         public int GetIncludeNum(string url)
         {
-            return UrlHelper.GetIncludeNum("http://www.soso.com/q?w=site:" + url, UrlHelper.NumsRegex);
+            return UrlHelper.GetIncludeNum("http://www.soso.com/q?w=site:" + StringHelper.UrlEncode(url, System.Text.Encoding.UTF8), UrlHelper.NumsRegex);
         }
 
         public int GetRefLinks(string url)
         {
-            return UrlHelper.GetIncludeNum("http://www.soso.com/q?w=link:" + url, UrlHelper.NumsRegex);
+            return UrlHelper.GetIncludeNum("http://www.soso.com/q?w=link:" + StringHelper.UrlEncode(url, System.Text.Encoding.UTF8), UrlHelper.NumsRegex);
         }
 
         public KeywordRankInfo GetRanking(string html, string url, KeywordType keywordType, string pageTitle)

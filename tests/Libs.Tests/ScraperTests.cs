@@ -96,6 +96,19 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void So360AsksForEachResultPageOnce()
+        {
+            var pages = new List<string>();
+            ThroughProxy((request, body) =>
+            {
+                pages.Add(request.QueryString["pn"]);
+                string site = request.QueryString["pn"] == "3" ? "www.example.com" : "www.other.com";
+                return "<span class=\"nums\">30</span><ul><li class=\"res-list\"><h3><a href=\"http://" + site + "/\">T</a></h3></li></ul>";
+            }, () => Assert.Equal(21, new So().GetRankInfo("seo", "example.com").Rank));
+            Assert.Equal(new[] { null, "2", "3" }, pages);
+        }
+
+        [Fact]
         public void BaiduReadsRankCountAndSnapshotDateFromAResultPage()
         {
             Baidu baidu = new Baidu();
