@@ -423,7 +423,7 @@ namespace BLL
                             string dstUrl = node.Attributes["href"].Value;
                             if (dstUrl != null)
                             {
-                                if (dstUrl.Length > 5 && !dstUrl.Substring(0, 5).Contains("http:"))
+                                if (dstUrl.Length > 5 && !dstUrl.Substring(0, 5).Contains("http:") && !dstUrl.StartsWith("https:"))
                                 {
                                     dstUrl = "http:" + dstUrl;
                                 }
@@ -595,7 +595,7 @@ namespace BLL
                             string dstUrl = node.Attributes["href"].Value;
                             if (dstUrl != null)
                             {
-                                if (dstUrl.Length > 5 && !dstUrl.Substring(0, 5).Contains("http:"))
+                                if (dstUrl.Length > 5 && !dstUrl.Substring(0, 5).Contains("http:") && !dstUrl.StartsWith("https:"))
                                 {
                                     dstUrl = "http:" + dstUrl;
                                 }
