@@ -85,7 +85,7 @@ namespace QaForum
 				return;
 			}
 
-			if(tb_code.Text.Trim() != Session["CheckCode"].ToString())
+			if(Session["CheckCode"] == null || tb_code.Text.Trim() != Session["CheckCode"].ToString())
 			{
 				Response.Write("<script>alert(\"验证码出错!\")</script>");
 				return;

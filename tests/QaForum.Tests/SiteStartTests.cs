@@ -149,5 +149,12 @@ namespace QaForum.Tests
 			Assert.StartsWith("302 /ixberix-manage/mb.aspx", web.Post("ixberix-manage/login.aspx", "tb_uid", "seo", "tb_pwd", "admin", "Button1", "登录"));
 			Assert.Contains("模板管理", web.Get("ixberix-manage/mb.aspx"));
 		}
+
+		[Fact]
+		public void RegisteringWithoutTheCaptchaPictureAsksForTheCode()
+		{
+			Assert.Contains("验证码出错!", web.Post("ixberix-manage/reg.aspx", "tb_uid", "bob", "PasswordTextBox", "secret", "ConfirmPasswordTextBox", "secret",
+				"tb_mail", "m@example.cn", "tb_code", "1234", "QqTextBox", "10001", "Button1", "注册"));
+		}
 	}
 }
