@@ -21,6 +21,8 @@ namespace QaForum
             OleDbConnection mycon = new OleDbConnection(database.sCon);
             String c_string = "SELECT Count(serial) as num FROM xx_info  ";
             OleDbCommand cmd = new OleDbCommand(c_string, mycon);
+            try
+            {
             mycon.Open();
             OleDbDataReader reader_x = cmd.ExecuteReader();
             if (reader_x.HasRows)
@@ -32,7 +34,11 @@ namespace QaForum
 
                     if (TotalRecords % ItemsPerPage2 > 0) PageCount++;
                 }
+            }
+            finally
+            {
             mycon.Close();
+            }
 
         }
     }
