@@ -626,7 +626,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4 = xx_cont4 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4 = xx_cont4 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -673,7 +673,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_5 = xx_cont4_5 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_5 = xx_cont4_5 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -720,7 +720,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_6 = xx_cont4_6 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_6 = xx_cont4_6 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -767,7 +767,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_7 = xx_cont4_7 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_7 = xx_cont4_7 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -814,7 +814,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_8 = xx_cont4_8 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_8 = xx_cont4_8 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -861,7 +861,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_9 = xx_cont4_9 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_9 = xx_cont4_9 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -908,7 +908,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_10 = xx_cont4_10 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_10 = xx_cont4_10 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -955,7 +955,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_11 = xx_cont4_11 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_11 = xx_cont4_11 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -1002,7 +1002,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_12 = xx_cont4_12 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_12 = xx_cont4_12 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -1103,7 +1103,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   xx_content = xx_content +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}
@@ -1273,7 +1273,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   p_content4_1 = p_content4_1 +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}
@@ -1440,7 +1440,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   p_content4_2 = p_content4_2 +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}

@@ -118,6 +118,7 @@ namespace QaForum
 
                     while ((line = SR.ReadLine()) != null)
                         sb.Append(line + "\r\n");
+                    SR.Close();
 
                 }
                 catch (Exception kord_newc)
@@ -403,7 +404,7 @@ namespace QaForum
                         DateTime dc;
                         dc = DateTime.Parse(temp);
                         temp = dc.ToString("MM-dd");
-                        ts = ts + "<LI><SPAN>" + temp + "</SPAN><A title=" + rows_dd + " href=http://" + SiteDomain + rows_website + ">" + rows_dd + "</A></LI>\r\n";
+                        ts = ts + "<LI><SPAN>" + temp + "</SPAN><A title=\"" + HttpUtility.HtmlAttributeEncode(rows_dd) + "\" href=http://" + SiteDomain + rows_website + ">" + rows_dd + "</A></LI>\r\n";
 
                     }
                 dtrs1.Close();
@@ -448,7 +449,7 @@ namespace QaForum
                 else s_num = i - 1;
                 int endd;
                 endd = 0;
-                if (num <= PageCount) endd = PageCount;
+                if (i < PageCount) endd = i + 1;
                 else
                 {
                     endd = PageCount - 1;
@@ -514,7 +515,7 @@ namespace QaForum
                             DateTime dc;
                             dc = DateTime.Parse(deta);
                             deta = dc.ToString("MM-dd");
-                            msg = msg + "<LI><SPAN>" + deta + "</SPAN><A title=" + 标题 + "  href=http://" + SiteDomain + ArticleUrl + ">" + 标题 + "</A></LI>\r\n";
+                            msg = msg + "<LI><SPAN>" + deta + "</SPAN><A title=\"" + HttpUtility.HtmlAttributeEncode(标题) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + 标题 + "</A></LI>\r\n";
 
                         }
                     dtr7.Close();
@@ -585,7 +586,7 @@ namespace QaForum
                             DateTime dc;
                             dc = DateTime.Parse(deta);
                             deta = dc.ToString("MM-dd");
-                            msg = msg + "<LI><SPAN>" + deta + "</SPAN><A title=" + 标题 + "  href=http://" + SiteDomain + ArticleUrl + ">" + 标题 + "</A></LI>\r\n";
+                            msg = msg + "<LI><SPAN>" + deta + "</SPAN><A title=\"" + HttpUtility.HtmlAttributeEncode(标题) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + 标题 + "</A></LI>\r\n";
 
                         }
                     dtr7.Close();

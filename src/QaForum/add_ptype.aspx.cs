@@ -734,7 +734,7 @@ namespace QaForum
                  find_key4=dr14["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr14.Close();
@@ -768,7 +768,7 @@ namespace QaForum
                  find_key5=dr15["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr15.Close();
@@ -802,7 +802,7 @@ namespace QaForum
                  find_key6=dr16["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr16.Close();
@@ -875,7 +875,7 @@ namespace QaForum
                  string fdate=dr11["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c1=new_c1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c1=new_c1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                }
                }
              }
@@ -998,7 +998,7 @@ namespace QaForum
                  string fdate=dr12["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c21=new_c21+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c21=new_c21+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                
                }
 
@@ -1122,7 +1122,7 @@ else
                  string fdate=dr13["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c31=new_c31+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c31=new_c31+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                }
 
 
@@ -1747,7 +1747,7 @@ else
                  find_key4=dr14["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr14.Close();
@@ -1776,7 +1776,7 @@ else
                  find_key5=dr15["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr15.Close();
@@ -1806,7 +1806,7 @@ else
                  find_key6=dr16["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr16.Close();
