@@ -48,6 +48,7 @@ namespace QaForum
                     {
                         builder.Append(str + "\r\n");
                     }
+                    Sr.Close();
                 }
                 catch (Exception exception)
                 {
@@ -357,9 +358,9 @@ namespace QaForum
                     num11 = j - 1;
                 }
                 int num12 = 0;
-                if (num9 <= this.PageCount)
+                if (j < this.PageCount)
                 {
-                    num12 = this.PageCount;
+                    num12 = j + 1;
                 }
                 else
                 {
