@@ -101,6 +101,8 @@ namespace QaForum
 					this.cb_xx_type.Items.Add(myrd["lm_name"].ToString().Trim());
 				}
 			}
+			myrd.Close();
+			myconn.Close();
 		}
 		#endregion
 
@@ -129,6 +131,8 @@ namespace QaForum
 
 				}
 			}
+			myrd.Close();
+			myconn.Close();
 
 
 		}
@@ -237,7 +241,7 @@ namespace QaForum
 		
 
 
-				if(tmpstr != ""| tb_list_web.Text.Trim() != "" | tb_lsstring.Text.Trim() !="" | tb_lostring.Text.Trim() !="" | tb_mulu.Text.Trim() !="")
+				if(tmpstr != "" && tb_list_web.Text.Trim() != "" && tb_lsstring.Text.Trim() !="" && tb_lostring.Text.Trim() !="" && tb_mulu.Text.Trim() !="")
 				{
 					if(Request.QueryString["serial"]!=null)	dl.update_cj_item(Session["shyhao"].ToString() ,cb_xx_type.SelectedItem.Text.Trim(),tb_lostring.Text.Trim(), tb_itemname.Text.Trim(),  tb_webname.Text.Trim(),tb_list_web.Text.Trim(), tb_lsstring.Text.Trim(), tb_listpagestr.Text.Trim(), tb_hsstring.Text.Trim(),0,tb_hostring.Text.Trim(),tb_tsstring.Text.Trim(), DateTime.Now,tb_mulu.Text.Trim(),cb_web_type.SelectedItem.Text.Trim(),tb_tostring.Text.Trim(),tb_csstring.Text.Trim(),tb_costring.Text.Trim(),tb_ksstring.Text.Trim(),tb_kostring.Text.Trim(),tb_descstring.Text.Trim(),tb_descostring.Text.Trim(),false,int.Parse(Request.QueryString["serial"]));
 					else   dl.edit_cj_item(Session["shyhao"].ToString() ,cb_xx_type.SelectedItem.Text.Trim(),tb_lostring.Text.Trim(), tb_itemname.Text.Trim(),  tb_webname.Text.Trim(),tb_list_web.Text.Trim(), tb_lsstring.Text.Trim(), tb_listpagestr.Text.Trim(), tb_hsstring.Text.Trim(),0,tb_hostring.Text.Trim(),tb_tsstring.Text.Trim(), DateTime.Now,tb_mulu.Text.Trim(),cb_web_type.SelectedItem.Text.Trim(),tb_tostring.Text.Trim(),tb_csstring.Text.Trim(),tb_costring.Text.Trim(),tb_ksstring.Text.Trim(),tb_kostring.Text.Trim(),tb_descstring.Text.Trim(),tb_descostring.Text.Trim(),false);
@@ -274,9 +278,11 @@ namespace QaForum
 			string lostr=tb_lostring.Text.Trim();
 			string getwzstr=dl.Gethtm(tb_list_web.Text.Trim());
 		     tb_hsstring.Text=getwzstr;
+			if(lsstr=="" || lostr=="") return;
 			getwzstr=getwzstr.Replace(lsstr,"Ф");
 			getwzstr=getwzstr.Replace(lostr,"Э");
 		
+			if(getwzstr.IndexOf("Ф")<0 || getwzstr.IndexOf("Э")<=getwzstr.IndexOf("Ф")) return;
 			tb_listpagestr.Text=getwzstr.Substring(getwzstr.IndexOf("Ф")+1,getwzstr.IndexOf("Э")-getwzstr.IndexOf("Ф")-1);
 			
 		}

@@ -191,7 +191,7 @@ namespace QaForum
 
 
                     string fname = this.tb_itemname.Text.Trim();
-                    if (fname != "" | this.tb_list_web.Text.Trim() != "" | tb_lsstring.Text.Trim() != "" | tb_lostring.Text.Trim() != "" | tb_mulu.Text.Trim() != "")
+                    if (fname != "" && this.tb_list_web.Text.Trim() != "" && tb_lsstring.Text.Trim() != "" && tb_lostring.Text.Trim() != "" && tb_mulu.Text.Trim() != "")
                     {
                         //修改
                         {
