@@ -99,6 +99,8 @@ namespace QaForum
                     this.cb_xx_type.Items.Add(dr["lm_name"].ToString().Trim());
                 }
             }
+            dr.Close();
+            conn.Close();
         }
 
         #endregion
@@ -123,6 +125,8 @@ namespace QaForum
                     this.tb_find_key.Text = dr["lm_name"].ToString().Trim();
                 }
             }
+            dr.Close();
+            conn.Close();
         }
 
         #region 声明变量属性过程
@@ -177,7 +181,7 @@ namespace QaForum
         #region 图像按钮过程
         private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            if (this.tb_itemname.Text.Length < 0&& this.tb_itemname.Text.Length >= 30)
+            if (this.tb_itemname.Text.Length < 0|| this.tb_itemname.Text.Length >= 30)
             {
                 Response.Write("<script>alert(\"项目不能够超过60个汉字!\")</script>");
             }
@@ -315,7 +319,7 @@ namespace QaForum
                     {
                         if (html.IndexOf(xg) > 0)
                         {
-                            html = html.Replace(xg, xg.Trim() + this.tb_itemname.Text.Trim() + "");
+                            html = html.Replace(xg, xg.Trim() + this.tb_itemname.Text.Trim() + "/");
                         }
                     }
 
@@ -364,8 +368,9 @@ namespace QaForum
                                 break;
                             }
                         }
-                        if (linkhref.IndexOf("html") > 0 || linkhref.IndexOf("htm") > 0)
+                        if (!matchfound && (linkhref.IndexOf("html") > 0 || linkhref.IndexOf("htm") > 0))
                         {
+                            htmllink.Add(linkhref);
                             //存入列表库
                             ixberix.add_cj_web_list("", "", "", "", this.tb_mulu.Text.Trim(), linkhref);
 
@@ -460,8 +465,9 @@ namespace QaForum
                                 break;
                             }
                         }
-                        if (linkhref.IndexOf("html") > 0 || linkhref.IndexOf("htm") > 0)
+                        if (!matchfound && (linkhref.IndexOf("html") > 0 || linkhref.IndexOf("htm") > 0))
                         {
+                            htmllink.Add(linkhref);
                             //存入列表库
                             ixberix.add_cj_web_list("", "", "", "", this.tb_mulu.Text.Trim(), linkhref);
 
@@ -623,11 +629,15 @@ namespace QaForum
                         if (gethtml.IndexOf("Э") == 0)
                         {
                             Response.Write("<script>alert(\"无资料.\")</script>");
+                            dr.Close();
+                            conn.Close();
                             return;
                         }
                         if (gethtml.IndexOf("Ф") == 0)
                         {
                             Response.Write("<script>alert(\"无资料.\")</script>");
+                            dr.Close();
+                            conn.Close();
                             return;
                         }
 
