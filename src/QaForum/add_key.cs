@@ -105,6 +105,8 @@ namespace QaForum
 					if (snum>=116)
 					{
 						Response.Write ("<script>alert(\"已添加116个关键词.暂不能够加!\")</script>");
+						myread.Close();
+						myconn.Close();
 						return;
 					}
 				}
