@@ -32,7 +32,7 @@ namespace QaForum
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if (Session["shyhao"].ToString()!="seo") Response.Redirect ("login.aspx");
+			if (Session["shyhao"]==null||Session["shyhao"].ToString()!="seo") Response.Redirect ("login.aspx");
 			if (!Page.IsPostBack&&Request.QueryString["serial"]!=null) disp_lm(int.Parse(Request.QueryString["serial"]));
 			
 		}
@@ -113,6 +113,7 @@ namespace QaForum
 					{
 						if (Request.QueryString["serial"]!=null)	mysqlcon.update_lm (int.Parse(Request.QueryString["serial"]),tb_lm_name.Text.Trim(),tb_lme_name.Text.Trim(),cb_web_type.SelectedItem .Text.Trim(),tb_keyword.Text.Trim(),tb_description.Text.Trim());	
 						Response.Write ("<script>alert(\"您的版本已添加18个栏目,不可再加!只能够修改.\")</script>");
+						myread.Close(); myconn.Close();
 						return;
 					}
 				}
