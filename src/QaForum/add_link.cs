@@ -103,6 +103,7 @@ namespace QaForum
 					if (snum>=116)
 					{
 						Response.Write ("<script>alert(\"已添加116个友情链接.暂不能够加!\")</script>");
+						myconn.Close();
 						return;
 					}
 				}
