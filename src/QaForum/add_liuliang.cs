@@ -31,7 +31,7 @@ namespace QaForum
 			{
 
 
-			if (Session["shyhao"].ToString()!="seo") Response.Redirect ("login.aspx");
+			if (Convert.ToString(Session["shyhao"])!="seo") Response.Redirect ("login.aspx");
 			if (!Page.IsPostBack&&Request.QueryString["serial"]!=null) disp_liuliang(int.Parse(Request.QueryString["serial"]));
 			}
 			
@@ -107,6 +107,7 @@ namespace QaForum
 					{
                           if (Request.QueryString["serial"]!=null)	mysqlcon.update_liuliang (int.Parse(Request.QueryString["serial"]),tb_liuliang_type.Text.Trim(),tb_liuliang_code.Text.Trim());	
 						Response.Write ("<script>alert(\"已添加3个流量统计.暂不能够加!只能够修改.\")</script>");
+						myconn.Close();
 						return;
 					}
 				}
@@ -137,6 +138,10 @@ namespace QaForum
 			if (myread1.HasRows )
 				{
 					if (Request.QueryString["serial"]!=null) mysqlcon.update_liuliang (int.Parse(Request.QueryString["serial"]),tb_liuliang_type.Text.Trim(),tb_liuliang_code.Text.Trim());
+				}
+			else if (Request.QueryString["serial"]!=null)
+				{
+					mysqlcon.update_liuliang (int.Parse(Request.QueryString["serial"]),tb_liuliang_type.Text.Trim(),tb_liuliang_code.Text.Trim());
 				}
 			else 
 				{

@@ -236,6 +236,9 @@ namespace QaForum.Tests
 			Assert.Contains("添加成功!", web.Save(Manage + "add_liuliang.aspx", "tb_liuliang_type", "统计", "tb_liuliang_code", "<script src=\"/tj.js\"></script>"));
 			Assert.Contains("设置成功!", web.Save(Manage + "add_maillist.aspx", "tb_mail_type", "feedburner", "tb_mail_name", "订阅", "tb_mail_code", "<form>订阅</form>"));
 			Assert.Equal("<script src=\"/tj.js\"></script> <form>订阅</form>", Sql("select liuliang_code || ' ' || mail_code from liuliang, mail_list where mail_name = '订阅'"));
+			long stat = (long)Sql("select serial from liuliang where liuliang_type = '统计'");
+			web.Save(Manage + "add_liuliang.aspx?serial=" + stat, "tb_liuliang_type", "统计", "tb_liuliang_code", "<script src=\"/tj2.js\"></script>");
+			Assert.Equal("1 <script src=\"/tj2.js\"></script>", Sql("select count(*) || ' ' || max(liuliang_code) from liuliang where liuliang_type = '统计'"));
 		}
 
 		[Fact]
