@@ -659,7 +659,7 @@ namespace QaForum
                                 gethtml = gethtml.Replace("</P>", "☆");
                                 gethtml = gethtml.Replace("<CENTER>", "★");
                                 gethtml = gethtml.Replace("</CENTER>", "☉");
-                                gethtml = gethtml.Replace("<p>", "#");
+                                gethtml = gethtml.Replace("<p>", "#p#");
                                 gethtml = gethtml.Replace("<img", "∴");
                                 gethtml = gethtml.Replace("<IMG", "∴");
                                 gethtml = gethtml.Replace("src", "∵");
@@ -679,7 +679,7 @@ namespace QaForum
                                 gethtml = gethtml.Replace("★", "<CENTER>");
                                 gethtml = gethtml.Replace("☉", "</CENTER>");
 
-                                gethtml = gethtml.Replace("#", "<p>");
+                                gethtml = gethtml.Replace("#p#", "<p>");
                                 gethtml = gethtml.Replace("∴", "<img");
                                 gethtml = gethtml.Replace("∵", "src");
 

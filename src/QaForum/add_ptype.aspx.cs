@@ -81,7 +81,7 @@ namespace QaForum
              xx_dir="../"+tb_p_etype.Text.Trim()+"/";
              if(FileNameText.Text.Trim()=="")
              {
-               FileNameWithExt=System.DateTime.Now.ToString("hhmmss").Trim()+".htm";
+               FileNameWithExt=System.DateTime.Now.ToString("HHmmss").Trim()+".htm";
              }
              else
              {
@@ -305,6 +305,7 @@ namespace QaForum
 		       {
 			       c.Append(line1 + "\r\n");
 		       }
+		       sr1.Close();
 		
 				
  	        }
@@ -323,6 +324,7 @@ namespace QaForum
 		       {
 			       c1.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -341,6 +343,7 @@ namespace QaForum
 		       {
 			       c2.Append(line2 + "\r\n");
 		       }
+		       sr2.Close();
 		
 				
  	        }
@@ -628,7 +631,7 @@ namespace QaForum
                  string p_type=dr1x["p_type"].ToString().Trim()+"-"+p2_type;
                  string fdate=dr1x["fabu_date"].ToString().Trim();
                  string p2_cont1=dr1x["p2_cont"].ToString().Trim();
-                 int lt11=p2_cont1.Length+10;
+                 int lt11=p2_cont1.Length;
                  if(lt11>=170)
                  {
                   p2_cont1=p2_cont1.Substring(0,170);
@@ -843,11 +846,11 @@ namespace QaForum
                   c11pic=dr11["xx_cont"].ToString().Trim();
                   c11pic=c11pic.Replace("<br />","^");
                   c11pic=c11pic.Replace("</p>","~");
-                  c11pic=c11pic.Replace("<p>","#");
+                  c11pic=c11pic.Replace("<p>","#p#");
                   c11pic=q1.RemoveHTML(c11pic);
                   c11pic=c11pic.Replace("^","<br />");
                   c11pic=c11pic.Replace("~","</p>");
-                  c11pic=c11pic.Replace("#","<p>");
+                  c11pic=c11pic.Replace("#p#","<p>");
  
                   int zs=c11pic.Length-100;
                   string fh1111="";
@@ -857,7 +860,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1111= c11pic.Substring(1,zs)+"......";
+                   fh1111= c11pic.Substring(0,zs>0?zs:c11pic.Length)+"......";
                   }
                   fh1111=fh1111+"<br><a href=http://"+SiteDomain+xx_dir+">查看详细</A>";
                  find_key1=dr11["find_key"].ToString().Trim();
@@ -959,11 +962,11 @@ namespace QaForum
                   c2pic=dr12["xx_cont"].ToString().Trim();
                   c2pic=c2pic.Replace("<br />","^");
                   c2pic=c2pic.Replace("</p>","~");
-                  c2pic=c2pic.Replace("<p>","#");
+                  c2pic=c2pic.Replace("<p>","#p#");
                   c2pic=q1.RemoveHTML(c2pic);
                   c2pic=c2pic.Replace("^","<br />");
                   c2pic=c2pic.Replace("~","</p>");
-                  c2pic=c2pic.Replace("#","<p>");
+                  c2pic=c2pic.Replace("#p#","<p>");
  
  
                   int zs=c2pic.Length-100;
@@ -974,7 +977,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1112= c2pic.Substring(1,zs)+"......";
+                   fh1112= c2pic.Substring(0,zs>0?zs:c2pic.Length)+"......";
                   }
                   fh1112=fh1112+"<br><a href=http://"+SiteDomain+ItemUrl+">查看详细</A>";
  
@@ -1085,11 +1088,11 @@ namespace QaForum
                 c2pic=dr13["xx_cont"].ToString().Trim();
                   c2pic=c2pic.Replace("<br />","^");
                   c2pic=c2pic.Replace("</p>","~");
-                  c2pic=c2pic.Replace("<p>","#");
+                  c2pic=c2pic.Replace("<p>","#p#");
                   c2pic=q1.RemoveHTML(c2pic);
                   c2pic=c2pic.Replace("^","<br />");
                   c2pic=c2pic.Replace("~","</p>");
-                  c2pic=c2pic.Replace("#","<p>");
+                  c2pic=c2pic.Replace("#p#","<p>");
  
  
                   int zs=c2pic.Length-100;
@@ -1100,7 +1103,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1113= c2pic.Substring(1,zs)+"......";
+                   fh1113= c2pic.Substring(0,zs>0?zs:c2pic.Length)+"......";
                   }
                   fh1113=fh1113+"<br><a href=http://"+SiteDomain+ItemUrl+">查看详细</A>";
  
@@ -1390,6 +1393,7 @@ else
 		       {
 			       c.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -1589,7 +1593,7 @@ else
                  string p_type=dr1xp["p_type"].ToString().Trim()+"-"+p2_type;
                  string fdate=dr1xp["fabu_date"].ToString().Trim();
                  string p2_cont1=dr1xp["p2_cont"].ToString().Trim();
-                 int lt11=p2_cont1.Length+10;
+                 int lt11=p2_cont1.Length;
                  if(lt11>=170)
                  {
                   p2_cont1=p2_cont1.Substring(0,170);
@@ -1631,7 +1635,7 @@ else
                {
                int j122=0;
                j122=0;
-               if((hiv+4)>TotalPages)
+               if((hiv+PageLinkCount-1)>TotalPages)
                {
                j122=TotalPages;
                k12=TotalPages-PageLinkCount+1;
@@ -1645,7 +1649,7 @@ else
                }
                else
                {
-               j122=hiv+4;
+               j122=hiv+PageLinkCount-1;
                k12=hiv;
 
                for(;k12<=j122;k12++)
@@ -1668,9 +1672,9 @@ else
                j121=hiv-1;
                }
                int j12z=0;
-               if(k12<=TotalPages)
+               if(hiv<TotalPages)
                {
-               j12z=TotalPages;
+               j12z=hiv+1;
                
                }
                else
@@ -1953,6 +1957,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
 		       {
 			       c2.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -2046,7 +2051,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
             b=b.Replace("<br />","^");
             b=b.Replace("<br>","§");
             b=b.Replace("</p>","~"); 
-            b=b.Replace("<p>","#");
+            b=b.Replace("<p>","#p#");
             b=b.Replace("<img","***");    
             b=b.Replace("<a","&&&");    
             b=b.Replace("src","%%%");    
@@ -2059,7 +2064,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
             b=b.Replace("^","<br />");
             b=b.Replace("§","<br>");
             b=b.Replace("~","</p>");
-            b=b.Replace("#","<p>");
+            b=b.Replace("#p#","<p>");
             b=b.Replace("***","<img"); 
             b=b.Replace("&&&","<a"); 
             b=b.Replace("%%%","src");    

@@ -167,6 +167,19 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AProductPageIsMadeWithAShortArticleInTheArticleStyle()
+		{
+			Insert("短文", "首页一1", "tj");
+			try
+			{
+				Assert.StartsWith("200", admin.Post(Manage + "add_ptype.aspx", "tb_p_type", "机械", "tb_p_etype", "jixie", "tb_p_type2", "机床四", "tb_p2_cont", "简介",
+					"tb_xx_cont", "<p>正文</p>", "FileNameText", "p4", "cb_index_type", "文章样式", "Button1", "确定"));
+				Assert.Contains("正文", Read("jixie/p4.htm"));
+			}
+			finally { Sql("delete from zixunxinxi where xx_title = '短文'"); }
+		}
+
+		[Fact]
 		public void SiteSettingsAndTheLogoAreSavedOnlyForTheLicensedDomain()
 		{
 			string[] settings = { "CompanyNameBox", "新公司", "tb_description", "公司简介", "upfile", "logo.png" };
