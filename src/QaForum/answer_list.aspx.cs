@@ -28,7 +28,7 @@ namespace QaForum
 		private void Page_Load(object sender, System.EventArgs e)
 		{
             SiteDatabase siteDb1 = new SiteDatabase();
-            if (Session["shyhao"].ToString() != "seo")
+            if (Session["shyhao"] == null || Session["shyhao"].ToString() != "seo")
             {
                 Response.Redirect("login.aspx");
             }
@@ -66,6 +66,8 @@ namespace QaForum
                     cb_xx_type.Items.Add(myReader["hyhao"].ToString().Trim());
                 }
             }
+            myReader.Close();
+            myCon.Close();
         }
 
         protected string formatstr(Object obj)
@@ -173,7 +175,10 @@ namespace QaForum
                 IsFirstLastPage();
             }
             else
+            {
+                myCon.Close();
                 Label1.Text = "没有记录."; 
+            }
         }
 
         private void find_data_grid2(string szx_type)
@@ -306,7 +311,7 @@ namespace QaForum
         {
 
             this.DataGrid1.EditItemIndex = e.Item.ItemIndex; //进入编辑状态
-            find_data_grid();//重新绑定数据 	
+            PageCut_Click(new LinkButton(), e);//按当前页和筛选条件重新绑定数据 	
         }
 
        

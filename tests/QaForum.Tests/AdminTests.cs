@@ -202,6 +202,22 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AnAnswerOnTheLastPageIsEdited()
+		{
+			for (int i = 0; i < 8; i++) Sql("insert into answer (num, hyhao, title, cont, a_time) values (0, 'ans2', '答新', '内容', datetime('now', '+2 day'))");
+			Sql("insert into answer (num, hyhao, title, cont, a_time) values (0, 'ans2', '答旧', '内容', '2000-01-01')");
+			try
+			{
+				string url = Manage + "answer_list.aspx";
+				string row = Regex.Match(admin.Post(url, "__EVENTTARGET", "PageLast"), @"<td>答旧</td>.*?(DataGrid1\$ctl\d+)", RegexOptions.Singleline).Groups[1].Value;
+				admin.Postback(url, "__EVENTTARGET", row + "$ctl00");
+				Assert.Contains("的资料更新!", admin.Postback(url, "__EVENTTARGET", row + "$ctl01", row + "$ctl00", "答改"));
+				Assert.Equal("答改", Sql("select title from answer where a_time = '2000-01-01'"));
+			}
+			finally { Sql("delete from answer where hyhao = 'ans2'"); }
+		}
+
+		[Fact]
 		public void ThePasswordIsChangedAndOnlyTheNewOneLogsIn()
 		{
 			try
