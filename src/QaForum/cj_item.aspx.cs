@@ -56,14 +56,22 @@ namespace QaForum
 			string select_2=" select serial from cj_item ";
 			OleDbCommand myCommand=new OleDbCommand(select_2,myCon);
 			myCon.Open();    
-			if(myCommand.ExecuteScalar()==null)
-				Label1.Text="没有记录.";
-			myCon.Close();
+			try
+			{
+				if(myCommand.ExecuteScalar()==null)
+					Label1.Text="没有记录.";
+			}
+			finally
+			{
+				myCon.Close();
+			}
 			DataGrid1.CurrentPageIndex=0;
 			OleDbConnection myCon2=new OleDbConnection(siteDb1.sCon);    
 			string select_2b="select itemname,webname,serial,xx_type,cj_date from cj_item ";
 			OleDbDataAdapter myCommand2=new OleDbDataAdapter(select_2b,myCon2);
 			myCon2.Open();    
+			try
+			{
 			DataSet ds=new DataSet();
 			myCommand2.Fill(ds);
 			DataGrid1.PageSize=20;
@@ -71,7 +79,11 @@ namespace QaForum
               
 			DataGrid1.DataKeyField="serial";
 			DataGrid1.DataBind();
-			myCon2.Close(); 
+			}
+			finally
+			{
+				myCon2.Close();
+			}
             IsFirstLastPage();
 
 		}
@@ -182,13 +194,20 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 
+			int page=this.DataGrid1.CurrentPageIndex;
 			this.DataGrid1.EditItemIndex=e.Item.ItemIndex; //进入编辑状态
-			find_data_grid();//重新绑定数据 	
+			if (tb_find_key.Text.Trim() != "")
+				find_data_grid2(tb_find_key.Text.Trim());
+			else
+				find_data_grid();//重新绑定数据
+			this.DataGrid1.CurrentPageIndex=page;
+			this.DataGrid1.DataBind();
+			IsFirstLastPage();
 		}
 
 		private void DataGrid1_UpdateCommand(object source, DataGridCommandEventArgs e)
 		{
-			if (Session["shyhao"].ToString()==null)
+			if (Session["shyhao"]==null || Session["shyhao"].ToString()!="seo")
 			{
 				Response.Write("<script>alert(\"你还没有登录,请登录!\")</script>");
 				Response.Redirect("login.aspx");
@@ -220,15 +239,23 @@ namespace QaForum
             OleDbCommand myCommand = new OleDbCommand(select_2, myCon);
             myCommand.Parameters.AddWithValue("?", "%" + sitemname + "%");
             myCon.Open();
-            if (myCommand.ExecuteScalar() == null)
-                Label2.Text = "没有记录.";
-            myCon.Close();
+            try
+            {
+                if (myCommand.ExecuteScalar() == null)
+                    Label2.Text = "没有记录.";
+            }
+            finally
+            {
+                myCon.Close();
+            }
             DataGrid1.CurrentPageIndex = 0;
             OleDbConnection myCon2 = new OleDbConnection(siteDb1.sCon);
             string select_2b = "select itemname,webname,serial,xx_type,cj_date from cj_item  where  itemname like ?";
             OleDbDataAdapter myCommand2 = new OleDbDataAdapter(select_2b, myCon2);
             myCommand2.SelectCommand.Parameters.AddWithValue("?", "%" + sitemname + "%");
             myCon2.Open();
+            try
+            {
             DataSet ds = new DataSet();
             myCommand2.Fill(ds);
             DataGrid1.PageSize = 20;
@@ -237,14 +264,18 @@ namespace QaForum
 
             DataGrid1.DataKeyField = "serial";
             DataGrid1.DataBind();
-            myCon2.Close();
+            }
+            finally
+            {
+                myCon2.Close();
+            }
             IsFirstLastPage();
 
         }
 
 		private void DataGrid1_DeleteCommand(object source, DataGridCommandEventArgs e)
 		{
-			if (Session["shyhao"].ToString()==null)
+			if (Session["shyhao"]==null || Session["shyhao"].ToString()!="seo")
 			{
 				Response.Write("<script>alert(\"你还没有登录,请登录!\")</script>");
 				Response.Redirect("login.aspx");
