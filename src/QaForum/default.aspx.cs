@@ -175,7 +175,7 @@ namespace QaForum
         {
             SiteDatabase ss1 = new SiteDatabase();
             OleDbConnection myConn0 = new OleDbConnection(ss1.sCon);
-            string s0 = "SELECT Sum(num) AS d_num FROM answer ";
+            string s0 = "SELECT Count(num) AS d_num FROM answer ";
             OleDbCommand myComm0 = new OleDbCommand(s0, myConn0);
             myConn0.Open();
             OleDbDataReader dr0 = myComm0.ExecuteReader();
@@ -436,7 +436,7 @@ namespace QaForum
             if (tb_find_key.Text.Trim() == "")
                 Response.Write("<script>alert(\"请输入要搜索的问题!\")</script>");
             else
-                Response.Redirect("ixberix-manage/search.aspx?title=" + tb_find_key.Text.Trim());
+                Response.Redirect("ixberix-manage/search.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim()));
         }
 
         private void Button4_Click(object sender, EventArgs e)
@@ -444,7 +444,7 @@ namespace QaForum
             if (tb_find_key.Text.Trim() == "")
                 Response.Write("<script>alert(\"请输入提问的问题!\")</script>");
             else
-                Response.Redirect("ixberix-manage/quest.aspx?title=" + tb_find_key.Text.Trim());
+                Response.Redirect("ixberix-manage/quest.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim()));
         }
         private void Button5_Click(object sender, EventArgs e)
         {
@@ -464,7 +464,7 @@ namespace QaForum
                 while (dr0.Read())
                 {
                     LatestQuestNum = int.Parse(dr0["num"].ToString().Trim());
-                    PageCount = LatestQuestNum / PageSize;
+                    PageCount = (LatestQuestNum + PageSize - 1) / PageSize;
                 }
             }
             myConn0.Close();
@@ -532,6 +532,11 @@ namespace QaForum
                     HttpContext.Current.Response.End();
                     sr.Close();
                 }
+                finally
+                {
+                    if (sr != null)
+                        sr.Close();
+                }
                 string sTemp2;
                 try
                 {
@@ -545,6 +550,11 @@ namespace QaForum
                     HttpContext.Current.Response.Write(ex.Message);
                     HttpContext.Current.Response.End();
                     sr1.Close();
+                }
+                finally
+                {
+                    if (sr1 != null)
+                        sr1.Close();
                 }
                 
                 int ss2 = q2 * PageSize;
@@ -573,14 +583,14 @@ namespace QaForum
                 }
                 else
                 {
-                    for (q3 = q2 - 9; q3 <= s_p; q3++)
+                    for (q3 = Math.Max(1, q2 - 9); q3 <= s_p; q3++)
                         sp = sp + "<a href='sitemap_" + q3.ToString().Trim() + ".htm'>" + q3.ToString().Trim() + "</a> ";
                 }
                 int s_s;
                 if (q2 <= PageCount - 10)
-                    s_s = q2 - 1;
+                    s_s = Math.Max(1, q2 - 1);
                 else
-                    s_s = q2 - 10;
+                    s_s = Math.Max(1, q2 - 10);
                 int s_n;
                 if (s_p + 1 < PageCount)
                     s_n = s_p + 1;
@@ -604,9 +614,10 @@ namespace QaForum
                     if (File.Exists(filePath0))
                         File.Copy(filePath0, filePath3, true);          
                 }
-                catch
+                catch (Exception ex)
                 {
-                    Response.Write("<script>alert(\"出错啦!.请重新登录.\")</script>");
+                    HttpContext.Current.Response.Write(ex.Message);
+                    HttpContext.Current.Response.End();
                 }
 
                 try
@@ -623,9 +634,10 @@ namespace QaForum
                     if (File.Exists(filePath4))
                         File.Copy(filePath4, filePath2, true);
                 }
-                catch
+                catch (Exception ex)
                 {
-                    Response.Write("<script>alert(\"出错啦!.请重新登录.\")</script>");
+                    HttpContext.Current.Response.Write(ex.Message);
+                    HttpContext.Current.Response.End();
                 }
             }
             Response.Redirect("sitemap_1.htm");

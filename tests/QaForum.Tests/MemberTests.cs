@@ -45,11 +45,17 @@ namespace QaForum.Tests
 			}
 		}
 
-		// the super-user "qq" writes the generated pages (tiwen/index.aspx, feedback.aspx, cust.aspx, find.aspx)
-		void Generate()
+		Browser SuperUser()
 		{
 			var qq = new Browser(site);
 			if (!qq.Register("qq").StartsWith("302")) qq.Post("ixberix-manage/z-login.aspx", "tb_uid", "qq", "tb_pwd", "secret", "Button1", "登录");
+			return qq;
+		}
+
+		// the super-user "qq" writes the generated pages (tiwen/index.aspx, feedback.aspx, cust.aspx, find.aspx)
+		void Generate()
+		{
+			var qq = SuperUser();
 			Sql("insert into p_type (p_type, p_type2, p2_cont, fabu_date) select '软件', '跟单软件', '好用', datetime('now') where not exists (select * from p_type where p_type2 = '跟单软件')");
 			Assert.Contains("首页更新完成.", qq.Post("ixberix-manage/quest.aspx", "Button9", "生成首页"));
 		}
@@ -68,6 +74,17 @@ namespace QaForum.Tests
 			Assert.Contains(">甲问题一</a></td>", found);
 			Assert.Contains(">甲问题二</a></td>", found);
 			Assert.Contains("甲问题二", File.ReadAllText(Path.Combine(site.Folder, "baike/1098.htm")));
+		}
+
+		[Fact]
+		public void TheSuperUserWritesTheSitemapOfAFewQuestions()
+		{
+			var qq = SuperUser();
+			Ask(qq, "庚问题");
+			Assert.StartsWith("302 /sitemap_1.htm", qq.Post("default.aspx", "Button8", "生成网站地图"));
+			string sitemap = File.ReadAllText(Path.Combine(site.Folder, "sitemap_1.htm"));
+			Assert.Contains(">庚问题</a>", sitemap);
+			Assert.DoesNotMatch("sitemap_[0-]", sitemap);
 		}
 
 		[Fact]
