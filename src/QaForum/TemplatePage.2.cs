@@ -1051,12 +1051,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1222,12 +1222,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1389,12 +1389,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1553,12 +1553,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   HttpUtility.HtmlEncode(rdxx4["title"].ToString().Trim());
 
 			   test1 = rdxx4["cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;

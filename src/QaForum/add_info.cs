@@ -1757,9 +1757,9 @@ namespace QaForum
 			string pppp1="";
 			contents = tb_xx_cont.Value.Trim();
 			
-			contents =contents.Replace("<br />","^");
-			contents =contents.Replace("<br>","§");
-			contents =contents.Replace("</p>","~");
+			contents =contents.Replace("<br />","\u0001");
+			contents =contents.Replace("<br>","\u0002");
+			contents =contents.Replace("</p>","\u0003");
 			contents =contents.Replace("<p>","≮");
 			contents =contents.Replace("<img","***");
 			contents =contents.Replace("<a","&&&");
@@ -1780,9 +1780,9 @@ namespace QaForum
 
             contents = aa.RemoveHTML(contents);
 
-			contents =contents.Replace("^","<br />");
-			contents =contents.Replace("§","<br>");
-			contents =contents.Replace("~","</p>");
+			contents =contents.Replace("\u0001","<br />");
+			contents =contents.Replace("\u0002","<br>");
+			contents =contents.Replace("\u0003","</p>");
 			contents =contents.Replace("≮","<p>");
 			contents =contents.Replace("***","<img");
 			contents =contents.Replace("&&&","<a");

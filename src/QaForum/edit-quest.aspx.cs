@@ -40,6 +40,8 @@ namespace QaForum
 			OleDbCommand objCommand = new OleDbCommand(sSelect,objConnect);
 
 			objConnect.Open();
+			try
+			{
 			objCommand.Parameters.Add("@num",OleDbType.Integer);
 			objCommand.Parameters["@num"].Value = snum;
 
@@ -55,7 +57,11 @@ namespace QaForum
 				Label1.Visible = true;
 				Label1.Text = "您的资料不存在,请重新输入你注册的准确帐号登录.";
 			}
+			}
+			finally
+			{
 			objConnect.Close();
+			}
 		}
 		#region Web 窗体设计器生成的代码
 		override protected void OnInit(EventArgs e)
@@ -88,10 +94,10 @@ namespace QaForum
 			string url = "";
 			
 			sContent = tb_xx_cont.Value.Trim();
-			sContent = sContent.Replace("<br />","^");
-			sContent = sContent.Replace("<br>","§");
-			sContent = sContent.Replace("</p>","~");
-			sContent = sContent.Replace("<p>","#");
+			sContent = sContent.Replace("<br />","\u0001");
+			sContent = sContent.Replace("<br>","\u0002");
+			sContent = sContent.Replace("</p>","\u0003");
+			sContent = sContent.Replace("<p>","\u0004");
 
 			sContent = sContent.Replace("<img","***");
 			sContent = sContent.Replace("<a","&&&");
@@ -105,10 +111,10 @@ namespace QaForum
 
 			sContent = qyssdb1.RemoveHTML(sContent);
 				
-			sContent = sContent.Replace("^","<br />");
-			sContent = sContent.Replace("§","<br>");
-			sContent = sContent.Replace("~","</p>");
-			sContent = sContent.Replace("#","<p>");
+			sContent = sContent.Replace("\u0001","<br />");
+			sContent = sContent.Replace("\u0002","<br>");
+			sContent = sContent.Replace("\u0003","</p>");
+			sContent = sContent.Replace("\u0004","<p>");
 
 			sContent = sContent.Replace("***","<img");
 			sContent = sContent.Replace("&&&","<a");
@@ -127,7 +133,10 @@ namespace QaForum
 			OleDbCommand objCommand = new OleDbCommand(sSelect,objConnect);
 
 			objConnect.Open();
-			OleDbDataReader objReader = objCommand.ExecuteReader();
+			OleDbDataReader objReader = null;
+			try
+			{
+			objReader = objCommand.ExecuteReader();
 			if(objReader.HasRows)            
 				while(objReader.Read())
 				{
@@ -136,8 +145,13 @@ namespace QaForum
 					url = "<a href="+url+" title="+key2+">"+key2+"</a>";		
 					sContent = sContent.Replace(key2, url);					
 				}
-			objReader.Close();
+			}
+			finally
+			{
+			if(objReader != null)
+				objReader.Close();
 			objConnect.Close();
+			}
 
 			tb_xx_cont.Value = sContent;
 		}

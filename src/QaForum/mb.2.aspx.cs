@@ -160,9 +160,9 @@ namespace QaForum
 				
 				    //开始排除
 				    key_rvs=txtNewsContent.Trim().ToString();
-				    key_rvs=key_rvs.Replace("<br />","^");
-				    key_rvs=key_rvs.Replace("<br>","§");
-				    key_rvs=key_rvs.Replace("</p>","~");
+				    key_rvs=key_rvs.Replace("<br />","\u0001");
+				    key_rvs=key_rvs.Replace("<br>","\u0002");
+				    key_rvs=key_rvs.Replace("</p>","\u0003");
 				    key_rvs=key_rvs.Replace("<p>","≮");
 				    key_rvs=key_rvs.Replace("<img","***");
 				    key_rvs=key_rvs.Replace("<a","&&&");
@@ -184,9 +184,9 @@ namespace QaForum
                     //清除所有的HTML标签
                     key_rvs = qyssdbtemp.RemoveHTML(key_rvs);
 
-                    key_rvs=key_rvs.Replace("^","<br />");
-				    key_rvs=key_rvs.Replace("§","<br>");
-				    key_rvs=key_rvs.Replace("~","</p>");
+                    key_rvs=key_rvs.Replace("\u0001","<br />");
+				    key_rvs=key_rvs.Replace("\u0002","<br>");
+				    key_rvs=key_rvs.Replace("\u0003","</p>");
 				    key_rvs=key_rvs.Replace("≮","<p>");
 				    key_rvs=key_rvs.Replace("***","<img");
 				    key_rvs=key_rvs.Replace("&&&","<a");

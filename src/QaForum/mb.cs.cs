@@ -429,9 +429,9 @@ namespace QaForum
 									string keyword = "";
 									string keyurl = "";
 									content = con.Trim();
-									content = content.Replace("<br />","^"); 
-									content = content.Replace("<br>","§");  
-									content = content.Replace("</p>","~"); 
+									content = content.Replace("<br />","\u0001"); 
+									content = content.Replace("<br>","\u0002");  
+									content = content.Replace("</p>","\u0003"); 
 									content = content.Replace("<p>","≮");  
 									content = content.Replace("<img","***");  
 									content = content.Replace("<a","&&&");  
@@ -453,9 +453,9 @@ namespace QaForum
 									content = cn.RemoveHTML(content);
 									
 									
-									content = content.Replace("^","<br />");  
-									content = content. Replace("§","<br>");  
-									content = content.Replace("~","</p>"); 
+									content = content.Replace("\u0001","<br />");  
+									content = content. Replace("\u0002","<br>");  
+									content = content.Replace("\u0003","</p>"); 
 									content = content.Replace("≮","<p>");  
 									content = content.Replace("***","<img");  
 									content = content.Replace("&&&","<a");  

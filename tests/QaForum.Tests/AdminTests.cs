@@ -133,6 +133,19 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AnArticlePageKeepsTheTildeOfItsText()
+		{
+			Sql("insert into zixunxinxi (hyhao, xx_title, xx_type, xx_jianjie, xx_cont, find_key, xx_website, fabu_date, mulu, mb_type) values ('seo', '波浪', '资讯', '简介', '<p>路径 ~/bin 在此</p>', '资讯', 'tilde.htm', datetime('now'), 'zx', '目录模板')");
+			try
+			{
+				Directory.CreateDirectory(Path.Combine(site.Folder, "zx"));
+				Generate("btnYin6");
+				Assert.Contains("路径 ~/bin 在此", Read("zx/tilde.htm"));
+			}
+			finally { Sql("delete from zixunxinxi where xx_title = '波浪'"); }
+		}
+
+		[Fact]
 		public void ArticlesAreEditedAndDeletedInTheirList()
 		{
 			Insert("列表文章", "资讯", "zx");
@@ -290,6 +303,15 @@ namespace QaForum.Tests
 			Assert.Equal("问乙 <p>新内容</p>", Sql("select title || ' ' || cont from quest where num = ?", num));
 			Assert.Contains("的资料删除!", web.DeleteRow(Manage + "quest_list.aspx", "问乙"));
 			Assert.Equal(0L, Sql("select count(*) from quest where num = ?", num));
+		}
+
+		[Fact]
+		public void AQuestionsTextKeepsItsHashAndTildeWhenItsKeywordsAreLinked()
+		{
+			var web = BehindFree();
+			Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem4', '问戊', '内容', '其他', datetime('now', '+100 day'))");
+			string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问戊'"), "tb_xx_cont", "<p>C# and ~/bin</p>", "Button2", "Button2");
+			Assert.Contains("&lt;p&gt;C# and ~/bin&lt;/p&gt;", page);
 		}
 
 		// the outside site the scraper reads: the site's http_proxy is this listener, which answers each request
