@@ -66,7 +66,7 @@ namespace QaForum
 				Response.Redirect("login.aspx");
 			xx_dir ="../"+tb_mulu.Text.Trim()+"/";
 			if(tb_fn.Text.Trim()=="")
-				HtmlFileName =System.DateTime.Now.ToString("hhmmss").Trim()+".htm";
+				HtmlFileName =System.DateTime.Now.ToString("yyyyMMddHHmmss").Trim()+".htm";
 			else
 				HtmlFileName =tb_fn.Text.Trim()+".htm";
 			FileName=HtmlFileName;
@@ -1080,8 +1080,8 @@ namespace QaForum
 					n3=1;
 				else
 					n3 = k-1;
-				if (k1<=PageCount)	
-					n4=PageCount;
+				if (k<PageCount)	
+					n4=k+1;
 				else
 				{
 					n4 =PageCount-1;
@@ -1183,13 +1183,13 @@ namespace QaForum
 					xx_guanjian =dr["keyword"].ToString().Trim();
 					xx_date=DateTime.Parse(xx_date).ToString("yyyy-MM-dd-hhmmss");
 					RssItems =RssItems +"<item>\r\n"+
-						"<title>"+xx_title+"</title>\r\n"+
+						"<title>"+HttpUtility.HtmlEncode(xx_title)+"</title>\r\n"+
 						"<author>"+xx_author+"</author>\r\n"+
 						"<link>http://"+SiteDomain+xx_dir+"</link>\r\n"+
 						"<pubDate>"+xx_date+"</pubDate>\r\n"+
 						"<guid>http://"+SiteDomain+xx_dir+"</guid>\r\n"+
 						"<description><![CDATA[<div class=STYLE2 align=center>"+xx_title+"</div><div align=left>"+xx_jianjie+"...</p></div>]]></description>\r\n"+
-						"<category>"+xx_guanjian+"</category>\r\n"+
+						"<category>"+HttpUtility.HtmlEncode(xx_guanjian)+"</category>\r\n"+
 						"</item>\r\n";
 				}
 			}
@@ -1222,7 +1222,7 @@ namespace QaForum
 					DateTime tempDT = DateTime.Parse(mxx_date);
 					mxx_date = tempDT.ToString("yyyy-MM-dd-hhmmss");
 					RssItems = "<channel>\r\n"+
-						"<title>"+mxx_title+"</title>\r\n"+
+						"<title>"+HttpUtility.HtmlEncode(mxx_title)+"</title>\r\n"+
 						"<link>http://"+SiteDomain+mxx_dir+"</link>\r\n"+
 						"<description>"+mxx_miaoshu+"</description>\r\n"+
 						"<generator>Ixvoro Studio Seo 2009</generator>\r\n"+

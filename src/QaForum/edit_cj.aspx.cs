@@ -63,10 +63,10 @@ namespace QaForum
 			if(Session["free"].ToString()=="1")	Response.Redirect ("login.aspx");
 			else
 			{
-			if(Session["shyhao"].ToString()!="seo") Response.Redirect ("login.aspx"); 
+			if(Session["shyhao"]==null || Session["shyhao"].ToString()!="seo") Response.Redirect ("login.aspx"); 
 			
 			xx_dir = "../"+tb_mulu.Text.Trim()+"/";
-			if(tb_fn.Text.Trim() == "")  OutputFileName = System.DateTime.Now.ToString("hhmmss").Trim()+".htm";
+			if(tb_fn.Text.Trim() == "")  OutputFileName = System.DateTime.Now.ToString("yyyyMMddHHmmss").Trim()+".htm";
 			else OutputFileName = tb_fn.Text.Trim()+".htm";
 			FileName = OutputFileName;
 			if(Request.QueryString["serial"]!=null)tb_xx_title.ReadOnly=false;
@@ -296,6 +296,7 @@ namespace QaForum
 					stringBuilder_aa.Append(ssLINE_aaa+"\r\n");
 
 				}
+				myPDATA_StreadR_aaa.Close();
 			}
 			catch(Exception ex)
 			{
@@ -607,6 +608,7 @@ namespace QaForum
 						stringBuilder_dd.Append(ssLINE_dd+"\r\n");
 
 					}
+					myPDATA_StreadR_dd.Close();
 				}
 				catch(Exception ex)
 				{
@@ -884,7 +886,7 @@ namespace QaForum
 				if(ss==1)kk1 = 1;
 				else kk1 = ss-1;
 				int kk2 = 0;
-				if(j<=PageCount) kk2 = PageCount;
+				if(ss<PageCount) kk2 = ss+1;
 				else
 				{
 					kk2 = PageCount-1;
@@ -989,7 +991,7 @@ namespace QaForum
 					gjz = dr2["keyword"].ToString().Trim();
 					xx_m = "Editor";
 					xx_fabu_date = System.DateTime.Parse(xx_fabu_date).ToString("yyyy-MM-dd-hhmmss");
-					RssItems = RssItems+"<item>\r\n<title>"+xx_title2+"</title>\r\n<author>"+xx_m+"</author>\r\n<link>http://"+SiteDomain+htm_site01+"</link>\r\n<pubDate>"+xx_fabu_date+"</pubDate>\r\n<guid>http://"+SiteDomain+htm_site01+"</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>"+xx_title2+"</div><div align=left>"+ff_jj+"...</p></div>]]></description>\r\n<category>"+gjz+"</category>\r\n</item>\r\n";
+					RssItems = RssItems+"<item>\r\n<title>"+HttpUtility.HtmlEncode(xx_title2)+"</title>\r\n<author>"+xx_m+"</author>\r\n<link>http://"+SiteDomain+htm_site01+"</link>\r\n<pubDate>"+xx_fabu_date+"</pubDate>\r\n<guid>http://"+SiteDomain+htm_site01+"</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>"+xx_title2+"</div><div align=left>"+ff_jj+"...</p></div>]]></description>\r\n<category>"+HttpUtility.HtmlEncode(gjz)+"</category>\r\n</item>\r\n";
 				}
             
 			}
@@ -1020,7 +1022,7 @@ namespace QaForum
 					gjz3 = dr3["keyword"].ToString().Trim();
 					xx_m3 = "Editor";
 					xx_fabu_date3 = System.DateTime.Parse(xx_fabu_date3).ToString("yyyy-MM-dd-hhmmss");
-					RssItems = "<channel>\r\n<title>"+xx_title3+"</title>\r\n<link>http://"+SiteDomain+htm_site3+"</link>\r\n<description>"+remark3+"</description>\r\n<generator>Demo Studio Seo 2009</generator>\r\n<language>zh-CN</language>\r\n<copyright>Copyright demo-studio.example Some Rights Reserved.</copyright>\r\n<pubDate>"+xx_fabu_date3+"</pubDate>\r\n"+RssItems+"<item>\r\n<title>企业网络营销策划专家</title>\r\n<author>Editor</author>\r\n<link>http://www.demo-studio.example/z_blog/catalog.asp?cate=15</link>\r\n<pubDate>2004-12-10-024122</pubDate>\r\n<guid>http://www.demo-studio.example/z_blog/catalog.asp?cate=15</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>企业网络营销策划专家</div>\r\n<div align=left>\r\n专家简介:\r\n创办外贸类垂直跟单网,从事企业跟单流程管理,企业跟单管理系统的研究与开发,\r\n提供丰富的跟单行业的信息,帮助企业解决跟单过程中的大事,杂事,琐碎事,使跟单更加轻松;\r\n04年以来,致力于网络策划、网络营销与网络推广方面的研究与实践,立志于为企业制作真正的网络营销站点，使网站成为企业的直接赢利工具，为企业带来直接的业务与利润。\r\n成功网站:\r\n1.跟单网 www.order-track.example;\r\n2.营销型企业网站 www.demo-studio.example;\r\n3.联系方式:13900000000,0000-00000000;\r\n4.QQ:10000;msn:msn@order-track.example.\r\n</div>]]></description>\r\n<category>企业网络营销策划</category>\r\n</item>\r\n</channel>\r\n</rss>\r\n";
+					RssItems = "<channel>\r\n<title>"+HttpUtility.HtmlEncode(xx_title3)+"</title>\r\n<link>http://"+SiteDomain+htm_site3+"</link>\r\n<description>"+remark3+"</description>\r\n<generator>Demo Studio Seo 2009</generator>\r\n<language>zh-CN</language>\r\n<copyright>Copyright demo-studio.example Some Rights Reserved.</copyright>\r\n<pubDate>"+xx_fabu_date3+"</pubDate>\r\n"+RssItems+"<item>\r\n<title>企业网络营销策划专家</title>\r\n<author>Editor</author>\r\n<link>http://www.demo-studio.example/z_blog/catalog.asp?cate=15</link>\r\n<pubDate>2004-12-10-024122</pubDate>\r\n<guid>http://www.demo-studio.example/z_blog/catalog.asp?cate=15</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>企业网络营销策划专家</div>\r\n<div align=left>\r\n专家简介:\r\n创办外贸类垂直跟单网,从事企业跟单流程管理,企业跟单管理系统的研究与开发,\r\n提供丰富的跟单行业的信息,帮助企业解决跟单过程中的大事,杂事,琐碎事,使跟单更加轻松;\r\n04年以来,致力于网络策划、网络营销与网络推广方面的研究与实践,立志于为企业制作真正的网络营销站点，使网站成为企业的直接赢利工具，为企业带来直接的业务与利润。\r\n成功网站:\r\n1.跟单网 www.order-track.example;\r\n2.营销型企业网站 www.demo-studio.example;\r\n3.联系方式:13900000000,0000-00000000;\r\n4.QQ:10000;msn:msn@order-track.example.\r\n</div>]]></description>\r\n<category>企业网络营销策划</category>\r\n</item>\r\n</channel>\r\n</rss>\r\n";
 				}
       
 			}
@@ -1051,6 +1053,7 @@ namespace QaForum
 					Tmp.Append(ssLINE_1+"\r\n");
 
 				}
+				myPDATA_StreadR_1.Close();
 			}
 			catch(Exception ex)
 			{
@@ -1149,6 +1152,7 @@ namespace QaForum
 					stringBuilder_aa.Append(ssLINE_aaa+"\r\n");
 
 				}
+				myPDATA_StreadR_aaa.Close();
 			}
 			catch(Exception ex)
 			{
@@ -1488,6 +1492,8 @@ namespace QaForum
 					tb_mulu.Text = dr4["lme_name"].ToString().Trim();
 				}
    			}  
+			dr4.Close();
+			yList4.Close();
 		}
 
 		private void Button2_Click(object sender, System.EventArgs e)
