@@ -82,6 +82,15 @@ namespace QaForum
 		{
 			return HttpUtility.HtmlEncode(obj.ToString()).Replace("'", "&#39;");
 		}
+
+		private static string SafeHref(object obj)
+		{
+			string u = obj.ToString().Trim();
+			string l = u.ToLower();
+			if(l.StartsWith("http://") || l.StartsWith("https://") || l.IndexOf(':') < 0)
+				return u;
+			return "";
+		}
 		#region 问题类型
 		private void type(int snum)
 		{   
@@ -333,7 +342,7 @@ namespace QaForum
 				{
                     BestAnswerHtml=BestAnswerHtml+"<div id='l4'>最佳答案<img src='../skins/jd/qj.gif'>"+  sdr["cont"].ToString().Trim()+"<br>回答者:"+
 						HtmlText(sdr["hyhao"].ToString().Trim())+
-						".参考:<a title='"+HtmlText(sdr["title"].ToString().Trim())+"' href='"+HtmlText(sdr["cankao"].ToString().Trim())+"'>"+HtmlText(sdr["title"].ToString().Trim())
+						".参考:<a title='"+HtmlText(sdr["title"].ToString().Trim())+"' href='"+HtmlText(SafeHref(sdr["cankao"]))+"'>"+HtmlText(sdr["title"].ToString().Trim())
 						+"</a></div>";
 				} 
 			}
@@ -618,7 +627,10 @@ namespace QaForum
 				while(sdr.Read())
 				{   
 					if(Session["shyhao"].ToString() == "0")
+					{
+						con.Close();
 						Response.Redirect("login.aspx");
+					}
 					else
 					{
 						string s = "";
@@ -653,7 +665,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入提问的内容!\")</script>");
 			else
-				Response.Redirect("index.aspx?title="+tb_find_key.Text.Trim());			
+				Response.Redirect("index.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim()));			
 		}
 
 		private void Button1_Click(object sender, System.EventArgs e)
@@ -661,7 +673,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入要搜索的内容!\")</script>");
 			else
-				Response.Redirect("../ixberix-manage/search.aspx?title="+tb_find_key.Text.Trim());
+				Response.Redirect("../ixberix-manage/search.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim()));
 			
 		}
 
@@ -809,9 +821,11 @@ namespace QaForum
 						} 
 					}					
 
+					sdrs.Close();
+					conn.Close();
 				} 
 			}
-
+			con.Close();
 		}
 		
 		private void hyhao(int snum)
@@ -871,6 +885,7 @@ namespace QaForum
 					if(sdr.HasRows)
 					{
 						Response.Write("<script>alert(\"已有最佳信誉信息,不可再操作!\")</script>");            
+						con.Close();
 						return;
 					}                
 					con.Close();
