@@ -80,11 +80,21 @@ namespace QaForum
 			System.Data.OleDb.OleDbCommand myCommand1=new System.Data.OleDb.OleDbCommand(mySql1,myConn1);
 			myCommand1.Parameters.Add(new System.Data.OleDb.OleDbParameter("p_type2",sp_type+"%"));
 			myConn1.Open();
-			if(myCommand1.ExecuteScalar()==null)   
-            {
-				Label2.Text="没有记录.";
+			try
+			{
+				if(myCommand1.ExecuteScalar()==null)   
+				{
+					Label2.Text="没有记录.";
+				}
+				else
+				{
+					Label2.Text="";
+				}
 			}
-			myConn1.Close();
+			finally
+			{
+				myConn1.Close();
+			}
 			//设定起始到最后一条记录
 			DataGrid1.CurrentPageIndex=0;   
 
@@ -93,13 +103,19 @@ namespace QaForum
 			System.Data.OleDb.OleDbDataAdapter myCommand=new System.Data.OleDb.OleDbDataAdapter(mySql,myConn);
 			myCommand.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("p_type2",sp_type+"%"));
 			myConn.Open();
+			try
+			{
 			System.Data.DataSet sds=new DataSet();                                     
 			myCommand.Fill(sds);
 			DataGrid1.PageSize=8;
 			DataGrid1.DataSource=sds;
 			DataGrid1.DataKeyField="serial";
 			DataGrid1.DataBind();
-			myConn.Close();
+			}
+			finally
+			{
+				myConn.Close();
+			}
 			//判断是否为第一页最后一页
 			IsFirstLastPage();
 		}
@@ -134,12 +150,18 @@ namespace QaForum
 			if(this.tb_find_key.Text.Trim()!="")
 				myCommand1.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("p_type2",tb_find_key.Text.Trim()+"%"));
 			myConn1.Open();
+			try
+			{
 			System.Data.DataSet sds=new DataSet();                                     
 			myCommand1.Fill(sds);
 			DataGrid1.PageSize=8;
 			DataGrid1.DataSource=sds;
 			DataGrid1.DataBind();
-			myConn1.Close();
+			}
+			finally
+			{
+				myConn1.Close();
+			}
 			//判断是否为第一页最后一页
 			IsFirstLastPage();
 			int num1=DataGrid1.CurrentPageIndex+1;
