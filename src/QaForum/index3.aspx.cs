@@ -233,6 +233,11 @@ namespace QaForum
 		{
 			SiteDatabase qd;
 			qd=new SiteDatabase();
+			if(Session["shyhao"]==null)
+			{
+				Response.Write("<script>alert(\"请先登录!\")</script>");
+				return;
+			}
 			qd.add_q(Session["shyhao"].ToString(),tb_title.Text.Trim(),tb_cont.Value.Trim(),cb_type.SelectedItem.Text.Trim(),Int32.Parse(cb_number.SelectedItem.Text.Trim()),DateTime.Now.AddDays(15),"0",PicUrlTextBox.Text.Trim());
 			a_num();
 		}
@@ -242,7 +247,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入要搜索的信息!\")</script>");
 			else
-				Response.Redirect("../ixberix-manage/search.aspx?title="+tb_find_key.Text.Trim());			
+				Response.Redirect("../ixberix-manage/search.aspx?title="+Server.UrlEncode(tb_find_key.Text.Trim()));			
 		}
 
 		private void Button4_Click(object sender, System.EventArgs e)
@@ -258,7 +263,7 @@ namespace QaForum
 				fs=PicUrlTextBox.Text.Trim();
 				PicUrlTextBox.Text=qd.get_sub2(fs,"src=","jpg");
 			}
-			cb_number.Items.Add("500");
+			if(cb_number.Items.FindByText("500")==null) cb_number.Items.Add("500");
 			Image1.ImageUrl=PicUrlTextBox.Text;
 		}
 
