@@ -40,7 +40,7 @@ public string ExcludedType="首页%";
 		{
 			SiteDatabase db=new SiteDatabase();
 
-			if(Session["shyhao"].ToString()!="seo")
+			if(Session["shyhao"]==null || Session["shyhao"].ToString()!="seo")
 				Response.Redirect("login.aspx");
 			else if(!Page.IsPostBack)
 			{
@@ -72,6 +72,8 @@ public string ExcludedType="首页%";
 				}
 
 			}
+			dr.Close();
+			myConnection.Close();
 		}
 
 		protected string formatstr(object obj)
@@ -135,7 +137,10 @@ public string ExcludedType="首页%";
 			OleDbCommand myCommand = new OleDbCommand(mysql, myConnection );
 			myConnection.Open() ;
 			if(myCommand.ExecuteScalar()==null)
+			{
 				this.Label1.Text="没有记录.";
+				myConnection.Close() ;
+			}
 			else	
 			{
 				myConnection.Close() ;
