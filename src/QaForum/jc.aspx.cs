@@ -312,7 +312,7 @@ namespace QaForum
 			if(this.tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入要搜索的问题!\")</script>");
 			else
-				Response.Redirect("search.aspx?title="+this.tb_find_key.Text.Trim());
+				Response.Redirect("search.aspx?title="+HttpUtility.UrlEncode(this.tb_find_key.Text.Trim(),Request.ContentEncoding));
 		}
 
 		private void Button2_Click(object sender, System.EventArgs e)
@@ -320,7 +320,7 @@ namespace QaForum
 			if(this.tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入提问的问题!\")</script>");
 			else
-				Response.Redirect("quest.aspx?title="+this.tb_find_key.Text.Trim());
+				Response.Redirect("quest.aspx?title="+HttpUtility.UrlEncode(this.tb_find_key.Text.Trim(),Request.ContentEncoding));
 		}
 
 		private void Button6_Click(object sender, System.EventArgs e)
