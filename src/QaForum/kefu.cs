@@ -28,12 +28,12 @@ namespace QaForum
 				Response.Redirect("login.aspx");
 			}
 			else {
-				if (!Page.IsPostBack) {
+				{
 					SiteDatabase q1 = new SiteDatabase();
 					if (System.Convert.ToString(Session["shyhao"]) != "seo") {
 						Response.Redirect("login.aspx");
 					}
-					else {
+					else if (!Page.IsPostBack) {
 						 find_data_grid();
 					}
 				}
@@ -148,7 +148,16 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			DataGrid1.EditItemIndex = e.Item.ItemIndex;
-			find_data_grid();
+			int iCurPage = DataGrid1.CurrentPageIndex;
+			if (tb_find_key.Text.Trim() != "") {
+				find_data_grid2(tb_find_key.Text.Trim());
+			}
+			else {
+				find_data_grid();
+			}
+			DataGrid1.CurrentPageIndex = iCurPage;
+			DataGrid1.DataBind();
+			IsFirstLastPage();
 		}
 		//--------------------update
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)

@@ -29,12 +29,12 @@ namespace QaForum
 				Response.Redirect("login.aspx");
 			}
 			else {
-				if (!Page.IsPostBack) {
+				{
 					SiteDatabase q1 = new SiteDatabase();
 					if (System.Convert.ToString(Session["shyhao"]) != "seo") {
 						Response.Redirect("login.aspx");
 					}
-					else {
+					else if (!Page.IsPostBack) {
 						 find_data_grid();
 					}
 				}

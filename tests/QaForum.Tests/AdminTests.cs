@@ -272,6 +272,16 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AQqSupportRowOnTheLastPageIsTheOneEdited()
+		{
+			var web = BehindFree();
+			for (int i = 1; i <= 9; i++) Sql("insert into kefu (kf_name, kf_qq, kf_type) values (?, '20000', 'qq')", "翻页客服" + i);
+			web.Post(Manage + "kefu.aspx", "__EVENTTARGET", "PageLast");
+			Assert.Contains("的资料更新!", web.EditShownRow(Manage + "kefu.aspx", "翻页客服9", "客服丙", "20009", "qq"));
+			Assert.Equal(0L, Sql("select count(*) from kefu where kf_name = '翻页客服9'"));
+		}
+
+		[Fact]
 		public void StatsAndMailListCodeAreSaved()
 		{
 			var web = BehindFree();
@@ -422,24 +432,26 @@ namespace QaForum.Tests
 			return last = Answer(http.PostAsync(url, form).Result);
 		}
 
-		// the name of the row of the list page's grid that shows the text, as "DataGrid1$ctl03"
-		string Row(string url, string text)
+		// the name of the row of the grid on the page last fetched that shows the text, as "DataGrid1$ctl03"
+		string Row(string text)
 		{
-			Get(url);
 			return Regex.Matches(last, "<tr>.*?</tr>", RegexOptions.Singleline).Cast<Match>().Where(m => m.Value.Contains("<td>" + text + "</td>"))
 				.Select(m => Regex.Match(m.Value, @"DataGrid1\$ctl\d+").Value).First();
 		}
 
 		// the row's Edit, then its Update with the new text of each of its boxes
-		public string EditRow(string url, string text, params string[] cells)
+		public string EditRow(string url, string text, params string[] cells) { Get(url); return EditShownRow(url, text, cells); }
+
+		// the same on the page last fetched
+		public string EditShownRow(string url, string text, params string[] cells)
 		{
-			string row = Row(url, text);
+			string row = Row(text);
 			Postback(url, "__EVENTTARGET", row + "$ctl00");
 			var fields = new List<string> { "__EVENTTARGET", row + "$ctl" + cells.Length.ToString("00") };
 			for (int i = 0; i < cells.Length; i++) fields.AddRange(new[] { row + "$ctl" + i.ToString("00"), cells[i] });
 			return Postback(url, fields.ToArray());
 		}
 
-		public string DeleteRow(string url, string text) { string row = Row(url, text); return Postback(url, "__EVENTTARGET", row + "$ctl01"); }
+		public string DeleteRow(string url, string text) { Get(url); string row = Row(text); return Postback(url, "__EVENTTARGET", row + "$ctl01"); }
 	}
 }
