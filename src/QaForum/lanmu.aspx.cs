@@ -27,7 +27,7 @@ namespace QaForum
 	  if (!(Page.IsPostBack))
 	   {
 		  QaForum.SiteDatabase s=new QaForum.SiteDatabase(); 
-		  if (Session["shyhao"].ToString()!="seo")
+		  if (Session["shyhao"]==null || Session["shyhao"].ToString()!="seo")
 		   Response.Redirect("login.aspx");
 		  else
 	        find_data_grid();
@@ -169,7 +169,14 @@ namespace QaForum
 	private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 	 {
 		DataGrid1.EditItemIndex=e.Item.ItemIndex;  
-		find_data_grid();  
+		int page=DataGrid1.CurrentPageIndex;
+		if(tb_find_key.Text.Trim()!="")
+		  find_data_grid2(tb_find_key.Text.Trim());
+		else
+		  find_data_grid();  
+		DataGrid1.CurrentPageIndex=page;
+		DataGrid1.DataBind();
+		IsFirstLastPage();
 	 }
 
 	private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
