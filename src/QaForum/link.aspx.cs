@@ -176,7 +176,7 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		 {
 			DataGrid1.EditItemIndex=e.Item.ItemIndex;  
-			find_data_grid();  
+			PageCut_Click(new LinkButton(), EventArgs.Empty);  
 		 }
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
