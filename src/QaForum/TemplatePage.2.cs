@@ -601,6 +601,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页四
 
               string mytype4 = "首页四";
+              b = "";
 		    	string xx_cont4 = "";
 			 	string xx_title4 = "";
 			 	string fabu_date = "";
@@ -650,6 +651,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页五
 
               mytype4 = "首页五";
+              b = "";
 		    string xx_cont4_5 = "";
 			string xx_title4_5 = "";
 
@@ -697,6 +699,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页六
 
               mytype4 = "首页六";
+              b = "";
 		    string xx_cont4_6 = "";
 			string xx_title4_6 = "";
 
@@ -744,6 +747,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页七
 
               mytype4 = "首页七";
+              b = "";
 		    string xx_cont4_7 = "";
 			string xx_title4_7 = "";
 
@@ -791,6 +795,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页八
 
               mytype4 = "首页八";
+              b = "";
 		    string xx_cont4_8 = "";
 			string xx_title4_8 = "";
 
@@ -838,6 +843,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页九
 
               mytype4 = "首页九";
+              b = "";
 		    string xx_cont4_9 = "";
 			string xx_title4_9 = "";
 
@@ -885,6 +891,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十
 
               mytype4 = "首页十";
+              b = "";
 		    string xx_cont4_10 = "";
 			string xx_title4_10 = "";
 
@@ -932,6 +939,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十一
 
               mytype4 = "首页十一";
+              b = "";
 		    string xx_cont4_11 = "";
 			string xx_title4_11 = "";
 
@@ -979,6 +987,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十二
 
               mytype4 = "首页十二";
+              b = "";
 		    string xx_cont4_12 = "";
 			string xx_title4_12 = "";
 
@@ -1025,6 +1034,7 @@ SiteDatabase mydb = new SiteDatabase();
 
      //第六个调用读取内容
 		 mytype4 = "首页一1";
+		 b = "";
 		 string xx_content = "";
 		 string find_content = "";
 		 string test1 = "";
@@ -1199,6 +1209,7 @@ SiteDatabase mydb = new SiteDatabase();
 		 // 第七个调用读取第二个信息内容
 
 		     string mytype4_1 = "首页一2";
+		     b = "";
 
 			string find_content4_1 = "";
 			 xx_title4 = "";
@@ -1366,6 +1377,7 @@ SiteDatabase mydb = new SiteDatabase();
 		 // 第八个调用读取第三个信息内容
 
 		     string mytype4_2 = "首页一3";
+		     b = "";
 
 			string find_content4_2 = "";
 			  xx_title4 = "";
@@ -1532,6 +1544,7 @@ SiteDatabase mydb = new SiteDatabase();
 			    // 第九个调用
 
 		     string p_content4_4 = "";
+		     b = "";
 			string find_content4_4 = "";
 			  xx_title4 = "";
 

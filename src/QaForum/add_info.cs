@@ -1635,6 +1635,7 @@ namespace QaForum
 			
 			//////替换首页5
 			index_status = "首页五";
+			ss12 = "";
 			string ppppppTvv ="";
 			string ppppppXT ="";
 			OleDbConnection YYYYYcnnvv = new OleDbConnection(aa.sCon);
@@ -1666,6 +1667,7 @@ namespace QaForum
 			
 			//////替换首页6
 			index_status = "首页六";
+			ss12 = "";
 			string ppppppX2 ="";
 			string ppppppT2 ="";
 			OleDbConnection YYYYYcnn2 = new OleDbConnection(aa.sCon);

@@ -719,6 +719,7 @@ namespace QaForum
              cn32.Close();
 
              string id1b="首页四";
+             p_htm="";
              string xx_mulu1="";
              string find_key4="";
              OleDbConnection cn14 = new OleDbConnection(q1.sCon);
@@ -753,6 +754,7 @@ namespace QaForum
              c2.Replace("$4c-t",find_key4);
 
              string id1b5="首页五";
+             p_htm="";
              string xx_mulu5="";
              string find_key5="";
              OleDbConnection cn15 = new OleDbConnection(q1.sCon);
@@ -787,6 +789,7 @@ namespace QaForum
              c2.Replace("$5c-t",find_key5);
 
              string id1b6="首页六";
+             p_htm="";
              string xx_mulu6="";
              string find_key6="";
              OleDbConnection cn16 = new OleDbConnection(q1.sCon);
@@ -1733,6 +1736,7 @@ else
              cn32.Close();
 
              string id1b="首页四";
+             p_htm="";
              string xx_mulu1="";
              string find_key4="";
              OleDbConnection cn14 = new OleDbConnection(q1.sCon);
@@ -1762,6 +1766,7 @@ else
              c.Replace("$4c-t",find_key4);
 
              string id1b5="首页五";
+             p_htm="";
              string xx_mulu5="";
              string find_key5="";
              OleDbConnection cn15 = new OleDbConnection(q1.sCon);
@@ -1792,6 +1797,7 @@ else
              c.Replace("$5c-t",find_key5);
 
              string id1b6="首页六";
+             p_htm="";
              string xx_mulu6="";
              string find_key6="";
              OleDbConnection cn16 = new OleDbConnection(q1.sCon);

@@ -1378,6 +1378,7 @@ namespace QaForum
 
 			//================insert-5c-list-info=========
 			xx_type_3c = "首页五";
+			dir_url = "";
 			string xx_type_5c_zt= "";
 			string xx_type_5c_nn ="";
 			OleDbConnection yList_3c=new OleDbConnection(webuse.sCon);
@@ -1412,6 +1413,7 @@ namespace QaForum
 
 			//--------------insert-6c-list-info=========
 			xx_type_3c = "首页六";
+			dir_url = "";
 			string xx_type_6c_zt = "";
 			string gg_zy  = "";
 			OleDbConnection yList_4c=new OleDbConnection(webuse.sCon);

@@ -76,6 +76,7 @@ namespace QaForum
                           {
                               _htmlCode.Append(old_str + "\r\n");
                           }
+                          objfile.Close();
 					    
 				    }
 				    catch (Exception ee)
@@ -483,6 +484,7 @@ namespace QaForum
 				     string date65="";
 				     string find_key_5 = "";
 				     string now_m_d = "";
+				     s6 = "";
 				     OleDbConnection conn65 = new OleDbConnection(qyssdbtemp.sCon); 
 					    string cmdText65="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xn65 + "' " ;
 					    OleDbCommand cmd65 = new OleDbCommand(cmdText65, conn65);
@@ -517,6 +519,7 @@ namespace QaForum
                      string title66 = "";
                      string date66 = "";
                      string find_key_6 = "";
+                     s6 = "";
                      OleDbConnection conn66 = new OleDbConnection(qyssdbtemp.sCon);
                      string cmdText66 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xn66 + "' ";
                      OleDbCommand cmd66 = new OleDbCommand(cmdText66, conn66);
@@ -566,6 +569,10 @@ namespace QaForum
                     }
                     catch
                     {
+                        if (streamwrite != null)
+                        {
+                            try { streamwrite.Close(); } catch { }
+                        }
                         Response.Write("<script>alert(\"出错啦!..信息内页..请重新登录.\"" + "+'"+outfilename_wap+"')</script>");
                     }
 				     } //while (nwReader.Read()) 

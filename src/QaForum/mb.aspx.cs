@@ -395,6 +395,7 @@ namespace QaForum
                 string xx_type ="首页四";  
                 string cc = "";//资讯
                 string ke = "";
+                dt = "";
                 OleDbConnection xx_index_tb = new OleDbConnection(qy.sCon);
                 string xx_index = "select top 8 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xx_indexcmd = new OleDbCommand(xx_index, xx_index_tb);
@@ -427,6 +428,7 @@ namespace QaForum
             xx_type ="首页五";  
                 cc = "";//资讯
                 ke = "";
+                dt = "";
                 OleDbConnection xx2_tb = new OleDbConnection(qy.sCon);
                 xx_index = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xxcmd2 = new OleDbCommand(xx_index, xx2_tb);
@@ -458,6 +460,7 @@ namespace QaForum
             xx_type ="首页六";  
                 cc = "";//资讯
                 ke = "";
+                dt = "";
                 OleDbConnection xx3_tb = new OleDbConnection(qy.sCon);
                 xx_index = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xxcmd3 = new OleDbCommand(xx_index, xx3_tb);

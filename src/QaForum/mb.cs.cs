@@ -531,6 +531,7 @@ namespace QaForum
 							xx_type= "首页五"; 
 							string index_5c = ""; 
 							string key_5c = "";
+							sub_dir = "";
 							OleDbConnection cnns7=new OleDbConnection(cn.sCon);  
 							string sqlq7="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq7=new OleDbCommand(sqlq7,cnns7); 
@@ -559,6 +560,7 @@ namespace QaForum
 							xx_type= "首页六"; 
 							string index_6c = ""; 
 							string key_6c = "";
+							sub_dir = "";
 							OleDbConnection cnns5=new OleDbConnection(cn.sCon);  
 							string sqlq5="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq5=new OleDbCommand(sqlq5,cnns5); 
@@ -590,6 +592,7 @@ namespace QaForum
 							xx_type= "首页五"; 
 							string index_5c = ""; 
 							string key_5c = "";
+							sub_dir = "";
 							OleDbConnection cnns3=new OleDbConnection(cn.sCon);  
 							string sqlq3="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq3=new OleDbCommand(sqlq3,cnns3); 
@@ -619,6 +622,7 @@ namespace QaForum
 							xx_type= "首页六"; 
 							string index_6c = ""; 
 							string key_6c = "";
+							sub_dir = "";
 							OleDbConnection cnns4=new OleDbConnection(cn.sCon);  
 							string sqlq4="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq4=new OleDbCommand(sqlq4,cnns4); 

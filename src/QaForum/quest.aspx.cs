@@ -1601,6 +1601,7 @@ namespace QaForum
 			myrd8 = mycmd8.ExecuteReader();
 		
 		string stitle2="";
+		p_dir = "";
 		
 			if(myrd8.HasRows)
 			{
@@ -1631,6 +1632,7 @@ namespace QaForum
 			/*首页5*****/
 		string b2 = "";
 		string stitle3="";
+		p_dir = "";
 		p_type4 = "首页五";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1669,6 +1671,7 @@ namespace QaForum
 			/*首页六*****/
 		string b3 = "";
 		string stitle4="";
+		p_dir = "";
 		p_type4 = "首页六";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1706,6 +1709,7 @@ namespace QaForum
 			/*首页7*****/
 		string b4 = "";
 		string stitle5="";
+		p_dir = "";
 		p_type4 = "首页七";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1743,6 +1747,7 @@ namespace QaForum
 			/*首页8*****/
 		string b5 = "";
 		string stitle6="";
+		p_dir = "";
 		p_type4 = "首页八";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1780,6 +1785,7 @@ namespace QaForum
 			/*首页9*****/
 		string b6 = "";
 		string stitle7="";
+		p_dir = "";
 		p_type4 = "首页九";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1817,6 +1823,7 @@ namespace QaForum
 			/*首页10*****/
 		string b7 = "";
 		string stitle8="";
+		p_dir = "";
 		p_type4 = "首页十";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1854,6 +1861,7 @@ namespace QaForum
 			/*首页11*****/
 		string b11 = "";
 		string stitle11="";
+		p_dir = "";
 		p_type4 = "首页十一";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
@@ -1891,6 +1899,7 @@ namespace QaForum
 			/*首页12*****/
 		string b12 = "";
 		string stitle12="";
+		p_dir = "";
 		p_type4 = "首页十二";	
         myconn8 = new OleDbConnection(mydata.sCon);
 			sqlstr8 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + p_type4 + "' ";
