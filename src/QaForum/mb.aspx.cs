@@ -78,6 +78,7 @@ namespace QaForum
                         string str;
                         while ((str = sr.ReadLine()) != null)
                             html.Append(str + "\r\n");
+                        sr.Close();
                     }
                     catch (Exception e)
                     {
@@ -335,7 +336,7 @@ namespace QaForum
                 if (p == 1) tj = 1;
                     else tj = p - 1;
                 int tj2 = 0;
-                if (j <= PageCount) tj2 = PageCount;
+                if (p < PageCount) tj2 = p + 1;
                 else
                 {
                     tj2 = PageCount - 1; if (tj2 < PageCount) tj2 = PageCount;
@@ -522,6 +523,8 @@ namespace QaForum
                 }                 
 		}
 	   }
+            reader6.Close();
+            pb_type_tb.Close();
     }
     }
 }
