@@ -51,6 +51,8 @@ namespace QaForum
 					{
 						Response.Write("无权限创建目录."); 
 						Response.Write(objI.Message); 
+						myQueryReader.Close();   
+						objConnection.Close();  
 						Response.End();
 						return;
 					}  
@@ -105,6 +107,7 @@ namespace QaForum
 							{
 								strHtmlStr.Append(nowLine+"\r\n");
 							}
+							readFile.Close(); 
 						}
 						catch (Exception objException)
 						{
@@ -384,8 +387,8 @@ namespace QaForum
 								up_num = k-1;
 
 							int down_num = 0;
-							if (num2 <= PageCount)
-								down_num = PageCount;
+							if (k < PageCount)
+								down_num = k+1;
 							else
 							{
 								down_num = PageCount-1;
