@@ -63,6 +63,8 @@ namespace QaForum
 				{
 					cb_xx_type.Items.Add( myread["hyhao"].ToString().Trim());
 				}
+			myread.Close();
+			conn.Close();
 		}
 
 
@@ -131,7 +133,10 @@ namespace QaForum
 			mycom.Parameters.Add(new System.Data.OleDb.OleDbParameter("pattern", ExcludedHyhaoPattern));
 			conn.Open();
 			if (mycom.ExecuteScalar() == null)
+			{
 				Label1.Text = "没有记录.";
+				conn.Close();
+			}
 			else
 			{
 				conn.Close();
@@ -207,9 +212,9 @@ namespace QaForum
 			System.Data.OleDb.OleDbConnection conn =new System.Data.OleDb.OleDbConnection(function.sCon);//Conn 创建对象
 			string sql="";
 			if(tb_find_key.Text.Trim() != ""  )
-				sql= "select hyhao,a_time,pwd,email,serial,qq from member where hyhao =  ? and  hyhao not like ?"     ;
+				sql= "select hyhao,a_time,pwd,email,serial,qq from member where hyhao =  ? and  hyhao not like ? order by a_time desc"     ;
 			else
-				sql="select hyhao,a_time,pwd,email,serial,qq from member where hyhao not like ?  " ;
+				sql="select hyhao,a_time,pwd,email,serial,qq from member where hyhao not like ?  order by a_time desc" ;
 			System.Data.OleDb.OleDbDataAdapter mycom=new System.Data.OleDb.OleDbDataAdapter(sql,conn);
 			if(tb_find_key.Text.Trim() != ""  )
 				mycom.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("hyhao", cb_xx_type.SelectedItem.Text.Trim()));
@@ -275,7 +280,14 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			DataGrid1.EditItemIndex = e.Item.ItemIndex;
-			find_data_grid();
+			int pageIndex = DataGrid1.CurrentPageIndex;
+			if(tb_find_key.Text.Trim() != ""  )
+				find_data_grid2(cb_xx_type.SelectedItem.Text.Trim());
+			else
+				find_data_grid();
+			DataGrid1.CurrentPageIndex = pageIndex;
+			DataGrid1.DataBind();
+			IsFirstLastPage();
 		}
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
