@@ -21,7 +21,7 @@ namespace QaForum
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
-			if(Session["shyhao"].ToString() != "seo")
+			if(Session["shyhao"] == null || Session["shyhao"].ToString() != "seo")
 				Response.Redirect("login.aspx");		
 		}
 
@@ -57,7 +57,10 @@ namespace QaForum
 			System.Data.OleDb.OleDbCommand mycom=new System.Data.OleDb.OleDbCommand(sql,conn);
 			mycom.Parameters.Add(new System.Data.OleDb.OleDbParameter("hyhao", tb_uid.Text.Trim()));
 			conn.Open();
-			System.Data.OleDb.OleDbDataReader myread=mycom.ExecuteReader();
+			System.Data.OleDb.OleDbDataReader myread=null;
+			try
+			{
+			myread=mycom.ExecuteReader();
 			if(myread.HasRows )
 				while (myread.Read())
 				{
@@ -67,7 +70,7 @@ namespace QaForum
 						temp1 =NewPasswordTextBox.Text.Trim() ;
 						if(NewPasswordTextBox.Text.Trim() == ConfirmPasswordTextBox.Text.Trim() )
 						{
-							function.chg_pwd(Session["shyhao"].ToString(),temp1);
+							function.chg_pwd(tb_uid.Text.Trim(),temp1);
 								Response.Write("<script>alert(\"修改成功!\")</script>");
 							Session["shyhao"] = "0";
 							Response.Redirect("login.aspx") ;
@@ -85,6 +88,13 @@ namespace QaForum
 				}
 			else
 				Response.Write("<script>alert(\"密码或用户名出错!!\")</script>");
+			}
+			finally
+			{
+				if(myread != null)
+					myread.Close();
+				conn.Close();
+			}
 		}
 	}
 }
