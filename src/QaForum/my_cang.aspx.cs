@@ -50,8 +50,11 @@ namespace QaForum
 			{
 				Panel2.Visible = false;
 				Panel1.Visible = true;
-				tb_find_key.Text = Session["shyhao"].ToString();
-				list_cang(Session["shyhao"].ToString());
+				if(!Page.IsPostBack)
+				{
+					tb_find_key.Text = Session["shyhao"].ToString();
+					list_cang(Session["shyhao"].ToString());
+				}
 				feng(Session["shyhao"].ToString());
 
 				CurrentUser = Session["shyhao"].ToString();
@@ -224,7 +227,7 @@ namespace QaForum
 				sql= "select num,title,if_over,q_time,type,feng  from my_cang_view where hyhao = ?"     ;
 			
 			System.Data.OleDb.OleDbDataAdapter mycom=new System.Data.OleDb.OleDbDataAdapter(sql,conn);
-			mycom.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("hyhao", tb_find_key.Text.Trim()));
+			mycom.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("hyhao", Session["shyhao"].ToString()));
 			conn.Open();
 			DataSet myds=new DataSet();
 			mycom.Fill(myds);
@@ -245,7 +248,7 @@ namespace QaForum
 				Response.Write("<script>alert(\"请输入要搜索的问题!\")</script>");
 			else
 			{
-				Response.Redirect("search.aspx?title=" + tb_find_key.Text.Trim() );
+				Response.Redirect("search.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim(), Response.ContentEncoding) );
 			}
 		}
 
@@ -255,7 +258,7 @@ namespace QaForum
 				Response.Write("<script>alert(\"请输入提问的问题!\")</script>");
 			else
 			{
-				Response.Redirect("quest.aspx?title=" + tb_find_key.Text.Trim() );
+				Response.Redirect("quest.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim(), Response.ContentEncoding) );
 			}
 		}
 

@@ -131,6 +131,7 @@ namespace QaForum.Tests
 			Assert.Contains("加入收藏完毕.", web.Post(q, "Button4", "收藏"));
 			Assert.StartsWith("302 /ixberix-manage/my_cang.aspx?hyhao=fav1", web.Post(q, "Button5", "我的收藏"));
 			Assert.Contains(">丁问题</a></td>", web.Get("ixberix-manage/my_cang.aspx?hyhao=fav1"));
+			Assert.Contains("search.aspx?title=丁问题|", Uri.UnescapeDataString(web.Post("ixberix-manage/my_cang.aspx?hyhao=fav1", "tb_find_key", "丁问题", "Button1", "搜索")));
 		}
 
 		[Fact]
