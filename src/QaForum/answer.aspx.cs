@@ -920,7 +920,7 @@ email + "\r\n" +
         if (tb_find_key.Text.Trim() == "")
             Response.Write("<script>alert(\"请输入提问的内容!\")</script>");
         else
-            Response.Redirect("quest.aspx?title=" + tb_find_key.Text.Trim());
+            Response.Redirect("quest.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim(), Response.ContentEncoding));
     }
 
     private void Button1_Click(object sender, System.EventArgs e)
@@ -929,7 +929,7 @@ email + "\r\n" +
         if (tb_find_key.Text.Trim() == "")
             Response.Write("<script>alert(\"请输入要搜索的内容!\")</script>");
         else
-            Response.Redirect("search.aspx?title=" + tb_find_key.Text.Trim());
+            Response.Redirect("search.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim(), Response.ContentEncoding));
     }
     #endregion ,查找,new quest提问,new answer回答, 加入收藏 11,12,13,timer,page13
     #region,,cai 采纳内容 cai ,取出责任人数

@@ -280,7 +280,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入要搜索的问题!\")</script>");
 			else			
-				Response.Redirect("search.aspx?title="+tb_find_key.Text.Trim());
+				Response.Redirect("search.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim(),Response.ContentEncoding));
 		}
 
 		private void Button2_Click(object sender, System.EventArgs e)
@@ -288,7 +288,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入提问的问题!\")</script>");
 			else			
-				Response.Redirect("quest.aspx?title="+tb_find_key.Text.Trim());
+				Response.Redirect("quest.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim(),Response.ContentEncoding));
 
 		}
 
