@@ -60,6 +60,8 @@ namespace QaForum
 			string str ="SELECT TOP 1 feng as d_num FROM member where hyhao = ?";
 			System.Data.OleDb.OleDbCommand mycom=new System.Data.OleDb.OleDbCommand(str,conn);
 			mycom.Parameters.AddWithValue("@hyhao", shyhao);
+			try
+			{
 			conn.Open();
 			System.Data.OleDb.OleDbDataReader dr1 = mycom.ExecuteReader();
 			if(dr1.HasRows==true)
@@ -72,7 +74,11 @@ namespace QaForum
 				}
 
 			}
-			conn.Close();
+			}
+			finally
+			{
+				conn.Close();
+			}
 
 		}
 
@@ -100,6 +106,8 @@ namespace QaForum
 			System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection(sqlconn.sCon);
 			string str ="select TOP 3 hyhao,feng from m_view ";
 			System.Data.OleDb.OleDbCommand mycom=new System.Data.OleDb.OleDbCommand(str,conn);
+			try
+			{
 			conn.Open();
 			System.Data.OleDb.OleDbDataReader dr2 = mycom.ExecuteReader();
 			if(dr2.HasRows==true)
@@ -113,6 +121,8 @@ namespace QaForum
 					string str1 ="select TOP 1 num,title,type from ma where hyhao = ? ";
 					System.Data.OleDb.OleDbCommand mycom1=new System.Data.OleDb.OleDbCommand(str1,conn1);
 					mycom1.Parameters.AddWithValue("@hyhao", hyhao);
+					try
+					{
 					conn1.Open();
 					System.Data.OleDb.OleDbDataReader dr3 = mycom1.ExecuteReader();
 					if(dr3.HasRows==true)
@@ -122,13 +132,21 @@ namespace QaForum
 							TopMembersHtml=TopMembersHtml+"精通领域:<a title='跟单回答' href=\"type.aspx?type="+HttpUtility.UrlEncode(dr3["type"].ToString().Trim(),Response.ContentEncoding)+"\">"+HttpUtility.HtmlEncode(dr3["type"].ToString().Trim())+"</a><br><img src='../skins/jd/qj.gif'>精彩问答:<br><a title='跟单回答' href=\"answer.aspx?num="+HttpUtility.UrlEncode(dr3["num"].ToString().Trim(),Response.ContentEncoding)+"\">"+HttpUtility.HtmlEncode(dr3["title"].ToString().Trim())+"</a><br>";
 						}
 					}
-					conn1.Close();
+					}
+					finally
+					{
+						conn1.Close();
+					}
 
 
 				}
 
 			}
-			conn.Close();
+			}
+			finally
+			{
+				conn.Close();
+			}
 		}
 
 
@@ -277,7 +295,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入要搜索的问题!\")</script>");
 			else			
-				Response.Redirect("search.aspx?title="+tb_find_key.Text.Trim());
+				Response.Redirect("search.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim(),Response.ContentEncoding));
 		}
 
 		private void Button2_Click(object sender, System.EventArgs e)
@@ -285,7 +303,7 @@ namespace QaForum
 			if(tb_find_key.Text.Trim()=="")
 				Response.Write("<script>alert(\"请输入提问的问题!\")</script>");
 			else			
-				Response.Redirect("quest.aspx?title="+tb_find_key.Text.Trim());
+				Response.Redirect("quest.aspx?title="+HttpUtility.UrlEncode(tb_find_key.Text.Trim(),Response.ContentEncoding));
 
 		}
 
