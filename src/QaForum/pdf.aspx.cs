@@ -65,6 +65,8 @@ namespace QaForum
 					this.cb_xx_type.Items.Add(conread["lm_name"].ToString().Trim());
 				}
 			}								
+			conread.Close();
+			conn.Close();
 
 		}
 		protected string formatstr(object obj)
@@ -143,7 +145,10 @@ namespace QaForum
 			CON.Parameters.Add(new System.Data.OleDb.OleDbParameter("@xx",xx));
 			conn.Open();
 			if(CON.ExecuteScalar()==null)
+			{
 				this.Label1.Text="没有记录.";
+				conn.Close();
+			}
 			else
 			{
 				conn.Close();
@@ -377,6 +382,7 @@ namespace QaForum
 			CON.Parameters.Add(new System.Data.OleDb.OleDbParameter("@xx_type",nlm));
 			conn.Open();
 			System.Data.OleDb.OleDbDataReader conread=CON.ExecuteReader();
+			int chapterNo=0;
 			if(conread.HasRows)
 			{
 				while(conread.Read())
@@ -384,14 +390,14 @@ namespace QaForum
 
 
 					Paragraph pChapter=new Paragraph(conread["xx_title"].ToString().Trim(),FontChapter);
-					Chapter chapter=new Chapter(pChapter,1);
+					Chapter chapter=new Chapter(pChapter,++chapterNo);
 					document.Add(chapter);
 
 					String xt=cson.RemoveHTML(conread["xx_cont"].ToString().Trim());
 					//过滤
 					xt=xt.Replace("&nbsp;","");			
 					xt=xt.Replace("&rdquo;","");
-					xt=xt.Replace("&rldquo;","");
+					xt=xt.Replace("&ldquo;","");
 					xt=xt.Replace("&","");
 					xt=xt.Replace("dquo;","");
 					xt=xt.Replace("pub-0000000000000000","");

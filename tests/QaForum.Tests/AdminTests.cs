@@ -392,7 +392,7 @@ namespace QaForum.Tests
 			Insert("文集乙", "文集", "wenji");
 			Assert.StartsWith("302 /pdf/wenji.pdf", web.Post(Manage + "pdf.aspx", "cb_xx_type", "文集", "tb_fn", "文集", "tb_fname", "wenji.pdf", "tb_url", "http://www.sample-site.example/", "Button3", "Button3"));
 			var titles = SimpleBookmark.GetBookmark(new PdfReader(Path.Combine(site.Folder, "pdf/wenji.pdf"))).Select(b => b["Title"].ToString());
-			Assert.Equal(new[] { "1. 文集甲", "1. 文集乙" }, titles);
+			Assert.Equal(new[] { "1. 文集甲", "2. 文集乙" }, titles);
 		}
 	}
 
