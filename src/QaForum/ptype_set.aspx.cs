@@ -25,11 +25,11 @@ namespace QaForum
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 
+			if((String)this.Session["shyhao"].ToString()!="seo")
+				this.Response.Redirect("login.aspx");
 			if(!this.IsPostBack)
 			{	
 				SiteDatabase cson=new SiteDatabase();
-				if((String)this.Session["shyhao"].ToString()!="seo")
-					this.Response.Redirect("login.aspx");
 				find_data_grid();
 
 			}
@@ -90,7 +90,7 @@ namespace QaForum
 				strcon="select serial,p_type,p_etype,p_type2,p_etype2,p2_cont,pic_path  from p_type where  p_type like ?";
 			System.Data.OleDb.OleDbDataAdapter ADAPTER=new System.Data.OleDb.OleDbDataAdapter(strcon,conn);
 			if(this.tb_find_key.Text.Trim()!="")
-				ADAPTER.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@p_type",tb_find_key.Text.Trim()+"%"));
+				ADAPTER.SelectCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@p_type","%"+tb_find_key.Text.Trim()+"%"));
 			conn.Open();
 			System.Data.DataSet DS1=new DataSet();
 			ADAPTER.Fill(DS1);
@@ -151,12 +151,12 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			this.DataGrid1.EditItemIndex=e.Item.ItemIndex;
-			this.find_data_grid();
+			this.PageCut_Click(new LinkButton(),EventArgs.Empty);
 		}
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			if((String)this.Session["shyhao"].ToString()==null)
+			if((String)this.Session["shyhao"].ToString()!="seo")
 			{
 				Response.Write("<script>alert(\"你还没有登录,请登录!\")</script>");
 				Response.Redirect("login.aspx");
@@ -211,7 +211,7 @@ namespace QaForum
 
 		private void DataGrid1_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			if((String)this.Session["shyhao"].ToString()==null)
+			if((String)this.Session["shyhao"].ToString()!="seo")
 			{
 				Response.Write("<script>alert(\"你还没有登录,请登录!\")</script>");
 				Response.Redirect("login.aspx");
