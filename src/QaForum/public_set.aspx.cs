@@ -36,7 +36,7 @@ namespace QaForum
 	private void Page_Load(object sender, System.EventArgs e)
 		{
 			tb_yuming.ReadOnly=true;
-			if(Session["shyhao"].ToString()!="seo"){
+			if(Session["shyhao"]==null || Session["shyhao"].ToString()!="seo"){
 				Response.Redirect("login.aspx");
 			}
 			SiteDatabase qyssdb1=new SiteDatabase();
@@ -103,7 +103,10 @@ namespace QaForum
 			OleDbCommand cmd=new OleDbCommand (sql,conn);
 			cmd.Parameters.AddWithValue("?", ha);
 			conn.Open();
-			OleDbDataReader dr=cmd.ExecuteReader();
+			OleDbDataReader dr=null;
+			try
+			{
+			dr=cmd.ExecuteReader();
 			if(!dr.HasRows)
 			{
 				qyssdb1.dao();
@@ -164,15 +167,23 @@ namespace QaForum
 					
 				}
 				else
+				{
 					Response.Write("<script>alert(\"请按实际输入您的信息!\")</script>");
+					return;
+				}
 				Image1.ImageUrl="/ixberix-manage/image/logo/"+Path.GetFileName(postedfile.FileName);
 				 Response.Write("<script>alert(\"保存完毕!\")</script>");
 			
 				
 			}
 			
-			dr.Close();
-			conn.Close();
+			}
+			finally
+			{
+				if(dr!=null)
+					dr.Close();
+				conn.Close();
+			}
 		}
 
 		private static bool IsImageFileName(string fileName)

@@ -202,6 +202,7 @@ namespace QaForum.Tests
 			Assert.Contains("保存完毕!", admin.Save(Manage + "public_set.aspx", settings));
 			Assert.Equal("新公司 /ixberix-manage/image/logo/logo.png", Sql("select qiye || ' ' || qy_pic from public1 where yuming = 'www.sample-site.example'"));
 			Assert.True(File.Exists(Path.Combine(site.Folder, Manage + "image/logo/logo.png")));
+			Assert.DoesNotContain("保存完毕!", admin.Save(Manage + "public_set.aspx", "CompanyNameBox", "", "tb_description", "公司简介", "upfile", "logo.png"));
 		}
 
 		[Fact]
