@@ -1077,7 +1077,7 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
 			   test2 = test1.Substring(0,i) + "......";
 			   }
@@ -1249,7 +1249,7 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
 			   test2 = test1.Substring(0,i) + "......";
 			   }
@@ -1417,9 +1417,9 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
-			   test2 = test1.Substring(1,i) + "......";
+			   test2 = test1.Substring(0,i) + "......";
 			   }
 
 			    test2  = test2 + "<br>" + "<a href=http://" + SiteDomain + ArticleUrl + ">查看详细</A>";
@@ -1582,9 +1582,9 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
-			   test2 = test1.Substring(1,i) + "......";
+			   test2 = test1.Substring(0,i) + "......";
 			   }
 
 			    test2  = test2 + "<br>" + "<a href=http://" + SiteDomain + ArticleUrl + ">查看详细</A>";

@@ -86,6 +86,7 @@ namespace QaForum
 		//其他页diy
 		public int ReservedProductYw = 0;
 		public int ReservedProductYp = 0;
+		private bool indexWriteFailed = false;
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 
@@ -120,7 +121,7 @@ namespace QaForum
 					jj();
 					pic_path();
 					string p_title = Request.QueryString["title"];
-					if(p_title != "")
+					if(!string.IsNullOrEmpty(p_title))
 					{
 						tb_find_key.Text = p_title;
 						tb_title.Text = p_title;
@@ -457,9 +458,9 @@ namespace QaForum
      	/**自动查找关键词并加超链接**/
      	string tb_title1 =tb_cont.Value.Trim();
      
-     	tb_title1 = tb_title1.Replace("<br />","^");
-     	tb_title1 = tb_title1.Replace("</p>","~");
-     	tb_title1 = tb_title1.Replace("<p>","#");
+     	tb_title1 = tb_title1.Replace("<br />","\u0001");
+     	tb_title1 = tb_title1.Replace("</p>","\u0002");
+     	tb_title1 = tb_title1.Replace("<p>","\u0003");
      	
      	tb_title1 = tb_title1.Replace("<img","***");
      	tb_title1 = tb_title1.Replace("src","%%%");
@@ -470,9 +471,9 @@ namespace QaForum
      	tb_title1 = tb_title1.Replace("onSubmit",";;;");
      		
      		tb_title1 = site.RemoveHTML(tb_title1);
-     		tb_title1 = tb_title1.Replace("^","<br />");
-     		tb_title1 = tb_title1.Replace("~","</p>");
-     		tb_title1 = tb_title1.Replace("#","<p>");
+     		tb_title1 = tb_title1.Replace("\u0001","<br />");
+     		tb_title1 = tb_title1.Replace("\u0002","</p>");
+     		tb_title1 = tb_title1.Replace("\u0003","<p>");
      		
      		tb_title1 = tb_title1.Replace("***","<img");
      		tb_title1 = tb_title1.Replace("%%%","src");
@@ -533,19 +534,20 @@ namespace QaForum
 				{
 					System.IO.FileInfo url_mb_find_file = new System.IO.FileInfo(url_mb_find);
 					url_mb_find_file.Attributes=System.IO.FileAttributes.ReadOnly;
-					url_mb_find_file.Attributes=System.IO.FileAttributes.Hidden;
-					url_mb_find_file.Attributes=System.IO.FileAttributes.System;
+					url_mb_find_file.Attributes|=System.IO.FileAttributes.Hidden;
+					url_mb_find_file.Attributes|=System.IO.FileAttributes.System;
 				}
 				url_mb_quest = System.Web.HttpContext.Current.Server.MapPath("../index.htm");
 				if (System.IO.File.Exists(url_mb_quest))
 				{
 					System.IO.FileInfo url_mb_quest_file = new System.IO.FileInfo(url_mb_quest);
 					url_mb_quest_file.Attributes=System.IO.FileAttributes.ReadOnly;
-					url_mb_quest_file.Attributes=System.IO.FileAttributes.Hidden;
-					url_mb_quest_file.Attributes=System.IO.FileAttributes.System;
+					url_mb_quest_file.Attributes|=System.IO.FileAttributes.Hidden;
+					url_mb_quest_file.Attributes|=System.IO.FileAttributes.System;
 				}
 
-				Response.Redirect("answer.aspx?num=" + anum);
+				if(!indexWriteFailed)
+					Response.Redirect("answer.aspx?num=" + anum);
             }
 		}
 		private void jd2()
@@ -894,6 +896,7 @@ namespace QaForum
 			{ 
 				content.Append(str+"\r\n"); 
 			}; 
+			sr.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -958,6 +961,7 @@ namespace QaForum
 		catch
 		{
 			Response.Write("<script>alert(\"出错啦!.请重新登录.\")</script>");
+			indexWriteFailed = true;
 
 		}
 		try
@@ -978,6 +982,7 @@ namespace QaForum
 		catch
 		{
 			Response.Write("<script>alert(\"出错啦!..首页baike/1.htm..请重新登录.\")</script>");
+			indexWriteFailed = true;
 
 		}
 		
@@ -1026,7 +1031,7 @@ namespace QaForum
 		if(tb_find_key.Text.Trim()=="")
 			Response.Write("<script>alert(\"请输入要搜索的信息!\")</script>");
 		else
-			Response.Redirect("search.aspx?title=" + tb_find_key.Text.Trim());
+			Response.Redirect("search.aspx?title=" + HttpUtility.UrlEncode(tb_find_key.Text.Trim()));
 	}
 
 	
@@ -1060,7 +1065,8 @@ namespace QaForum
 			idstr = tb_pic.Text.Trim();
 			tb_pic.Text = mydata.get_sub2(idstr,"src=","jpg");
 		}
-		cb_number.Items.Add("500");
+		if(cb_number.Items.FindByText("500") == null)
+			cb_number.Items.Add("500");
 		Image1.ImageUrl = tb_pic.Text;
 
 	}
@@ -1160,6 +1166,7 @@ namespace QaForum
 			{ 
 				content.Append(str+"\r\n"); 
 			}; 
+			sr.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -1175,6 +1182,7 @@ namespace QaForum
 			{ 
 				content2.Append(str2+"\r\n"); 
 			}; 
+			sr2.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -1190,6 +1198,7 @@ namespace QaForum
 			{ 
 				content3.Append(str3+"\r\n"); 
 			}; 
+			sr3.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -1204,6 +1213,7 @@ namespace QaForum
 			{ 
 				content4.Append(str4+"\r\n"); 
 			}; 
+			sr4.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -1218,6 +1228,7 @@ namespace QaForum
 			{ 
 				content5.Append(str5+"\r\n"); 
 			}; 
+			sr5.Close();
 		}catch(Exception e)
 		{ 
 			Response.Write(e.Message); 
@@ -1957,13 +1968,13 @@ namespace QaForum
 						xx_dir = p_dir + myrd8["xx_website"].ToString().Trim();
 						string b8_title_1 = myrd8["xx_title"].ToString().Trim();
 						string p2_cont = myrd8["xx_cont"].ToString().Trim();
-						p2_cont = p2_cont.Replace("<br />","^");
-		  			p2_cont = p2_cont.Replace("</p>","~");
-		  			p2_cont = p2_cont.Replace("<p>","#");
+						p2_cont = p2_cont.Replace("<br />","\u0001");
+		  			p2_cont = p2_cont.Replace("</p>","\u0002");
+		  			p2_cont = p2_cont.Replace("<p>","\u0003");
 		  			p2_cont = mydata.RemoveHTML(p2_cont);
-		 	 		p2_cont = p2_cont.Replace("^","<br />");
-		 	 		p2_cont = p2_cont.Replace("~","</p>");
-		 	 		p2_cont = p2_cont.Replace("#","<p>");
+		 	 		p2_cont = p2_cont.Replace("\u0001","<br />");
+		 	 		p2_cont = p2_cont.Replace("\u0002","</p>");
+		 	 		p2_cont = p2_cont.Replace("\u0003","<p>");
 						int ss_xh = p2_cont.Length - 100;
 						string ss_cont = "";
 						if(ss_xh >= 500)
@@ -1971,7 +1982,7 @@ namespace QaForum
 						else
 						{
 							if(ss_xh <= 0)
-							ss_xh = p2_cont.Length - 1;
+							ss_xh = Math.Max(p2_cont.Length - 1, 0);
 							ss_cont = p2_cont.Substring(0,ss_xh) + "......";
 						}
 						ss_cont = ss_cont + "<br><a href=http://" + SiteDomain + xx_dir + ">查看详细</A>";
@@ -2080,13 +2091,13 @@ namespace QaForum
 						ItemUrl = p_dir + myrd8["xx_website"].ToString().Trim();
 						string b8_title_1 = myrd8["xx_title"].ToString().Trim();
 						string p2_cont = myrd8["xx_cont"].ToString().Trim();
-						p2_cont = p2_cont.Replace("<br />","^");
-		  			p2_cont = p2_cont.Replace("</p>","~");
-		  			p2_cont = p2_cont.Replace("<p>","#");
+						p2_cont = p2_cont.Replace("<br />","\u0001");
+		  			p2_cont = p2_cont.Replace("</p>","\u0002");
+		  			p2_cont = p2_cont.Replace("<p>","\u0003");
 		  			p2_cont = mydata.RemoveHTML(p2_cont);
-		 	 		p2_cont = p2_cont.Replace("^","<br />");
-		 	 		p2_cont = p2_cont.Replace("~","</p>");
-		 	 		p2_cont = p2_cont.Replace("#","<p>");
+		 	 		p2_cont = p2_cont.Replace("\u0001","<br />");
+		 	 		p2_cont = p2_cont.Replace("\u0002","</p>");
+		 	 		p2_cont = p2_cont.Replace("\u0003","<p>");
 						int ss_xh = p2_cont.Length - 100;
 						string ss_cont = "";
 						if(ss_xh >= 500)
@@ -2094,7 +2105,7 @@ namespace QaForum
 						else
 						{
 							if(ss_xh <= 0)
-							ss_xh = p2_cont.Length - 1;
+							ss_xh = Math.Max(p2_cont.Length - 1, 0);
 							ss_cont = p2_cont.Substring(0,ss_xh) + "......";
 						}
 						ss_cont = ss_cont + "<br><a href=http://" + SiteDomain + ItemUrl + ">查看详细</A>";
@@ -2196,13 +2207,13 @@ namespace QaForum
 						ItemUrl = p_dir + myrd8["xx_website"].ToString().Trim();
 						string b8_title_1 = myrd8["xx_title"].ToString().Trim();
 						string p2_cont = myrd8["xx_cont"].ToString().Trim();
-						p2_cont = p2_cont.Replace("<br />","^");
-		  			p2_cont = p2_cont.Replace("</p>","~");
-		  			p2_cont = p2_cont.Replace("<p>","#");
+						p2_cont = p2_cont.Replace("<br />","\u0001");
+		  			p2_cont = p2_cont.Replace("</p>","\u0002");
+		  			p2_cont = p2_cont.Replace("<p>","\u0003");
 		  			p2_cont = mydata.RemoveHTML(p2_cont);
-		 	 		p2_cont = p2_cont.Replace("^","<br />");
-		 	 		p2_cont = p2_cont.Replace("~","</p>");
-		 	 		p2_cont = p2_cont.Replace("#","<p>");
+		 	 		p2_cont = p2_cont.Replace("\u0001","<br />");
+		 	 		p2_cont = p2_cont.Replace("\u0002","</p>");
+		 	 		p2_cont = p2_cont.Replace("\u0003","<p>");
 						int ss_xh = p2_cont.Length - 100;
 						string ss_cont = "";
 						if(ss_xh >= 500)
@@ -2210,8 +2221,8 @@ namespace QaForum
 						else
 						{
 							if(ss_xh <= 0)
-							ss_xh = p2_cont.Length - 1;
-							ss_cont = p2_cont.Substring(1,ss_xh) + "......";
+							ss_xh = Math.Max(p2_cont.Length - 1, 0);
+							ss_cont = p2_cont.Substring(0,ss_xh) + "......";
 						}
 						ss_cont = ss_cont + "<br><a href=http://" + SiteDomain + ItemUrl + ">查看详细</A>";
 						stitle93 = myrd8["find_key"].ToString().Trim();
@@ -2312,13 +2323,13 @@ namespace QaForum
 						ItemUrl = p_dir + myrd8["num"].ToString().Trim();
 						string b8_title_1 = HtmlText(myrd8["title"]);
 						string p2_cont = myrd8["cont"].ToString().Trim();
-						p2_cont = p2_cont.Replace("<br />","^");
-		  			p2_cont = p2_cont.Replace("</p>","~");
-		  			p2_cont = p2_cont.Replace("<p>","#");
+						p2_cont = p2_cont.Replace("<br />","\u0001");
+		  			p2_cont = p2_cont.Replace("</p>","\u0002");
+		  			p2_cont = p2_cont.Replace("<p>","\u0003");
 		  			p2_cont = mydata.RemoveHTML(p2_cont);
-		 	 		p2_cont = p2_cont.Replace("^","<br />");
-		 	 		p2_cont = p2_cont.Replace("~","</p>");
-		 	 		p2_cont = p2_cont.Replace("#","<p>");
+		 	 		p2_cont = p2_cont.Replace("\u0001","<br />");
+		 	 		p2_cont = p2_cont.Replace("\u0002","</p>");
+		 	 		p2_cont = p2_cont.Replace("\u0003","<p>");
 						int ss_xh = p2_cont.Length - 100;
 						string ss_cont = "";
 						if(ss_xh >= 500)
@@ -2326,8 +2337,8 @@ namespace QaForum
 						else
 						{
 							if(ss_xh <= 0)
-							ss_xh = p2_cont.Length - 1;
-							ss_cont = p2_cont.Substring(1,ss_xh) + "......";
+							ss_xh = Math.Max(p2_cont.Length - 1, 0);
+							ss_cont = p2_cont.Substring(0,ss_xh) + "......";
 						}
 						ss_cont = ss_cont + "<br><a href=http://" + SiteDomain + ItemUrl + ">查看详细</A>";
 						stitle10 = stitle94;
@@ -2614,6 +2625,7 @@ namespace QaForum
 			{ 
 				content.Append(str+"\r\n"); 
 			}; 
+			sr.Close();
 		}catch(Exception e2)
 		{ 
 			Response.Write(e2.Message); 
@@ -2628,6 +2640,7 @@ namespace QaForum
 			{ 
 				content2.Append(str2+"\r\n"); 
 			}; 
+			sr2.Close();
 		}catch(Exception e2)
 		{ 
 			Response.Write(e2.Message); 
