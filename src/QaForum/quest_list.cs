@@ -77,6 +77,8 @@ namespace QaForum
 					cb_xx_type.Items.Add(sdr["hyhao"].ToString().Trim());
 				}
 			}
+			sdr.Close();
+			conn.Close();
 		}
 		/*数据截断处理*/
 		protected string formatstr(object obj)
@@ -141,6 +143,7 @@ namespace QaForum
 			if(cmd.ExecuteScalar()==null)
 			{
 				Label1.Text="没有记录.";
+				conn.Close();
 
 			}else
 			{
@@ -218,13 +221,13 @@ namespace QaForum
 			string SqlStr="";
 			OleDbDataAdapter da;
 
-			if(tb_find_key.Text.Trim() != "")
+			if(tb_find_key.Text.Trim() != "" || Request.QueryString["hyhao"]!=null)
 			{
 				SqlStr="select num,q_time,title,hyhao from quest" +
 					" where hyhao =  ? and  hyhao not like '" +ExcludedUserPattern +"' " +
 					" order by q_time desc ";
 				da=new OleDbDataAdapter(SqlStr,conn);
-				da.SelectCommand.Parameters.AddWithValue("@hyhao",cb_xx_type.SelectedItem.Text.Trim());
+				da.SelectCommand.Parameters.AddWithValue("@hyhao",tb_find_key.Text.Trim() != "" ? cb_xx_type.SelectedItem.Text.Trim() : Request.QueryString["hyhao"].Trim());
 			}else
 			{
 				SqlStr="select num,q_time,title,hyhao from quest where hyhao not like '" +ExcludedUserPattern +"'   order by q_time desc  ";
@@ -290,7 +293,7 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			DataGrid1.EditItemIndex=e.Item.ItemIndex;
-			find_data_grid();
+			PageCut_Click(new LinkButton(), EventArgs.Empty);
 		}
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
