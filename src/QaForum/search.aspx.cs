@@ -125,6 +125,8 @@ namespace QaForum
 				}		
 			
 			}
+			myreader.Close();
+			mycon.Close();
 			
 		}
 		private void djj(string stype)
@@ -532,6 +534,8 @@ namespace QaForum
 		
 				}		
 			}
+			myreader.Close();
+			mycon.Close();
 	
 		
 		}
@@ -623,17 +627,17 @@ namespace QaForum
 			OleDbConnection mycon1 = new OleDbConnection(mydb.sCon);
 			string mysql1="";
 			
-			if(Request.QueryString["type"] != "")
+			if(Request.QueryString["type"] != null && Request.QueryString["type"] != "")
 			{
 				mysql1 = "select  num,title,cont,feng,q_time,type,d_num from quest where type = @key";
 			}
-			else if (Request.QueryString["title"] != "")
-			{
-				mysql1 = "select  num,title,cont,feng,q_time,d_num from quest where title like @key";
-			}
-			else if(Request.QueryString["my_quest"] != "")
+			else if(Request.QueryString["my_quest"] != null && Request.QueryString["my_quest"] != "")
 			{
 				mysql1 = "select num,title,cont,feng,q_time,d_num from quest where  hyhao = @key  ";
+			}
+			else
+			{
+				mysql1 = "select  num,title,cont,feng,q_time,d_num from quest where title like @key";
 			}
 			OleDbDataAdapter mycom = new OleDbDataAdapter(mysql1,mycon1);
 			mycom.SelectCommand.Parameters.Add("@key",OleDbType.VarChar).Value = tb_find_key.Text.Trim();
@@ -700,7 +704,7 @@ namespace QaForum
 			else
 			{
 			
-				Response.Redirect("quest.aspx?title=" + this.tb_find_key.Text.Trim());
+				Response.Redirect("quest.aspx?title=" + HttpUtility.UrlEncode(this.tb_find_key.Text.Trim(), Response.ContentEncoding));
 			}
 		}
 	
