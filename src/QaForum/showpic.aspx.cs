@@ -31,6 +31,12 @@ namespace QaForum
 					Response.ContentType = dr["qy_pictype"].ToString() ;
 				}
 				dr.Close();
+				if (Image == null)
+				{
+					Response.StatusCode = 404;
+					Response.End();
+					return;
+				}
 				EnableViewState = false;
 				Response.AppendHeader("Content-Length",Image.Length.ToString());
 				Response.BinaryWrite(Image);

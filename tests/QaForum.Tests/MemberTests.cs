@@ -195,6 +195,7 @@ namespace QaForum.Tests
 			var answer = await new HttpClient().GetAsync("http://127.0.0.1:" + site.Port + "/ixberix-manage/showpic.aspx?pictureid=" + id);
 			Assert.Equal("image/png", answer.Content.Headers.ContentType.MediaType);
 			Assert.Equal(picture, await answer.Content.ReadAsByteArrayAsync());
+			Assert.Equal(404, (int)(await new HttpClient().GetAsync("http://127.0.0.1:" + site.Port + "/ixberix-manage/showpic.aspx?pictureid=" + (id + 1000))).StatusCode);
 		}
 	}
 }
