@@ -86,7 +86,7 @@ namespace QaForum
 			else
 			{
 				SiteDatabase db1=new SiteDatabase();
-				db1.add_ly(tb_company.Text.Trim(),tb_name.Text.Trim(),tb_tel.Text.Trim(),tb_email.Text.Trim(),cb_product.SelectedItem.Text.Trim());
+				db1.add_ly(tb_company.Text.Trim(),tb_name.Text.Trim(),tb_tel.Text.Trim(),tb_email.Text.Trim(),cb_product.SelectedItem==null ? "" : cb_product.SelectedItem.Text.Trim());
 				Response.Write("<script>alert(\"发送成功!\")</script>");
 			}
 				
