@@ -79,7 +79,7 @@ namespace SEO.Dal
                 client.PostingData.Add(AspNetCookie.SEOClientData, sendJson);
                 client.TimeOut = 50000;
                 String r = client.GetString();
-                result = JsonConvert.DeserializeObject<ResultData<T>>(r);
+                result = JsonConvert.DeserializeObject<ResultData<T>>(r) ?? result;
                 result.Message += client.HttpErrorMessage; //会出现自己输入的 message 没有显示出来，现在把自己的message 和网络拿到的message 一起显示
             }
             catch (Exception ex)
