@@ -305,11 +305,11 @@ namespace SEO
         /// </summary>
         private void btnChangeUser_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The dialog is shown modally; the StartPosition assignment runs only after it has
-            // closed.
+            // The dialog is centred on this window and shown modally.
             Login login = new Login(false, false);
-            login.ShowDialog(this);
             login.StartPosition = FormStartPosition.CenterParent;
+            login.ShowDialog(this);
+            login.Dispose();
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace SEO
         {
             try
             {
-                string help = ClientConfig.Instance.BaseConfig.SoftHomeLink.Contains("http://") ? ClientConfig.Instance.BaseConfig.SoftHomeLink : "http://" + ClientConfig.Instance.BaseConfig.SoftHomeLink;
+                string help = ClientConfig.Instance.BaseConfig.SoftHomeLink.Contains("http://") || ClientConfig.Instance.BaseConfig.SoftHomeLink.Contains("https://") ? ClientConfig.Instance.BaseConfig.SoftHomeLink : "http://" + ClientConfig.Instance.BaseConfig.SoftHomeLink;
                 // Process.Start with a URL hands it to the system's default handler; a failure is
                 // logged and otherwise ignored.
                 Process.Start(help);
@@ -361,7 +361,7 @@ namespace SEO
         {
             try
             {
-                string help = ClientConfig.Instance.BaseConfig.SoftHelpLink.Contains("http://") ? ClientConfig.Instance.BaseConfig.SoftHelpLink : "http://" + ClientConfig.Instance.BaseConfig.SoftHelpLink;
+                string help = ClientConfig.Instance.BaseConfig.SoftHelpLink.Contains("http://") || ClientConfig.Instance.BaseConfig.SoftHelpLink.Contains("https://") ? ClientConfig.Instance.BaseConfig.SoftHelpLink : "http://" + ClientConfig.Instance.BaseConfig.SoftHelpLink;
                 Process.Start(help);
             }
             catch (Exception ex)
@@ -387,6 +387,7 @@ namespace SEO
             // window.
             Pay pay = new Pay();
             pay.ShowDialog(this);
+            pay.Dispose();
         }
 
         /// <summary>
@@ -717,6 +718,7 @@ namespace SEO
             xMain.MaximizeBox = false;
             xMain.Controls.Add(new UcSystemSet());
             xMain.ShowDialog();
+            xMain.Dispose();
 
             // Runs after the dialog closes, so a changed hotkey setting takes effect at once by
             // registering or unregistering.
@@ -737,6 +739,7 @@ namespace SEO
             // The version shown is the version of the running executable's assembly.
             xMain.Controls.Add(new UcAbout(Assembly.GetExecutingAssembly().GetName().Version.ToString()));
             xMain.ShowDialog();
+            xMain.Dispose();
         }
 
         private void btnLinkExchange_ItemClick(object sender, ItemClickEventArgs e)
