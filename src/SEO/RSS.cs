@@ -28,8 +28,14 @@ namespace SEO
             reader.XmlResolver = null;
 
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(reader);
-            reader.Close();
+            try
+            {
+                xmlDoc.Load(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             #region læs fra xml
 
