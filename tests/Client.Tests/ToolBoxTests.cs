@@ -200,6 +200,20 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TheAddressListOffersASiteAddressThatWasChanged()
+        {
+            UcWhois whois = Show<UcWhois>();
+            BaseBarManager bar = Ui.Field<BaseBarManager>(whois, "bar");
+            Func<string, object[]> open = site =>
+            {
+                ClientConfig.Instance.BaseConfig.UrlList = new List<UrlInfo> { new UrlInfo { Url = site } };
+                return Ui.Do(() => { Ui.Call(bar, "tbx_url_ItemClick", null, null); return ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)bar.tbx_url.Edit).Items.Cast<object>().ToArray(); });
+            };
+            open("www.alpha.example");
+            Assert.Equal(new object[] { "http://www.beta.example" }, open("www.beta.example"));
+        }
+
+        [Fact]
         public void QuickIncludeSubmitsForPointsListsAndResubmits()
         {
             SignIn(300);

@@ -132,7 +132,10 @@ namespace SEO.UserControls
                 this.tbx_url.EditValue = uRL = Common.StringPlus.FullCodeToHalfCode(uRL);
                 SearchEventArgs args = new SearchEventArgs();
                 args.Url = uRL;
-                this.OnSearch(this, args);
+                if (this.OnSearch != null)
+                {
+                    this.OnSearch(this, args);
+                }
             }
         }
 
@@ -147,11 +150,28 @@ namespace SEO.UserControls
 
         private void tbx_url_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (SEO.Seting.ClientConfig.Instance.BaseConfig.UrlList.Count != this.repositoryItemComboBox1.Items.Count)
+            if (this.UrlListChanged())
             {
                 this.repositoryItemComboBox1.Items.Clear();
                 SEO.Seting.ClientConfig.Instance.BaseConfig.UrlList.ForEach(c => this.repositoryItemComboBox1.Items.Add("http://" + c.Url));
             }
+        }
+
+        private bool UrlListChanged()
+        {
+            var list = SEO.Seting.ClientConfig.Instance.BaseConfig.UrlList;
+            if (list.Count != this.repositoryItemComboBox1.Items.Count)
+            {
+                return true;
+            }
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (!object.Equals(this.repositoryItemComboBox1.Items[i], "http://" + list[i].Url))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         public delegate void Search(object sender, SearchEventArgs e);
