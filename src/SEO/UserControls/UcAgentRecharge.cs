@@ -109,6 +109,7 @@ namespace SEO.UserControls
             }
             catch (System.Exception exception)
             {
+                loading.HideLoading(base.FindForm());
                 DevExpress.XtraEditors.XtraMessageBox.Show(string.Format("充值出错, 请与客服联系\n\n用户名: {0}\n充值数额: {1}\n扣款模式: {2}", text, text2, payUnitType.ToString()));
                 Common.Logs.Error(exception);
             }
@@ -161,7 +162,7 @@ namespace SEO.UserControls
             this.txtMoney.Location = new System.Drawing.Point(118, 161);
             this.txtMoney.Name = "txtMoney";
             this.txtMoney.Properties.Mask.EditMask = "d";
-            this.txtMoney.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.txtMoney.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.txtMoney.Size = new System.Drawing.Size(187, 21);
             this.txtMoney.TabIndex = 2;
             this.txtUsername.Location = new System.Drawing.Point(118, 108);
