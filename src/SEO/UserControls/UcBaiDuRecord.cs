@@ -63,9 +63,16 @@ namespace SEO.UserControls
             {
                 return;
             }
-            string str = wb1.Document.GetElementById("content_left").OuterHtml;
+            HtmlElement contentLeft = wb1.Document.GetElementById("content_left");
+            HtmlElement related = wb1.Document.GetElementById("rs");
+            if (contentLeft == null)
+            {
+                return;
+            }
+            string str = contentLeft.OuterHtml;
             // Replace is case-sensitive, so only upper-case TABLE tags become P tags.
-            str += wb1.Document.GetElementById("rs").OuterHtml.Replace("<TABLE","<P").Replace("</TABLE>","</P>");
+            if (related != null)
+                str += related.OuterHtml.Replace("<TABLE","<P").Replace("</TABLE>","</P>");
             wb1.DocumentText = str;
             // Unhooking matters because setting DocumentText raises DocumentCompleted again, and
             // the rewritten page lacks these elements.
@@ -106,7 +113,7 @@ namespace SEO.UserControls
             else if (ckBtnVideo.Checked)
                 searchStr = "&rtt=3";
 
-            string key = string.Format("http://www.baidu.com/s?wd={0}{1}", barEditItem1.EditValue.ToString().Trim(), searchStr);
+            string key = string.Format("http://www.baidu.com/s?wd={0}{1}", Uri.EscapeDataString(barEditItem1.EditValue.ToString().Trim()), searchStr);
             // Re-added before each navigation because the handler removes itself.
             wb1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wb1_DocumentCompleted);
             wb1.Navigate(key);
