@@ -235,9 +235,9 @@ namespace SEO.UserControls
             this.oldCacheShow.Text = "缓存快照";
             this.oldCacheShow.TextSize = new Size(0x18, 14);
             this.titleLabel.CustomizationFormText = "标题";
-            this.titleLabel.Location = new Point(0, 0x71);
+            this.titleLabel.Location = new Point(0, 0x2a);
             this.titleLabel.Name = "titleLable";
-            this.titleLabel.Size = new Size(120, 0x57);
+            this.titleLabel.Size = new Size(120, 0x47);
             this.titleLabel.Text = "标题";
             this.descriptionLabel.CustomizationFormText = "描述";
             this.descriptionLabel.Location = new Point(0, 200);
@@ -245,9 +245,9 @@ namespace SEO.UserControls
             this.descriptionLabel.Size = new Size(120, 0x71);
             this.descriptionLabel.Text = "描述";
             this.keyWordLabel.CustomizationFormText = "关键词";
-            this.keyWordLabel.Location = new Point(0, 0x2a);
+            this.keyWordLabel.Location = new Point(0, 0x71);
             this.keyWordLabel.Name = "keyWordLable";
-            this.keyWordLabel.Size = new Size(120, 0x47);
+            this.keyWordLabel.Size = new Size(120, 0x57);
             this.keyWordLabel.Text = "关键词";
             this.layoutControlItem6.Control = this.textboxCacheDescription;
             this.layoutControlItem6.CustomizationFormText = "layoutControlItem6";
