@@ -89,7 +89,7 @@ namespace SEO.UserControls
                         show.Start();
                         return;
                     }
-                    if (Common.StringHelper.IsMatch(data.Update, "没数据", RegexOptions.IgnoreCase))
+                    if (Common.StringHelper.IsMatch(data.Update, "无数据", RegexOptions.IgnoreCase))
                     {
                         // Opens UcSeeRank with the search URL, Update parsed as a number, and the
                         // keyword's site URL.
@@ -324,10 +324,11 @@ namespace SEO.UserControls
             // Captured first so an error tooltip appears where the pointer was when the check
             // began.
             Point mousePosition = Control.MousePosition;
+            string oldUpdate = model.Update;
             try
             {
                 // Clearing Update and redrawing happens under lock(this), the same lock
-                // sender_Process holds for list changes, so the row visibly shows a pending check.
+                // sender_Process holds while queuing rows, so the row visibly shows a pending check.
                 lock (this)
                 {
                     model.Update = "";
@@ -372,9 +373,15 @@ namespace SEO.UserControls
                 // Sends the current time and the found rank for this keyword Id.
                 SEO.Dal.DelegateSeo.UpdateDelegateKey(BaseConfig.UserInfo, model.Id, DateTime.Now, info.Rank);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                BaseClientControl.ShowToolTip("", mousePosition, 5000);
+                Common.Logs.Error(ex);
+                if (string.IsNullOrEmpty(model.Update))
+                {
+                    model.Update = oldUpdate;
+                    this.BeginInvoke(new ThreadStart(RefreshDelegateBinding));
+                }
+                BaseClientControl.ShowToolTip(ex.Message, mousePosition, 5000);
             }
         }
 
@@ -608,31 +615,33 @@ namespace SEO.UserControls
                     Common.Logs.Error(ex);
                 }
 
-                // Rows are appended under lock(this), the lock QueryKeyRank also uses, so workers
-                // do not change the bound list at once.
+                // Rows are queued under lock(this), the lock QueryKeyRank also uses, and appended
+                // on the UI thread so the bound list is only changed where the grid reads it.
                 lock (this)
                 {
-                    List<NoRankKeyWord> keyWords = this.DemoEPMQMC.DataSource as List<NoRankKeyWord>;
-
-                    if (keyWords != null)
+                    NoRankKeyWord row = new NoRankKeyWord()
                     {
-                        keyWords.Add(new NoRankKeyWord()
-                        {
-                            Id = Guid.NewGuid(),
-                            KeyWord = info.Keyword,
-                            BaiduIndex = info.KeyWordIndex,
-                            BaiduE = info.E,
-                            CreateTime = DateTime.Now,
-                            Competitor = info.Competitor,
-                            UserName = BaseConfig.UserInfo.Username,
-                            Price = price
-                        });
-                    }
+                        Id = Guid.NewGuid(),
+                        KeyWord = info.Keyword,
+                        BaiduIndex = info.KeyWordIndex,
+                        BaiduE = info.E,
+                        CreateTime = DateTime.Now,
+                        Competitor = info.Competitor,
+                        UserName = BaseConfig.UserInfo.Username,
+                        Price = price
+                    };
 
-                    // Selection is changed on the UI thread, since the grid must not be touched
-                    // from the worker.
+                    // The row is added and selection is changed on the UI thread, since the grid
+                    // must not be touched from the worker.
                     this.BeginInvoke(new ThreadStart(() =>
                     {
+                        List<NoRankKeyWord> keyWords = this.DemoEPMQMC.DataSource as List<NoRankKeyWord>;
+
+                        if (keyWords != null)
+                        {
+                            keyWords.Add(row);
+                            this.DemoEPMQMC.ResetBindings(false);
+                        }
                         this.IwIoQLl3kp.SelectRow(this.IwIoQLl3kp.FocusedRowHandle);
                     }));
 
