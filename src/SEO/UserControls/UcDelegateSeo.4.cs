@@ -117,9 +117,15 @@ namespace SEO.UserControls
             // for that send to finish.
             new System.Threading.Thread(() =>
             {
-                SendRecoverList(list, countPrice);
+                try
+                {
+                    SendRecoverList(list, countPrice);
+                }
+                finally
+                {
+                    BeginInvoke(new System.Threading.ThreadStart(() => u2byhxtTtU.Enabled = true));
+                }
             }).Start();
-            u2byhxtTtU.Enabled = true;
 
             btnQuery_Click(null, null);
         }
@@ -208,7 +214,6 @@ namespace SEO.UserControls
             {
                 e.Value = EnumPlus.GetText<NoRankKeyWordType>(item.Status);
             }
-            cwjTmyZYy4.RefreshData();
         }
 
         /// <summary>
@@ -595,7 +600,7 @@ namespace SEO.UserControls
                     data.Ip = webConfig.Ip;
                     var sj = eeb4lNglXQ.DataSource as List<CheckKey>;
                     if (sj != null)
-                        sj.Add(data);
+                        Invoke(new System.Threading.ThreadStart(() => sj.Add(data)));
                 }
                 // Locking on this means only one worker at a time waits on the synchronous Invoke
                 // refresh.
