@@ -364,8 +364,8 @@ namespace SEO.UserControls
                         // The list can be reloaded between the click and this check, so the row
                         // index is checked against the current RowCount, and rows with no
                         // gridColumn5 value are skipped.
-                        if (gridView3.RowCount <= e.RowHandle) { return; }
-                        if (gridView3.GetRowCellValue(e.RowHandle, gridColumn5) == null) { return; }
+                        bool valid = (bool)Invoke(new Func<bool>(() => gridView3.RowCount > e.RowHandle && gridView3.GetRowCellValue(e.RowHandle, gridColumn5) != null));
+                        if (!valid) { return; }
 
                         ShowIncludeCheck(e.RowHandle);
                     }).Start();
@@ -385,7 +385,7 @@ namespace SEO.UserControls
         /// </summary>
         private void ShowIncludeCheck(int rowHandle)
         {
-            IncludeUrlInfo model = gridView3.GetRow(rowHandle) as IncludeUrlInfo;
+            IncludeUrlInfo model = Invoke(new Func<object>(() => gridView3.GetRow(rowHandle))) as IncludeUrlInfo;
             if (model != null)
             {
 
@@ -501,7 +501,10 @@ namespace SEO.UserControls
                             KeywordRankInfo model1 = new BLL.Client.Baidu().GetBaiduLink(model.Keyword, model.RealLinkUrl, chkAllFind.Checked, chkVerify.Checked);
                             model1.RelateUrl = "";
                             List<KeywordRankInfo> models = keywordRankInfoBindingSource.DataSource as List<KeywordRankInfo>;
-                            models.Add(model1);
+                            lock (models)
+                            {
+                                models.Add(model1);
+                            }
                             // Grid refresh and progress step are marshalled to the UI thread; each
                             // worker then pauses 100 ms before its next item.
                             ThreadStart thread = () =>
