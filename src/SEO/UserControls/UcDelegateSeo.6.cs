@@ -40,7 +40,14 @@ namespace SEO.UserControls
                     ThreadStart wc = null;
                     wc = delegate()
                    {
-                       getRank(data, e.RowHandle);
+                       try
+                       {
+                           getRank(data, e.RowHandle);
+                       }
+                       catch (Exception ex)
+                       {
+                           Logs.Error(ex);
+                       }
                    };
                     new Thread(wc).Start();
                 }
@@ -61,7 +68,7 @@ namespace SEO.UserControls
                         XtraMessageBox.Show("pc或移动真实链接不为空，手机真实链接为空", "提示");
                         // Falls back to a search URL for the keyword at offset 0, and stores it on
                         // the row object so later clicks reuse it.
-                        data.LinkUrl = string.Format(BLL.Baidu.GetBaiduUrl(true) + "/s?wd={0}&pn={1}&ie=utf-8", data.Keyword, 0);
+                        data.LinkUrl = string.Format(BLL.Baidu.GetBaiduUrl(true) + "/s?wd={0}&pn={1}&ie=utf-8", Uri.EscapeDataString(data.Keyword ?? ""), 0);
                     }
                     UIPlus.LinkUrl(data.LinkUrl);
                 }
@@ -82,8 +89,12 @@ namespace SEO.UserControls
         {
             //查排名
             data = new BLL.Client.Baidu().GetBaiduLink(data.Keyword, data.RealLinkUrl, EccTP2lpoT.Checked, XicT7dmXL5.Checked);
-            nkwys8o5g2.SetRowCellValue(rowHandle, tpEyMsjE2l, "收录查询中..");
-            nkwys8o5g2.SetRowCellValue(rowHandle, FXqyNFVEV9, data.Rank);
+            var rank = data.Rank;
+            BeginInvoke(new MethodInvoker(delegate()
+            {
+                nkwys8o5g2.SetRowCellValue(rowHandle, tpEyMsjE2l, "收录查询中..");
+                nkwys8o5g2.SetRowCellValue(rowHandle, FXqyNFVEV9, rank);
+            }));
         }
         #endregion
 
@@ -189,6 +200,7 @@ namespace SEO.UserControls
                 return;
             // Only rows with Rank <= 0 are looked up: with ranks 5, -2 and 0, rows 1 and 2 are
             // done and row 0 is skipped.
+            Thread last = null;
             for (int i = 0; i < nkwys8o5g2.RowCount; i++)
             {
                 var data = nkwys8o5g2.GetRow(i) as KeywordRankInfo;
@@ -197,16 +209,26 @@ namespace SEO.UserControls
                     if (data.Rank <= 0)
                     {
                         nkwys8o5g2.SetRowCellValue(i, tpEyMsjE2l, "获取排名中..");
+                        var rowHandle = i;
+                        var prev = last;
                         ThreadStart wc = delegate()
                           {
-                              getRank(data, i);
+                              try
+                              {
+                                  if (prev != null)
+                                      prev.Join();
+                                  getRank(data, rowHandle);
+                              }
+                              catch (Exception ex2)
+                              {
+                                  Logs.Error(ex2);
+                              }
                           };
                         var th = new Thread(wc);
                         th.Start();
-                        // Join waits for each lookup before the next starts, so lookups run one at
-                        // a time and the loop, which blocks the calling thread, sees each i
-                        // unchanged.
-                        th.Join();
+                        // Each lookup thread joins the previous one first, so lookups run one at
+                        // a time off the calling thread, and each keeps its own row handle.
+                        last = th;
                     }
                 }
                 catch (Exception ex)
