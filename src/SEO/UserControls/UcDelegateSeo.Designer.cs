@@ -894,7 +894,7 @@ private void InitializeComponent(){
             // gUpdateTimeColumn
             // 
             this.gUpdateTimeColumn.Caption = "更新时间";
-            this.gUpdateTimeColumn.DisplayFormat.FormatString = "MM-dd hh:mm:ss";
+            this.gUpdateTimeColumn.DisplayFormat.FormatString = "MM-dd HH:mm:ss";
             this.gUpdateTimeColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.gUpdateTimeColumn.FieldName = "SearchTime";
             this.gUpdateTimeColumn.Name = "gUpdateTimeColumn";
@@ -905,7 +905,7 @@ private void InitializeComponent(){
             // gResultColumn
             // 
             this.gResultColumn.Caption = "日期";
-            this.gResultColumn.DisplayFormat.FormatString = "MM-dd hh:mm:ss";
+            this.gResultColumn.DisplayFormat.FormatString = "MM-dd HH:mm:ss";
             this.gResultColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.gResultColumn.FieldName = "RowTime";
             this.gResultColumn.Name = "gResultColumn";
@@ -916,7 +916,7 @@ private void InitializeComponent(){
             // gAddTimeColumn
             // 
             this.gAddTimeColumn.Caption = "添加时间";
-            this.gAddTimeColumn.DisplayFormat.FormatString = "MM-dd hh:mm:ss";
+            this.gAddTimeColumn.DisplayFormat.FormatString = "MM-dd HH:mm:ss";
             this.gAddTimeColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.gAddTimeColumn.FieldName = "AddTime";
             this.gAddTimeColumn.Name = "gAddTimeColumn";
