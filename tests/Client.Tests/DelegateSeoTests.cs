@@ -174,6 +174,14 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void ABatchListLineWithAnUnderscoreIsQuotedAsOneKeyword()
+        {
+            UcDelegateSeo seo = Open();
+            Ui.Do(() => Field<CheckBox>(seo, "cbAutoKeywordRank").Checked = true);
+            Assert.Equal(new[] { "widget_2:可投放" }, Check(seo, "http://www.target.example", "widget_2").Select(r => r.Key + ":" + r.State));
+        }
+
+        [Fact]
         public void HandOverOfARankAbove10MeetsTheLowBalanceAndOpensThePayDialog()
         {
             UcDelegateSeo seo = Open();

@@ -862,16 +862,16 @@ namespace SEO.UserControls
                         {
                             string key = list[i];
 
-                            // This lock covers adding the row and, in the single-part path, the
+                            // This lock covers adding the row and, in the plain-keyword path, the
                             // inline check as well; the nested locks below take the same monitor
                             // on the same thread, so they never block.
                             lock (checkKeys)
                             {
-                                // Counts underscore-separated parts: one part is a plain keyword
-                                // ("abc" gives 1), two parts go to the nine-value constructor, and
-                                // three or more go to the ten-value one.
+                                // Counts underscore-separated parts: fewer than nine parts are a
+                                // plain keyword ("abc" gives 1), nine parts go to the nine-value
+                                // constructor, and ten or more go to the ten-value one.
                                 int count = key.Split('_').Length;
-                                if (count == 1)
+                                if (count < 9)
                                 {
                                     string note = null;
                                     checkKeys.Add(new CheckKey(key, "查询中", ref note));
@@ -883,6 +883,8 @@ namespace SEO.UserControls
                                         // since the loop condition was tested.
                                         if (!StopWork)
                                             DHYvvHY5sr(key);
+                                        checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                        continue;
                                     }
                                     else
                                     {
@@ -907,7 +909,7 @@ namespace SEO.UserControls
                                         continue;
                                     }
                                 }
-                                else if (count == 2)
+                                else if (count == 9)
                                 {
                                     // Builds the row from underscore parts 0 to 8, reading part 5
                                     // with Convert.ToInt32 and part 8 as DateTime ticks; a bad
@@ -1053,7 +1055,7 @@ namespace SEO.UserControls
         /// </summary>
         private void DHYvvHY5sr(string key)
         {
-            CheckKey row = CheckRow(key.Split('_')[0]);
+            CheckKey row = CheckRow(key.Split('_').Length < 9 ? key : key.Split('_')[0]);
             try
             {
                 DelegateKeyWord web = BLL.Client.DelegateSeo.GetDelegateKeyWord(row.Key, checkDomain);
