@@ -320,6 +320,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -347,6 +348,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -414,6 +416,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -439,6 +442,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -470,6 +474,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -496,6 +501,7 @@ namespace SEO.UserControls
             };
             controls.Add(content);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -643,7 +649,10 @@ namespace SEO.UserControls
                     }
                     else if (ex.GetType().FullName == "System.IO.FileNotFoundException")
                     {
-                        XtraMessageBox.Show(ex.Message);
+                        if ((form != null) && form.IsHandleCreated)
+                        {
+                            form.BeginInvoke(new MethodInvoker(() => XtraMessageBox.Show(ex.Message)));
+                        }
                     }
                     else
                     {
@@ -682,7 +691,7 @@ namespace SEO.UserControls
                             {
                                 var uiPlus = new UIPlus();
                                 uiPlus.ProcessApp("SEOAutoUpdate", 1);
-                                Application.ExitThread();
+                                BeginInvoke(new MethodInvoker(Application.ExitThread));
                             }
                         }
                         catch (Exception updateEx)

@@ -101,6 +101,7 @@ namespace SEO.UserControls
                 };
                 frm.Controls.Add(result);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
