@@ -108,7 +108,7 @@ namespace SEO.UserControls
         {
             // Passes this control as sender in place of the tool and keeps the tool's event args
             // unchanged.
-            KeywordAdded(this, e);
+            if (KeywordAdded != null) KeywordAdded(this, e);
         }
         /// <summary>
         /// Index counts every outer page, hidden ones included, so 1 selects the "关键词挖掘" page and 5
