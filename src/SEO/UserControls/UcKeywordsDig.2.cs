@@ -624,6 +624,7 @@ namespace SEO.UserControls
             // With nothing to save, the call ends before any network request.
             if (keywords.Count == 0)
             {
+                loading.HideLoading(base.ParentForm);
                 sender.End(base.ParentForm, null);
                 return;
             }
@@ -657,6 +658,7 @@ namespace SEO.UserControls
             if (!get.CanAdd)
             {
                 XtraMessageBox.Show(get.Error);
+                return;
             }
             // An error text alongside CanAdd is shown as a notice; the save still counts as done.
             if (get.CanAdd && !string.IsNullOrEmpty(get.Error))
