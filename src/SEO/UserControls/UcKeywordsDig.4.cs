@@ -114,7 +114,16 @@ namespace SEO.UserControls
                 jqULoNSKnv++;
                 if (!string.IsNullOrEmpty(model.Keyword))
                 {
-                    List<Model.KeysView> thelist = baidu.GetAllRanking(model.Keyword, Common.RequestPlus.GetRootUrl(model.Url));
+                    List<Model.KeysView> thelist;
+                    try
+                    {
+                        thelist = baidu.GetAllRanking(model.Keyword, Common.RequestPlus.GetRootUrl(model.Url));
+                    }
+                    catch (Exception ex)
+                    {
+                        Common.Logs.Error("QueryRank", ex);
+                        continue;
+                    }
                     BLL.SiteHelper siteHelper = new BLL.SiteHelper();
                     foreach (Model.KeysView k in thelist)
                     {
@@ -128,8 +137,8 @@ namespace SEO.UserControls
 
                                 string url = siteHelper.CheckCache(k.Url, k.CacheUrl).RedirectUrl;
                                 // String.Contains is ordinal and case-sensitive, so the redirect
-                                // must contain the lowercased stored address in exactly that case.
-                                if (url.Contains(model.Url))
+                                // is lowercased before it is checked for the lowercased stored address.
+                                if (url.ToLower().Contains(model.Url))
                                 {
                                     k.LinkUrl = url;
                                     // IncludeNum.Value throws when IncludeNum has no value. The
@@ -256,7 +265,16 @@ namespace SEO.UserControls
                     {
                         // Each keyword is checked with IsNullOrEmpty first, so an empty line never
                         // reaches the engine.
-                        List<Model.KeysView> thelist = baidu.GetAllRanking(k.Trim(), url);
+                        List<Model.KeysView> thelist;
+                        try
+                        {
+                            thelist = baidu.GetAllRanking(k.Trim(), url);
+                        }
+                        catch (Exception ex)
+                        {
+                            Common.Logs.Error("QueryRank单个网址", ex);
+                            continue;
+                        }
                         BLL.SiteHelper siteHelper = new BLL.SiteHelper();
                         foreach (Model.KeysView model in thelist)
                         {
@@ -267,7 +285,7 @@ namespace SEO.UserControls
                                     string cacheUrl = siteHelper.CheckCache(model.Url, model.CacheUrl).RedirectUrl;
                                     // Only results whose redirect contains the whole typed
                                     // address, path included, become rows.
-                                    if (cacheUrl.Contains(inputUrl))
+                                    if (cacheUrl.ToLower().Contains(inputUrl))
                                     {
                                         model.LinkUrl = cacheUrl;
                                         keywordsList.Add(new DataType.Send_Keywords.Model()
