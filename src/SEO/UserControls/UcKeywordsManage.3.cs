@@ -315,7 +315,7 @@ namespace SEO.UserControls
                 }
                 // The server is updated only when a result exists, its rank is 0 or more, and that
                 // rank differs from the rank before the search.
-                if (((keywordRankInfo != null) && (aa != keywordRankInfo.Rank)) && (keywordRankInfo.Rank > -1))
+                if (((keywordRankInfo != null) && (aa != keywordRankInfo.Rank)) && (keywordRankInfo.Rank > -1) && !((model.KeywordClass == Common.KeywordType.独立关键词) && string.IsNullOrEmpty(model.PageTitle)))
                 {
                     List<DataType.Send_Keywords.Model> models = new List<DataType.Send_Keywords.Model> {
                         new DataType.Send_Keywords.Model { 
@@ -340,8 +340,21 @@ namespace SEO.UserControls
                 // Any failure marks the row "搜索失败" and refreshes the grid, so it does not stay in
                 // the running state.
                 model.UpdateKeyStatue = "搜索失败";
-                this.R0KJBpou7Q.Invoke(new MethodInvoker(this.TvCJsZIqev));
+                if (rankType == "移动端")
+                {
+                    model.UpdateMBaiduRank = "搜索失败";
+                }
                 Common.Logs.Error("更新关键词排名出错", exception);
+                try
+                {
+                    if (this.R0KJBpou7Q.IsHandleCreated)
+                    {
+                        this.R0KJBpou7Q.Invoke(new MethodInvoker(this.TvCJsZIqev));
+                    }
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
