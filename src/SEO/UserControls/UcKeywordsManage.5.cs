@@ -589,7 +589,7 @@ namespace SEO.UserControls
             this.gridColumn1.Caption = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(28120);
             this.gridColumn1.ColumnEdit = this.repositoryItemCheckEdit;
             this.gridColumn1.FieldName = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(57800);
-            this.gridColumn1.MaxWidth = 30;
+            this.gridColumn1.MaxWidth = 40;
             this.gridColumn1.MinWidth = 40;
             this.gridColumn1.Name = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(57800);
             this.gridColumn1.OptionsColumn.AllowSort = DefaultBoolean.False;
