@@ -316,6 +316,7 @@ namespace SEO.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void QueryKeywords(string url, string searchEngine)
         {
+            List<Get_Keywords.Model> models = null;
             try
             {
                 // Records the URL and engine first so RefreshInfos can report them even if the
@@ -334,18 +335,17 @@ namespace SEO.UserControls
                 else
                     getKeywords = m_KeyWords.GetKeywords(url, searchEngine, BaseConfig.UserInfo,
                         Common.GetKeywordsType.GetKeywords, KeywordsType);
-                // The master list is cleared before results are checked, so a failed or empty
-                // lookup leaves no old rows in it.
-                _getKeywordsModel.Clear();
+                // A fresh result list is started before results are checked, so a failed or empty
+                // lookup leaves no old rows in the master list.
+                models = new List<Get_Keywords.Model>();
                 _listUrl = new List<string>();
                 if (getKeywords == null)
                 {
                     ShowToolTip(btnGetKeywordsAndDomains, "未找到相应的记录...", 5000);
-                    // A null result returns from inside try before the refresh at the end of the
-                    // method runs.
-                    return;
+                    // A null result adds no rows and goes on to the refresh at the end of the
+                    // method.
                 }
-                if (getKeywords.ModelList != null)
+                else if (getKeywords.ModelList != null)
                     foreach (var keyWordsInfo in getKeywords.ModelList)
                     {
                         try
@@ -368,7 +368,7 @@ namespace SEO.UserControls
                         // Collects each distinct page URL once for the page filter combo.
                         if (!_listUrl.Contains(keyWordsInfo.FullUrl))
                             _listUrl.Add(keyWordsInfo.FullUrl);
-                        _getKeywordsModel.Add(keyWordsInfo);
+                        models.Add(keyWordsInfo);
                     }
             }
             catch (Exception ep)
@@ -395,12 +395,21 @@ namespace SEO.UserControls
             // onto the UI thread.
             if (InvokeRequired)
             {
-                Invoke((MethodInvoker) delegate { RefreshInfos(); });
+                Invoke((MethodInvoker) delegate { ApplyKeywords(models); RefreshInfos(); });
             }
             else
             {
+                ApplyKeywords(models);
                 RefreshInfos();
             }
+        }
+
+        private void ApplyKeywords(List<Get_Keywords.Model> models)
+        {
+            if (models == null)
+                return;
+            _getKeywordsModel.Clear();
+            _getKeywordsModel.AddRange(models);
         }
 
         /// <summary>
