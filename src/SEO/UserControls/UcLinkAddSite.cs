@@ -86,8 +86,8 @@ namespace SEO.UserControls
                 textUrl.Focus();
                 return;
             }
-            // After trimming, at most 49 characters are accepted.
-            if (textUrl.Text.Trim().Length > 49)
+            // After trimming, at most 50 characters are accepted.
+            if (textUrl.Text.Trim().Length > 50)
             {
                 BaseClientControl.ShowToolTip(textUrl, "Url地址长度不能大于50个字符！", 5000, "Warning");
                 textUrl.Focus();
