@@ -194,20 +194,21 @@ namespace SEO.UserControls
         /// </summary>
         void InitView()
         {
-            // If the request throws, the catch swallows it and the IndicatorWidth lines below are
-            // skipped too, because they sit after the request inside the same try.
+            // If the request throws, the catch shows the error; the IndicatorWidth lines below
+            // run before the request, so they are set either way.
             try
             {
-                var backData = new HttpApiManager().Request<List<LinkInfoExchange>>(null);
-                bindingSourceOutLink.DataSource = backData.Data;
                 // Widens each indicator column to 40 pixels so the numbers drawn by the
                 // CustomDrawRowIndicator handlers have room.
                 MygridViewOutLinkInfo.IndicatorWidth = 40;
                 gridViewMyInTopLink.IndicatorWidth = 40;
                 gridViewMyInLink.IndicatorWidth = 40;
+                var backData = new HttpApiManager().Request<List<LinkInfoExchange>>(null);
+                bindingSourceOutLink.DataSource = backData.Data;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -296,6 +297,7 @@ namespace SEO.UserControls
             form.Controls.Add(new UcLinkAddSite() { Dock = DockStyle.Fill });
             // ShowDialog blocks until the user closes the dialog.
             form.ShowDialog();
+            form.Dispose();
            
         }
 
@@ -308,6 +310,7 @@ namespace SEO.UserControls
         {
             // The lookup's EditValue is turned into text and parsed as a Guid, so a category must
             // be selected and its value must be in GUID form.
+            if (lkedInClassID.EditValue == null) return;
             Guid ID = new Guid(lkedInClassID.EditValue.ToString());
             // Worked example: choosing "回" gives "0", which matches rows with Type 0 in the grid;
             // any other item gives "1".
