@@ -261,6 +261,8 @@ namespace Client.Tests
                 return Ui.Do(() => Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, link)).OrderBy(l => l).ToArray());
             };
             Assert.Equal(new[] { "http://www.beta.example/", "http://www.delta.example/", "http://www.gamma.example/" }, run("alpha.example"));
+            // an address typed in full-width letters is looked up as its half-width form
+            Assert.Equal(new[] { "http://www.alpha.example/", "http://www.delta.example/" }, run("ｂｅｔａ.example"));
             Assert.Equal(new[] { "http://www.alpha.example/", "http://www.delta.example/" }, run("beta.example"));
             Assert.Equal("URL：beta.example 总链接数：2 当前页数：第 1 页，总页数：1", Ui.Do(() => view.GroupPanelText));
             Ui.Do(() => Ui.Field<BarEditItem>(links, "BarEditPage").EditValue = "[1]");

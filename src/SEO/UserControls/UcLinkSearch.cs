@@ -114,7 +114,8 @@ namespace SEO.UserControls
             // only one lookup runs.
             BarEditPage.EditValue = "[全部]";
             string t = BarEditUrl.EditValue != null ? BarEditUrl.EditValue.ToString().Trim() : "";
-            BarEditUrl.EditValue = StringPlus.FullCodeToHalfCode(t);
+            t = StringPlus.FullCodeToHalfCode(t);
+            BarEditUrl.EditValue = t;
             GetLinkList(t, null);
         }
 
