@@ -159,7 +159,12 @@ namespace SEO.UserControls
                         this.MyGridControl.DataSource = result.List;
                     }));
                 }
-                // Reached whenever no exception was thrown, including when the result was null.
+                else
+                {
+                    ShowToolTip(SimpleButtonStartInclude, "查询快速收录数据失败，可能网站正在升级，请稍后再试！", 5000, LabelControlTishi.Name);
+                    return;
+                }
+                // Reached only when no exception was thrown and a result was loaded.
                 ShowToolTip(SimpleButtonStartInclude, "查询快速收录数据成功！", 5000, LabelControlTishi.Name);
             }
             catch (System.Exception)
