@@ -1,8 +1,8 @@
 /*
  * Renews one keyword's subscription for 1, 3, 6 or 12 months. The click handler turns the combo
  * text into a month count and asks the user to confirm the total. It then checks the cached
- * balance and runs one renewal call per month on a worker thread. It waits for that thread to
- * finish, then resets the button and closes the hosting form.
+ * balance and runs one renewal call per month on a worker thread. When that thread has
+ * finished, the button is reset and the hosting form closes.
  */
 using System;
 using System.Windows.Forms;
@@ -64,14 +64,16 @@ namespace SEO.UserControls
             var t = new System.Threading.Thread(() =>
             {
                 RenewalKey(month_value);
+                // Queued after the progress updates, so the button is restored and the form
+                // closes only once every renewal attempt has finished; a form already closed is left.
+                if (Btn续费.IsHandleCreated) Btn续费.BeginInvoke(new System.Threading.ThreadStart(() =>
+                {
+                    Btn续费.Text = @"续费";
+                    Btn续费.Enabled = true;
+                    FindForm().Close();
+                }));
             });
             t.Start();
-            // Join makes the handler wait until every renewal attempt has finished before the
-            // button is restored and the form closes.
-            t.Join();
-            Btn续费.Text = @"续费";
-            Btn续费.Enabled = true;
-            FindForm().Close();
         }
 
         /// <summary>
@@ -93,11 +95,12 @@ namespace SEO.UserControls
                         break;
                     }
                     sucessNum++;
-                    Btn续费.BeginInvoke(new System.Threading.ThreadStart(() =>
+                    var remaining = month - (i + 1);
+                    if (Btn续费.IsHandleCreated) Btn续费.BeginInvoke(new System.Threading.ThreadStart(() =>
                     {
                         // Shows the calls still to go, e.g. month 6 after the first success shows
                         // 5.
-                        Btn续费.Text = (month - (i + 1)).ToString();
+                        Btn续费.Text = remaining.ToString();
                     }));
                 }
                 XtraMessageBox.Show("对关键词:" + _keyDelegate.Keyword + "成功续费" + sucessNum + "次", "温馨提示");
