@@ -50,7 +50,7 @@ namespace SEO.UserControls
             // Only search URLs that don't already carry a pn parameter get an offset.
             if (baiduUrl.Contains("www.baidu.com/s") && baiduUrl.IndexOf("&pn=", StringComparison.Ordinal) < 0)
             {
-                if (_firstRank > 10)
+                if (_firstRank > 10 && _firstRank <= 100)
                 {
                     // Ten results per page: rank 25 gives first 2, pn=20, page 3; rank 30 also
                     // gives page 3, because 30%10 is 0.
@@ -60,8 +60,8 @@ namespace SEO.UserControls
                 }
                 if (_firstRank > 100)
                 {
-                    var first = rank % 100 == 0 ? _firstRank / 100 - 1 : _firstRank / 100;
-                    baiduUrl += "&pn=" + first * 100;
+                    var first = rank % 10 == 0 ? _firstRank / 10 - 1 : _firstRank / 10;
+                    baiduUrl += "&pn=" + first * 10;
                     _fistPage = first + 1;
                 }
             }
@@ -127,7 +127,7 @@ namespace SEO.UserControls
             if (!C加载需要标红突出.Url.ToString().Contains("www.baidu.com/s"))
                 return;
             var doc = new HtmlAgilityPack.HtmlDocument();
-            ParentForm.Text = string.Format("第{0}页查看第{1}排名，{2}", C加载需要标红突出.DocumentTitle, _fistPage, _firstRank);
+            ParentForm.Text = string.Format("第{0}页查看第{1}排名，{2}", _fistPage, _firstRank, C加载需要标红突出.DocumentTitle);
             doc.LoadHtml(C加载需要标红突出.DocumentText);
             // Matches the container class exactly, trailing space included.
             var cols = doc.DocumentNode.SelectNodes("//div[@class='result c-container ']");
@@ -173,7 +173,8 @@ namespace SEO.UserControls
                     }
                 }
             }
-            doc.DocumentNode.SelectSingleNode(@"//div[@id='rs']").RemoveAllChildren();
+            if (doc.DocumentNode.SelectSingleNode(@"//div[@id='rs']") != null)
+                doc.DocumentNode.SelectSingleNode(@"//div[@id='rs']").RemoveAllChildren();
             var spans = doc.DocumentNode.SelectNodes(@"//span");
             if (spans != null)
             {
@@ -201,7 +202,7 @@ namespace SEO.UserControls
                 }
             }
 
-            if (doc.DocumentNode.SelectSingleNode(@"//a[@class='top-bar-home']").Attributes["href"] != null)
+            if (doc.DocumentNode.SelectSingleNode(@"//a[@class='top-bar-home']") != null && doc.DocumentNode.SelectSingleNode(@"//a[@class='top-bar-home']").Attributes["href"] != null)
             {
                 doc.DocumentNode.SelectSingleNode(@"//a[@class='top-bar-home']").Attributes["href"].Value = "/";
             }
