@@ -136,6 +136,8 @@ namespace Client.Tests
             Dictionary<string, Temp1> alpha = run("http://www.alpha.example"), beta;
             Assert.Equal("标题字数18,80个字以上正常", alpha["优化标题"].a2);
             Assert.Equal("无问题", alpha["sitemap.xml"].a3);
+            // one of the home page's two images has no alt text
+            Assert.Equal("有问题", alpha["Alt属性"].a3);
             // seo.html's snapshot has another title: its row shows the cache-versus-live view
             GridView shotView = Ui.Field<GridView>(shots, "bandedGridView");
             Assert.Equal(new[] { "http://www.alpha.example/seo.html:有变化", "http://www.alpha.example/:没变化", "http://www.alpha.example/news/1.html:没变化" },

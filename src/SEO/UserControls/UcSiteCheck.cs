@@ -87,6 +87,8 @@ namespace SEO.UserControls
         /// </summary>
         private void CheckSite()
         {
+            // The whole check works on the URL this run started with.
+            string Url = this.Url;
             if (string.IsNullOrEmpty(Url))
             {
                 return;
@@ -141,7 +143,7 @@ namespace SEO.UserControls
                 {
                     a1 = "Alt属性",
                     a2 = (report.NoAltImgCount > 0 ? "页面图片缺省Alt属性" : "图片质量OK") + " ",
-                    a3 = report.NoAltImgCount > 0 ? "无问题" : "有问题"
+                    a3 = report.NoAltImgCount > 0 ? "有问题" : "无问题"
                 });
                 list.Add(new Temp1()
                 {
@@ -222,6 +224,11 @@ namespace SEO.UserControls
                 // worker waits until the binding and column fitting finish.
                 this.Invoke((ThreadStart)delegate
                 {
+                    // A later search has replaced this one, so its rows are not shown.
+                    if (Url != this.Url)
+                    {
+                        return;
+                    }
                     gridControl1.DataSource = list;
                     gridView1.BestFitColumns();
                 });
