@@ -186,7 +186,7 @@ namespace Client.Tests
                 Search(safe, "barManager", url);
                 return Ui.Do(() => new[] { "lblState", "lblScore", "lblGuama", "lblLoudong" }.Select(n => Ui.Field<LabelControl>(safe, n).Text).ToArray());
             };
-            Assert.Equal(new[] { "危险，危险", "50分", "危险", "危险" }, run("www.gamma.example"));
+            Assert.Equal(new[] { "危险，危险", "50分", "危险", "安全" }, run("www.gamma.example"));
             Assert.Equal(new[] { "安全，安全", "100分", "安全", "安全" }, run("www.alpha.example"));
         }
 

@@ -81,15 +81,15 @@ namespace SEO.UserControls
                 // The score message is appended to the verdict, e.g. verdict "安全" with message m
                 // gives "安全，m".
                 lblState.Text = lblState.Text + "，" + _SiteSatateInfo.Data.score.msg;
-                lblLoudong.Text = _SiteSatateInfo.msg;//漏洞
-                lblPangzhu.Text = _SiteSatateInfo.Data.pangzhu.msg;//旁注
-                lblXujia.Text = _SiteSatateInfo.Data.xujia.msg;//虚假
-                lblGuama.Text = _SiteSatateInfo.Data.guama.msg;//挂马
-                lblCuangai.Text = _SiteSatateInfo.Data.cuangai.msg;//篡改
-                // Only violation is null-checked; a missing section elsewhere throws, and the
-                // catch logs it, keeping the labels already set.
+                lblLoudong.Text = _SiteSatateInfo.Data.loudong.msg;//漏洞
+                lblPangzhu.Text = _SiteSatateInfo.Data.pangzhu != null ? _SiteSatateInfo.Data.pangzhu.msg : "无数据";//旁注
+                lblXujia.Text = _SiteSatateInfo.Data.xujia != null ? _SiteSatateInfo.Data.xujia.msg : "无数据";//虚假
+                lblGuama.Text = _SiteSatateInfo.Data.guama != null ? _SiteSatateInfo.Data.guama.msg : "无数据";//挂马
+                lblCuangai.Text = _SiteSatateInfo.Data.cuangai != null ? _SiteSatateInfo.Data.cuangai.msg : "无数据";//篡改
+                // The section labels are null-checked; a missing loudong, score or data section
+                // throws, and the catch logs it, keeping the labels already set.
                 lblViolation.Text = _SiteSatateInfo.Data.violation != null ? _SiteSatateInfo.Data.violation.msg : "无数据"; //违规
-                lblGoogle.Text = _SiteSatateInfo.Data.google.msg;//谷歌
+                lblGoogle.Text = _SiteSatateInfo.Data.google != null ? _SiteSatateInfo.Data.google.msg : "无数据";//谷歌
 
             }
             catch (Exception ex)
