@@ -68,10 +68,20 @@ namespace SEO.UserControls
             var tmp = BLL.Whois.GetWhois(keyword);
 
             // Controls must be updated on their owning thread, so the text is set through Invoke.
-            this.Invoke(new ThreadStart(() =>
+            // The panel may have been closed while the lookup was running; the result is then dropped.
+            try
             {
-                lb_Web.Text = tmp;
-            }));
+                this.Invoke(new ThreadStart(() =>
+                {
+                    lb_Web.Text = tmp;
+                }));
+            }
+            catch (System.ObjectDisposedException)
+            {
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
         }
 
         protected override void Dispose(bool disposing)
