@@ -601,6 +601,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页四
 
               string mytype4 = "首页四";
+              b = "";
 		    	string xx_cont4 = "";
 			 	string xx_title4 = "";
 			 	string fabu_date = "";
@@ -626,7 +627,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4 = xx_cont4 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4 = xx_cont4 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -650,6 +651,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页五
 
               mytype4 = "首页五";
+              b = "";
 		    string xx_cont4_5 = "";
 			string xx_title4_5 = "";
 
@@ -673,7 +675,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_5 = xx_cont4_5 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_5 = xx_cont4_5 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -697,6 +699,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页六
 
               mytype4 = "首页六";
+              b = "";
 		    string xx_cont4_6 = "";
 			string xx_title4_6 = "";
 
@@ -720,7 +723,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_6 = xx_cont4_6 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_6 = xx_cont4_6 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -744,6 +747,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页七
 
               mytype4 = "首页七";
+              b = "";
 		    string xx_cont4_7 = "";
 			string xx_title4_7 = "";
 
@@ -767,7 +771,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_7 = xx_cont4_7 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_7 = xx_cont4_7 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -791,6 +795,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页八
 
               mytype4 = "首页八";
+              b = "";
 		    string xx_cont4_8 = "";
 			string xx_title4_8 = "";
 
@@ -814,7 +819,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_8 = xx_cont4_8 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_8 = xx_cont4_8 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -838,6 +843,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页九
 
               mytype4 = "首页九";
+              b = "";
 		    string xx_cont4_9 = "";
 			string xx_title4_9 = "";
 
@@ -861,7 +867,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_9 = xx_cont4_9 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_9 = xx_cont4_9 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -885,6 +891,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十
 
               mytype4 = "首页十";
+              b = "";
 		    string xx_cont4_10 = "";
 			string xx_title4_10 = "";
 
@@ -908,7 +915,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_10 = xx_cont4_10 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_10 = xx_cont4_10 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -932,6 +939,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十一
 
               mytype4 = "首页十一";
+              b = "";
 		    string xx_cont4_11 = "";
 			string xx_title4_11 = "";
 
@@ -955,7 +963,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_11 = xx_cont4_11 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_11 = xx_cont4_11 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -979,6 +987,7 @@ SiteDatabase mydb = new SiteDatabase();
 			 //   首页十二
 
               mytype4 = "首页十二";
+              b = "";
 		    string xx_cont4_12 = "";
 			string xx_title4_12 = "";
 
@@ -1002,7 +1011,7 @@ SiteDatabase mydb = new SiteDatabase();
 		    t1 = DateTime.Parse(fabu_date);
 		     fabu_date = t1.ToString("MM-dd");
 
-		     xx_cont4_12 = xx_cont4_12 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + "  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
+		     xx_cont4_12 = xx_cont4_12 + "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\"  href=http://" + SiteDomain + ArticleUrl + ">" + xx_title + "</A></LI>\r\n";
 
 		}
 
@@ -1025,6 +1034,7 @@ SiteDatabase mydb = new SiteDatabase();
 
      //第六个调用读取内容
 		 mytype4 = "首页一1";
+		 b = "";
 		 string xx_content = "";
 		 string find_content = "";
 		 string test1 = "";
@@ -1051,12 +1061,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1067,7 +1077,7 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
 			   test2 = test1.Substring(0,i) + "......";
 			   }
@@ -1103,7 +1113,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   xx_content = xx_content +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}
@@ -1199,6 +1209,7 @@ SiteDatabase mydb = new SiteDatabase();
 		 // 第七个调用读取第二个信息内容
 
 		     string mytype4_1 = "首页一2";
+		     b = "";
 
 			string find_content4_1 = "";
 			 xx_title4 = "";
@@ -1222,12 +1233,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1238,7 +1249,7 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
 			   test2 = test1.Substring(0,i) + "......";
 			   }
@@ -1273,7 +1284,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   p_content4_1 = p_content4_1 +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}
@@ -1366,6 +1377,7 @@ SiteDatabase mydb = new SiteDatabase();
 		 // 第八个调用读取第三个信息内容
 
 		     string mytype4_2 = "首页一3";
+		     b = "";
 
 			string find_content4_2 = "";
 			  xx_title4 = "";
@@ -1389,12 +1401,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   rdxx4["xx_title"].ToString().Trim();
 
 			   test1 = rdxx4["xx_cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1405,9 +1417,9 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
-			   test2 = test1.Substring(1,i) + "......";
+			   test2 = test1.Substring(0,i) + "......";
 			   }
 
 			    test2  = test2 + "<br>" + "<a href=http://" + SiteDomain + ArticleUrl + ">查看详细</A>";
@@ -1440,7 +1452,7 @@ SiteDatabase mydb = new SiteDatabase();
 
 			   p_content4_2 = p_content4_2 +
 
-		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=" + xx_title + " href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
+		 "<LI><SPAN>" + fabu_date + "</SPAN>" + "<A title=\"" + HttpUtility.HtmlAttributeEncode(xx_title) + "\" href=http://" + SiteDomain + xx_dir + ">" + xx_title + "</A></LI>\r\n";
 
 			}
 		}
@@ -1532,6 +1544,7 @@ SiteDatabase mydb = new SiteDatabase();
 			    // 第九个调用
 
 		     string p_content4_4 = "";
+		     b = "";
 			string find_content4_4 = "";
 			  xx_title4 = "";
 
@@ -1553,12 +1566,12 @@ SiteDatabase mydb = new SiteDatabase();
 		       xx_title =   HttpUtility.HtmlEncode(rdxx4["title"].ToString().Trim());
 
 			   test1 = rdxx4["cont"].ToString().Trim();
-		 test1 = test1.Replace("<br />","^");
-		 test1 = test1.Replace("</p>","~");
+		 test1 = test1.Replace("<br />","\u0001");
+		 test1 = test1.Replace("</p>","\u0003");
 		 test1 = test1.Replace("<p>","≮");
 		 test1 = mydb.RemoveHTML(test1);
-		 test1 = test1.Replace("^","<br />");
-		 test1 = test1.Replace("~","</p>");
+		 test1 = test1.Replace("\u0001","<br />");
+		 test1 = test1.Replace("\u0003","</p>");
 		 test1 = test1.Replace("≮","<p>");
 
 			    int i = test1.Length - 100;
@@ -1569,9 +1582,9 @@ SiteDatabase mydb = new SiteDatabase();
 			   else
 			   {
 			   if(i <= 0)
-				 i = test1.Length - 1;
+				 i = Math.Max(test1.Length - 1, 0);
 
-			   test2 = test1.Substring(1,i) + "......";
+			   test2 = test1.Substring(0,i) + "......";
 			   }
 
 			    test2  = test2 + "<br>" + "<a href=http://" + SiteDomain + ArticleUrl + ">查看详细</A>";

@@ -81,7 +81,7 @@ namespace QaForum
              xx_dir="../"+tb_p_etype.Text.Trim()+"/";
              if(FileNameText.Text.Trim()=="")
              {
-               FileNameWithExt=System.DateTime.Now.ToString("hhmmss").Trim()+".htm";
+               FileNameWithExt=System.DateTime.Now.ToString("HHmmss").Trim()+".htm";
              }
              else
              {
@@ -305,6 +305,7 @@ namespace QaForum
 		       {
 			       c.Append(line1 + "\r\n");
 		       }
+		       sr1.Close();
 		
 				
  	        }
@@ -323,6 +324,7 @@ namespace QaForum
 		       {
 			       c1.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -341,6 +343,7 @@ namespace QaForum
 		       {
 			       c2.Append(line2 + "\r\n");
 		       }
+		       sr2.Close();
 		
 				
  	        }
@@ -628,7 +631,7 @@ namespace QaForum
                  string p_type=dr1x["p_type"].ToString().Trim()+"-"+p2_type;
                  string fdate=dr1x["fabu_date"].ToString().Trim();
                  string p2_cont1=dr1x["p2_cont"].ToString().Trim();
-                 int lt11=p2_cont1.Length+10;
+                 int lt11=p2_cont1.Length;
                  if(lt11>=170)
                  {
                   p2_cont1=p2_cont1.Substring(0,170);
@@ -716,6 +719,7 @@ namespace QaForum
              cn32.Close();
 
              string id1b="首页四";
+             p_htm="";
              string xx_mulu1="";
              string find_key4="";
              OleDbConnection cn14 = new OleDbConnection(q1.sCon);
@@ -734,7 +738,7 @@ namespace QaForum
                  find_key4=dr14["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr14.Close();
@@ -750,6 +754,7 @@ namespace QaForum
              c2.Replace("$4c-t",find_key4);
 
              string id1b5="首页五";
+             p_htm="";
              string xx_mulu5="";
              string find_key5="";
              OleDbConnection cn15 = new OleDbConnection(q1.sCon);
@@ -768,7 +773,7 @@ namespace QaForum
                  find_key5=dr15["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr15.Close();
@@ -784,6 +789,7 @@ namespace QaForum
              c2.Replace("$5c-t",find_key5);
 
              string id1b6="首页六";
+             p_htm="";
              string xx_mulu6="";
              string find_key6="";
              OleDbConnection cn16 = new OleDbConnection(q1.sCon);
@@ -802,7 +808,7 @@ namespace QaForum
                  find_key6=dr16["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr16.Close();
@@ -843,11 +849,11 @@ namespace QaForum
                   c11pic=dr11["xx_cont"].ToString().Trim();
                   c11pic=c11pic.Replace("<br />","^");
                   c11pic=c11pic.Replace("</p>","~");
-                  c11pic=c11pic.Replace("<p>","#");
+                  c11pic=c11pic.Replace("<p>","#p#");
                   c11pic=q1.RemoveHTML(c11pic);
                   c11pic=c11pic.Replace("^","<br />");
                   c11pic=c11pic.Replace("~","</p>");
-                  c11pic=c11pic.Replace("#","<p>");
+                  c11pic=c11pic.Replace("#p#","<p>");
  
                   int zs=c11pic.Length-100;
                   string fh1111="";
@@ -857,7 +863,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1111= c11pic.Substring(1,zs)+"......";
+                   fh1111= c11pic.Substring(0,zs>0?zs:c11pic.Length)+"......";
                   }
                   fh1111=fh1111+"<br><a href=http://"+SiteDomain+xx_dir+">查看详细</A>";
                  find_key1=dr11["find_key"].ToString().Trim();
@@ -875,7 +881,7 @@ namespace QaForum
                  string fdate=dr11["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c1=new_c1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c1=new_c1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                }
                }
              }
@@ -959,11 +965,11 @@ namespace QaForum
                   c2pic=dr12["xx_cont"].ToString().Trim();
                   c2pic=c2pic.Replace("<br />","^");
                   c2pic=c2pic.Replace("</p>","~");
-                  c2pic=c2pic.Replace("<p>","#");
+                  c2pic=c2pic.Replace("<p>","#p#");
                   c2pic=q1.RemoveHTML(c2pic);
                   c2pic=c2pic.Replace("^","<br />");
                   c2pic=c2pic.Replace("~","</p>");
-                  c2pic=c2pic.Replace("#","<p>");
+                  c2pic=c2pic.Replace("#p#","<p>");
  
  
                   int zs=c2pic.Length-100;
@@ -974,7 +980,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1112= c2pic.Substring(1,zs)+"......";
+                   fh1112= c2pic.Substring(0,zs>0?zs:c2pic.Length)+"......";
                   }
                   fh1112=fh1112+"<br><a href=http://"+SiteDomain+ItemUrl+">查看详细</A>";
  
@@ -998,7 +1004,7 @@ namespace QaForum
                  string fdate=dr12["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c21=new_c21+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c21=new_c21+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                
                }
 
@@ -1085,11 +1091,11 @@ namespace QaForum
                 c2pic=dr13["xx_cont"].ToString().Trim();
                   c2pic=c2pic.Replace("<br />","^");
                   c2pic=c2pic.Replace("</p>","~");
-                  c2pic=c2pic.Replace("<p>","#");
+                  c2pic=c2pic.Replace("<p>","#p#");
                   c2pic=q1.RemoveHTML(c2pic);
                   c2pic=c2pic.Replace("^","<br />");
                   c2pic=c2pic.Replace("~","</p>");
-                  c2pic=c2pic.Replace("#","<p>");
+                  c2pic=c2pic.Replace("#p#","<p>");
  
  
                   int zs=c2pic.Length-100;
@@ -1100,7 +1106,7 @@ namespace QaForum
                   }
                   else
                   {
-                   fh1113= c2pic.Substring(1,zs)+"......";
+                   fh1113= c2pic.Substring(0,zs>0?zs:c2pic.Length)+"......";
                   }
                   fh1113=fh1113+"<br><a href=http://"+SiteDomain+ItemUrl+">查看详细</A>";
  
@@ -1122,7 +1128,7 @@ else
                  string fdate=dr13["fabu_date"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 new_c31=new_c31+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
+                 new_c31=new_c31+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\" href=http://"+SiteDomain+xx_dir+">"+xx_title+"</A></LI>\r\n";
                }
 
 
@@ -1390,6 +1396,7 @@ else
 		       {
 			       c.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -1589,7 +1596,7 @@ else
                  string p_type=dr1xp["p_type"].ToString().Trim()+"-"+p2_type;
                  string fdate=dr1xp["fabu_date"].ToString().Trim();
                  string p2_cont1=dr1xp["p2_cont"].ToString().Trim();
-                 int lt11=p2_cont1.Length+10;
+                 int lt11=p2_cont1.Length;
                  if(lt11>=170)
                  {
                   p2_cont1=p2_cont1.Substring(0,170);
@@ -1631,7 +1638,7 @@ else
                {
                int j122=0;
                j122=0;
-               if((hiv+4)>TotalPages)
+               if((hiv+PageLinkCount-1)>TotalPages)
                {
                j122=TotalPages;
                k12=TotalPages-PageLinkCount+1;
@@ -1645,7 +1652,7 @@ else
                }
                else
                {
-               j122=hiv+4;
+               j122=hiv+PageLinkCount-1;
                k12=hiv;
 
                for(;k12<=j122;k12++)
@@ -1668,9 +1675,9 @@ else
                j121=hiv-1;
                }
                int j12z=0;
-               if(k12<=TotalPages)
+               if(hiv<TotalPages)
                {
-               j12z=TotalPages;
+               j12z=hiv+1;
                
                }
                else
@@ -1729,6 +1736,7 @@ else
              cn32.Close();
 
              string id1b="首页四";
+             p_htm="";
              string xx_mulu1="";
              string find_key4="";
              OleDbConnection cn14 = new OleDbConnection(q1.sCon);
@@ -1747,7 +1755,7 @@ else
                  find_key4=dr14["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu1=xx_mulu1+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr14.Close();
@@ -1758,6 +1766,7 @@ else
              c.Replace("$4c-t",find_key4);
 
              string id1b5="首页五";
+             p_htm="";
              string xx_mulu5="";
              string find_key5="";
              OleDbConnection cn15 = new OleDbConnection(q1.sCon);
@@ -1776,7 +1785,7 @@ else
                  find_key5=dr15["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu5=xx_mulu5+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr15.Close();
@@ -1788,6 +1797,7 @@ else
              c.Replace("$5c-t",find_key5);
 
              string id1b6="首页六";
+             p_htm="";
              string xx_mulu6="";
              string find_key6="";
              OleDbConnection cn16 = new OleDbConnection(q1.sCon);
@@ -1806,7 +1816,7 @@ else
                  find_key6=dr16["find_key"].ToString().Trim();
                  System.DateTime ft=System.DateTime.Parse(fdate);
                  fdate=ft.ToString("MM-dd");
-                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title="+xx_title+"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
+                 xx_mulu6=xx_mulu6+"<LI><SPAN>"+fdate+"</SPAN><A title=\""+HttpUtility.HtmlAttributeEncode(xx_title)+"\"  href=http://"+SiteDomain+ItemUrl+">"+xx_title+"</A></LI>\r\n";
                }
              }
              dr16.Close();
@@ -1893,7 +1903,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
                   string au1="Alex Sample";
                   uu1="/"+p_etype1+"/"+xx_website1;
                   fabu_date1=System.DateTime.Parse(fabu_date1).ToString("yyyy-MM-dd-hhmmss");
-                   RssItems=RssItems+"<item>\r\n<title>"+ftt+"</title>\r\n<author>"+au1+"</author>\r\n<link>http://"+SiteDomain+uu1+"</link>\r\n<pubDate>"+fabu_date1+"</pubDate>\r\n<guid>http://"+SiteDomain+uu1+"</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>"+ftt+"</div><div align=left>"+p2_cont1+"...</p></div>]]></description>\r\n<category>"+keyword1+"</category>\r\n</item>\r\n";
+                   RssItems=RssItems+"<item>\r\n<title>"+HttpUtility.HtmlEncode(ftt)+"</title>\r\n<author>"+au1+"</author>\r\n<link>http://"+SiteDomain+uu1+"</link>\r\n<pubDate>"+fabu_date1+"</pubDate>\r\n<guid>http://"+SiteDomain+uu1+"</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>"+ftt+"</div><div align=left>"+p2_cont1+"...</p></div>]]></description>\r\n<category>"+HttpUtility.HtmlEncode(keyword1)+"</category>\r\n</item>\r\n";
 
                
                }
@@ -1924,7 +1934,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
                   string au1="Alex Sample";
                   uu1="/"+p_etype1+"/"+xx_website1;
                   fabu_date1=System.DateTime.Parse(fabu_date1).ToString("yyyy-MM-dd-hhmmss");
-                   RssItems="<channel>\r\n<title>"+ftt+"</title>\r\n<link>http://"+SiteDomain+uu1+"</link>\r\n<description>"+description1+"</description>\r\n<generator>Sample Works Seo 2009</generator>\r\n<language>zh-CN</language>\r\n<copyright>Copyright marketing-sample.example Some Rights Reserved.</copyright>\r\n<pubDate>"+fabu_date1+"</pubDate>\r\n"+RssItems+"<item>\r\n<title>企业网络营销策划专家</title>\r\n<author>Alex Sample</author>\r\n<link>http://www.marketing-sample.example/z_blog/catalog.asp?cate=15</link>\r\n<pubDate>2004-12-10-024122</pubDate>\r\n<guid>http://www.marketing-sample.example/z_blog/catalog.asp?cate=15</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>企业网络营销策划专家</div>\r\n<div align=left>\r\n专家简介:\r\n创办外贸类垂直跟单网,从事企业跟单流程管理,企业跟单管理系统的研究与开发,\r\n提供丰富的跟单行业的信息,帮助企业解决跟单过程中的大事,杂事,琐碎事,使跟单更加轻松;\r\n04年以来,致力于网络策划、网络营销与网络推广方面的研究与实践,立志于为企业制作真正的网络营销站点，使网站成为企业的直接赢利工具，为企业带来直接的业务与利润。\r\n成功网站:\r\n1.示例网 www.trade-sample.example;\r\n2.营销型企业网站 www.marketing-sample.example;\r\n3.联系方式:13800000000,0571-00000000;\r\n4.QQ:10000000;msn:msn@trade-sample.example.\r\n</div>]]></description>\r\n<category>企业网络营销策划</category>\r\n</item>\r\n</channel>\r\n</rss>\r\n";
+                   RssItems="<channel>\r\n<title>"+HttpUtility.HtmlEncode(ftt)+"</title>\r\n<link>http://"+SiteDomain+uu1+"</link>\r\n<description>"+description1+"</description>\r\n<generator>Sample Works Seo 2009</generator>\r\n<language>zh-CN</language>\r\n<copyright>Copyright marketing-sample.example Some Rights Reserved.</copyright>\r\n<pubDate>"+fabu_date1+"</pubDate>\r\n"+RssItems+"<item>\r\n<title>企业网络营销策划专家</title>\r\n<author>Alex Sample</author>\r\n<link>http://www.marketing-sample.example/z_blog/catalog.asp?cate=15</link>\r\n<pubDate>2004-12-10-024122</pubDate>\r\n<guid>http://www.marketing-sample.example/z_blog/catalog.asp?cate=15</guid>\r\n<description><![CDATA[<div class=STYLE2 align=center>企业网络营销策划专家</div>\r\n<div align=left>\r\n专家简介:\r\n创办外贸类垂直跟单网,从事企业跟单流程管理,企业跟单管理系统的研究与开发,\r\n提供丰富的跟单行业的信息,帮助企业解决跟单过程中的大事,杂事,琐碎事,使跟单更加轻松;\r\n04年以来,致力于网络策划、网络营销与网络推广方面的研究与实践,立志于为企业制作真正的网络营销站点，使网站成为企业的直接赢利工具，为企业带来直接的业务与利润。\r\n成功网站:\r\n1.示例网 www.trade-sample.example;\r\n2.营销型企业网站 www.marketing-sample.example;\r\n3.联系方式:13800000000,0571-00000000;\r\n4.QQ:10000000;msn:msn@trade-sample.example.\r\n</div>]]></description>\r\n<category>企业网络营销策划</category>\r\n</item>\r\n</channel>\r\n</rss>\r\n";
 
                
                }
@@ -1953,6 +1963,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
 		       {
 			       c2.Append(line + "\r\n");
 		       }
+		       sr.Close();
 		
 				
  	        }
@@ -2046,7 +2057,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
             b=b.Replace("<br />","^");
             b=b.Replace("<br>","§");
             b=b.Replace("</p>","~"); 
-            b=b.Replace("<p>","#");
+            b=b.Replace("<p>","#p#");
             b=b.Replace("<img","***");    
             b=b.Replace("<a","&&&");    
             b=b.Replace("src","%%%");    
@@ -2059,7 +2070,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
             b=b.Replace("^","<br />");
             b=b.Replace("§","<br>");
             b=b.Replace("~","</p>");
-            b=b.Replace("#","<p>");
+            b=b.Replace("#p#","<p>");
             b=b.Replace("***","<img"); 
             b=b.Replace("&&&","<a"); 
             b=b.Replace("%%%","src");    

@@ -76,6 +76,7 @@ namespace QaForum
                           {
                               _htmlCode.Append(old_str + "\r\n");
                           }
+                          objfile.Close();
 					    
 				    }
 				    catch (Exception ee)
@@ -160,9 +161,9 @@ namespace QaForum
 				
 				    //开始排除
 				    key_rvs=txtNewsContent.Trim().ToString();
-				    key_rvs=key_rvs.Replace("<br />","^");
-				    key_rvs=key_rvs.Replace("<br>","§");
-				    key_rvs=key_rvs.Replace("</p>","~");
+				    key_rvs=key_rvs.Replace("<br />","\u0001");
+				    key_rvs=key_rvs.Replace("<br>","\u0002");
+				    key_rvs=key_rvs.Replace("</p>","\u0003");
 				    key_rvs=key_rvs.Replace("<p>","≮");
 				    key_rvs=key_rvs.Replace("<img","***");
 				    key_rvs=key_rvs.Replace("<a","&&&");
@@ -184,9 +185,9 @@ namespace QaForum
                     //清除所有的HTML标签
                     key_rvs = qyssdbtemp.RemoveHTML(key_rvs);
 
-                    key_rvs=key_rvs.Replace("^","<br />");
-				    key_rvs=key_rvs.Replace("§","<br>");
-				    key_rvs=key_rvs.Replace("~","</p>");
+                    key_rvs=key_rvs.Replace("\u0001","<br />");
+				    key_rvs=key_rvs.Replace("\u0002","<br>");
+				    key_rvs=key_rvs.Replace("\u0003","</p>");
 				    key_rvs=key_rvs.Replace("≮","<p>");
 				    key_rvs=key_rvs.Replace("***","<img");
 				    key_rvs=key_rvs.Replace("&&&","<a");
@@ -483,6 +484,7 @@ namespace QaForum
 				     string date65="";
 				     string find_key_5 = "";
 				     string now_m_d = "";
+				     s6 = "";
 				     OleDbConnection conn65 = new OleDbConnection(qyssdbtemp.sCon); 
 					    string cmdText65="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xn65 + "' " ;
 					    OleDbCommand cmd65 = new OleDbCommand(cmdText65, conn65);
@@ -517,6 +519,7 @@ namespace QaForum
                      string title66 = "";
                      string date66 = "";
                      string find_key_6 = "";
+                     s6 = "";
                      OleDbConnection conn66 = new OleDbConnection(qyssdbtemp.sCon);
                      string cmdText66 = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xn66 + "' ";
                      OleDbCommand cmd66 = new OleDbCommand(cmdText66, conn66);
@@ -566,6 +569,10 @@ namespace QaForum
                     }
                     catch
                     {
+                        if (streamwrite != null)
+                        {
+                            try { streamwrite.Close(); } catch { }
+                        }
                         Response.Write("<script>alert(\"出错啦!..信息内页..请重新登录.\"" + "+'"+outfilename_wap+"')</script>");
                     }
 				     } //while (nwReader.Read()) 

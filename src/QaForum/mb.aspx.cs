@@ -78,6 +78,7 @@ namespace QaForum
                         string str;
                         while ((str = sr.ReadLine()) != null)
                             html.Append(str + "\r\n");
+                        sr.Close();
                     }
                     catch (Exception e)
                     {
@@ -335,7 +336,7 @@ namespace QaForum
                 if (p == 1) tj = 1;
                     else tj = p - 1;
                 int tj2 = 0;
-                if (j <= PageCount) tj2 = PageCount;
+                if (p < PageCount) tj2 = p + 1;
                 else
                 {
                     tj2 = PageCount - 1; if (tj2 < PageCount) tj2 = PageCount;
@@ -395,6 +396,7 @@ namespace QaForum
                 string xx_type ="首页四";  
                 string cc = "";//资讯
                 string ke = "";
+                dt = "";
                 OleDbConnection xx_index_tb = new OleDbConnection(qy.sCon);
                 string xx_index = "select top 8 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xx_indexcmd = new OleDbCommand(xx_index, xx_index_tb);
@@ -427,6 +429,7 @@ namespace QaForum
             xx_type ="首页五";  
                 cc = "";//资讯
                 ke = "";
+                dt = "";
                 OleDbConnection xx2_tb = new OleDbConnection(qy.sCon);
                 xx_index = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xxcmd2 = new OleDbCommand(xx_index, xx2_tb);
@@ -458,6 +461,7 @@ namespace QaForum
             xx_type ="首页六";  
                 cc = "";//资讯
                 ke = "";
+                dt = "";
                 OleDbConnection xx3_tb = new OleDbConnection(qy.sCon);
                 xx_index = "select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '" + xx_type + "' ";
                 OleDbCommand xxcmd3 = new OleDbCommand(xx_index, xx3_tb);
@@ -519,6 +523,8 @@ namespace QaForum
                 }                 
 		}
 	   }
+            reader6.Close();
+            pb_type_tb.Close();
     }
     }
 }

@@ -51,6 +51,8 @@ namespace QaForum
 					{
 						Response.Write("无权限创建目录."); 
 						Response.Write(objI.Message); 
+						myQueryReader.Close();   
+						objConnection.Close();  
 						Response.End();
 						return;
 					}  
@@ -105,6 +107,7 @@ namespace QaForum
 							{
 								strHtmlStr.Append(nowLine+"\r\n");
 							}
+							readFile.Close(); 
 						}
 						catch (Exception objException)
 						{
@@ -384,8 +387,8 @@ namespace QaForum
 								up_num = k-1;
 
 							int down_num = 0;
-							if (num2 <= PageCount)
-								down_num = PageCount;
+							if (k < PageCount)
+								down_num = k+1;
 							else
 							{
 								down_num = PageCount-1;
@@ -429,9 +432,9 @@ namespace QaForum
 									string keyword = "";
 									string keyurl = "";
 									content = con.Trim();
-									content = content.Replace("<br />","^"); 
-									content = content.Replace("<br>","§");  
-									content = content.Replace("</p>","~"); 
+									content = content.Replace("<br />","\u0001"); 
+									content = content.Replace("<br>","\u0002");  
+									content = content.Replace("</p>","\u0003"); 
 									content = content.Replace("<p>","≮");  
 									content = content.Replace("<img","***");  
 									content = content.Replace("<a","&&&");  
@@ -453,9 +456,9 @@ namespace QaForum
 									content = cn.RemoveHTML(content);
 									
 									
-									content = content.Replace("^","<br />");  
-									content = content. Replace("§","<br>");  
-									content = content.Replace("~","</p>"); 
+									content = content.Replace("\u0001","<br />");  
+									content = content. Replace("\u0002","<br>");  
+									content = content.Replace("\u0003","</p>"); 
 									content = content.Replace("≮","<p>");  
 									content = content.Replace("***","<img");  
 									content = content.Replace("&&&","<a");  
@@ -531,6 +534,7 @@ namespace QaForum
 							xx_type= "首页五"; 
 							string index_5c = ""; 
 							string key_5c = "";
+							sub_dir = "";
 							OleDbConnection cnns7=new OleDbConnection(cn.sCon);  
 							string sqlq7="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq7=new OleDbCommand(sqlq7,cnns7); 
@@ -559,6 +563,7 @@ namespace QaForum
 							xx_type= "首页六"; 
 							string index_6c = ""; 
 							string key_6c = "";
+							sub_dir = "";
 							OleDbConnection cnns5=new OleDbConnection(cn.sCon);  
 							string sqlq5="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq5=new OleDbCommand(sqlq5,cnns5); 
@@ -590,6 +595,7 @@ namespace QaForum
 							xx_type= "首页五"; 
 							string index_5c = ""; 
 							string key_5c = "";
+							sub_dir = "";
 							OleDbConnection cnns3=new OleDbConnection(cn.sCon);  
 							string sqlq3="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq3=new OleDbCommand(sqlq3,cnns3); 
@@ -619,6 +625,7 @@ namespace QaForum
 							xx_type= "首页六"; 
 							string index_6c = ""; 
 							string key_6c = "";
+							sub_dir = "";
 							OleDbConnection cnns4=new OleDbConnection(cn.sCon);  
 							string sqlq4="select top 5 xx_title,xx_website,fabu_date,find_key,mulu from xx_index where xx_type = '"+xx_type+"' ";  
 							OleDbCommand cmsq4=new OleDbCommand(sqlq4,cnns4); 

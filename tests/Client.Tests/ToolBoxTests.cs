@@ -136,6 +136,8 @@ namespace Client.Tests
             Dictionary<string, Temp1> alpha = run("http://www.alpha.example"), beta;
             Assert.Equal("标题字数18,80个字以上正常", alpha["优化标题"].a2);
             Assert.Equal("无问题", alpha["sitemap.xml"].a3);
+            // one of the home page's two images has no alt text
+            Assert.Equal("有问题", alpha["Alt属性"].a3);
             // seo.html's snapshot has another title: its row shows the cache-versus-live view
             GridView shotView = Ui.Field<GridView>(shots, "bandedGridView");
             Assert.Equal(new[] { "http://www.alpha.example/seo.html:有变化", "http://www.alpha.example/:没变化", "http://www.alpha.example/news/1.html:没变化" },
@@ -143,7 +145,7 @@ namespace Client.Tests
             Ui.Post(() => CellClick(Ui.Field<GridControl>(shots, "gridControl"), Ui.Field<GridColumn>(shots, "colShowError"), 0));
             Assert.True(Ui.WaitFor(() => Ui.OpenForm<BaseForm>() != null && Ui.OpenForm<BaseForm>().Visible));
             UcCacheInfo cache = Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<UcCacheInfo>().Single());
-            Assert.Equal(new[] { "seo服务_阿尔法网络", "seo优化服务_阿尔法网络" }, Ui.Do(() => new[] { "textboxCacheTitle", "textboxWebTitle" }.Select(n => Ui.Field<MemoEdit>(cache, n).Text).ToArray()));
+            Assert.Equal(new[] { "SEO服务_阿尔法网络", "SEO优化服务_阿尔法网络" }, Ui.Do(() => new[] { "textboxCacheTitle", "textboxWebTitle" }.Select(n => Ui.Field<MemoEdit>(cache, n).Text).ToArray()));
             Ui.Do(() => Ui.OpenForm<BaseForm>().Close());
 
             beta = run("http://www.beta.example");
@@ -184,7 +186,7 @@ namespace Client.Tests
                 Search(safe, "barManager", url);
                 return Ui.Do(() => new[] { "lblState", "lblScore", "lblGuama", "lblLoudong" }.Select(n => Ui.Field<LabelControl>(safe, n).Text).ToArray());
             };
-            Assert.Equal(new[] { "危险，危险", "50分", "危险", "危险" }, run("www.gamma.example"));
+            Assert.Equal(new[] { "危险，危险", "50分", "危险", "安全" }, run("www.gamma.example"));
             Assert.Equal(new[] { "安全，安全", "100分", "安全", "安全" }, run("www.alpha.example"));
         }
 
@@ -197,6 +199,20 @@ namespace Client.Tests
                 Search(whois, "bar", site[0]);
                 Assert.True(Ui.WaitFor(() => Ui.Field<LabelControl>(whois, "lb_Web").Text.Contains("Registrant Organization: " + site[1])));
             }
+        }
+
+        [Fact]
+        public void TheAddressListOffersASiteAddressThatWasChanged()
+        {
+            UcWhois whois = Show<UcWhois>();
+            BaseBarManager bar = Ui.Field<BaseBarManager>(whois, "bar");
+            Func<string, object[]> open = site =>
+            {
+                ClientConfig.Instance.BaseConfig.UrlList = new List<UrlInfo> { new UrlInfo { Url = site } };
+                return Ui.Do(() => { Ui.Call(bar, "tbx_url_ItemClick", null, null); return ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)bar.tbx_url.Edit).Items.Cast<object>().ToArray(); });
+            };
+            open("www.alpha.example");
+            Assert.Equal(new object[] { "http://www.beta.example" }, open("www.beta.example"));
         }
 
         [Fact]
@@ -247,6 +263,8 @@ namespace Client.Tests
                 return Ui.Do(() => Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, link)).OrderBy(l => l).ToArray());
             };
             Assert.Equal(new[] { "http://www.beta.example/", "http://www.delta.example/", "http://www.gamma.example/" }, run("alpha.example"));
+            // an address typed in full-width letters is looked up as its half-width form
+            Assert.Equal(new[] { "http://www.alpha.example/", "http://www.delta.example/" }, run("ｂｅｔａ.example"));
             Assert.Equal(new[] { "http://www.alpha.example/", "http://www.delta.example/" }, run("beta.example"));
             Assert.Equal("URL：beta.example 总链接数：2 当前页数：第 1 页，总页数：1", Ui.Do(() => view.GroupPanelText));
             Ui.Do(() => Ui.Field<BarEditItem>(links, "BarEditPage").EditValue = "[1]");

@@ -71,6 +71,44 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void KeyHotSkipsARelatedWordWhoseLinkHasNoStrongText()
+        {
+            ThroughProxy((request, body) => "<ul class=\"word-list\"><li><a href=\"#\">seo优化</a><span class=\"cos_rate\">10</span></li>" +
+                                            "<li><a href=\"#\">seo</a><span class=\"cos_rate\">2480</span></li></ul>",
+                () => Assert.Equal(2480, Baidu.GetKeyHot("seo")));
+        }
+
+        [Fact]
+        public void MobileBaiduFollowsTheNextPageLinkAndCountsAHundredAPage()
+        {
+            Func<string, string> result = site => "<div><h3><a href=\"http://" + site + "/\">T</a></h3><div>x</div><div><div><cite>" + site + "/</cite><span>2014-05-03</span></div></div></div>";
+            Func<int, string> link = pn => "<a class=\"n\" href=\"/s?usm=4&amp;rn=100&amp;ie=utf-8&amp;wd=seo&amp;pn=" + pn + "\">" + pn + "</a>";
+            ThroughProxy((request, body) =>
+            {
+                int pn = int.Parse(request.QueryString["pn"]);
+                string list = pn == 200 ? result("www.example.com") : string.Concat(System.Linq.Enumerable.Repeat(result("www.other.com"), 100));
+                return "<div id=\"content_left\">" + list + "</div><div class=\"page\">" + (pn > 0 ? link(pn - 100) : "") + link(pn + 100) + "</div>";
+            }, () =>
+            {
+                string error = "";
+                Assert.Equal(201, new BLL.Mbaidu().GetBaiduModelRank("seo", "www.example.com", ref error).Rank);
+            });
+        }
+
+        [Fact]
+        public void So360AsksForEachResultPageOnce()
+        {
+            var pages = new List<string>();
+            ThroughProxy((request, body) =>
+            {
+                pages.Add(request.QueryString["pn"]);
+                string site = request.QueryString["pn"] == "3" ? "www.example.com" : "www.other.com";
+                return "<span class=\"nums\">30</span><ul><li class=\"res-list\"><h3><a href=\"http://" + site + "/\">T</a></h3></li></ul>";
+            }, () => Assert.Equal(21, new So().GetRankInfo("seo", "example.com").Rank));
+            Assert.Equal(new[] { null, "2", "3" }, pages);
+        }
+
+        [Fact]
         public void BaiduReadsRankCountAndSnapshotDateFromAResultPage()
         {
             Baidu baidu = new Baidu();
@@ -98,6 +136,25 @@ namespace Libs.Tests
             Assert.Equal("http://www.a.com/x", link.Url);
             Assert.Equal("http://cache/1", link.CacheUrl);
             Assert.Equal(new DateTime(2013, 5, 6), link.ShotTime);
+        }
+
+        [Fact]
+        public void SnapshotSomeDaysOldIsDatedThatManyDaysBack()
+        {
+            string html = "<table><tr><td class=\"f\" id=\"1\"><h3><a href=\"http://www.a.com/\">A</a></h3>" +
+                          "<font>www.a.com/ 3天前 <nobr><a class=\"m\" href=\"http://cache/1\">快照</a></nobr></font></td></tr></table>";
+            Assert.Equal(DateTime.Today.AddDays(-3), Assert.Single(new SiteHelper().GetLinks(html, true)).ShotTime);
+        }
+
+        [Fact]
+        public void SiteReportCountsAFlashObjectAsFlashNotAsAFrame()
+        {
+            ThroughProxy((request, body) => "<html><head><title>A</title></head><body><object data=\"a.swf\"></object></body></html>", () =>
+            {
+                DataType.Get_SiteReport report = new SiteHelper().GetSiteReport("http://www.a.com");
+                Assert.Equal(0, report.FrameCount);
+                Assert.Equal(1, report.NoTextFlashCount);
+            });
         }
 
         [Fact]

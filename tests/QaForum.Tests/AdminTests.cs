@@ -133,6 +133,19 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AnArticlePageKeepsTheTildeOfItsText()
+		{
+			Sql("insert into zixunxinxi (hyhao, xx_title, xx_type, xx_jianjie, xx_cont, find_key, xx_website, fabu_date, mulu, mb_type) values ('seo', '波浪', '资讯', '简介', '<p>路径 ~/bin 在此</p>', '资讯', 'tilde.htm', datetime('now'), 'zx', '目录模板')");
+			try
+			{
+				Directory.CreateDirectory(Path.Combine(site.Folder, "zx"));
+				Generate("btnYin6");
+				Assert.Contains("路径 ~/bin 在此", Read("zx/tilde.htm"));
+			}
+			finally { Sql("delete from zixunxinxi where xx_title = '波浪'"); }
+		}
+
+		[Fact]
 		public void ArticlesAreEditedAndDeletedInTheirList()
 		{
 			Insert("列表文章", "资讯", "zx");
@@ -167,6 +180,19 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AProductPageIsMadeWithAShortArticleInTheArticleStyle()
+		{
+			Insert("短文", "首页一1", "tj");
+			try
+			{
+				Assert.StartsWith("200", admin.Post(Manage + "add_ptype.aspx", "tb_p_type", "机械", "tb_p_etype", "jixie", "tb_p_type2", "机床四", "tb_p2_cont", "简介",
+					"tb_xx_cont", "<p>正文</p>", "FileNameText", "p4", "cb_index_type", "文章样式", "Button1", "确定"));
+				Assert.Contains("正文", Read("jixie/p4.htm"));
+			}
+			finally { Sql("delete from zixunxinxi where xx_title = '短文'"); }
+		}
+
+		[Fact]
 		public void SiteSettingsAndTheLogoAreSavedOnlyForTheLicensedDomain()
 		{
 			string[] settings = { "CompanyNameBox", "新公司", "tb_description", "公司简介", "upfile", "logo.png" };
@@ -176,6 +202,7 @@ namespace QaForum.Tests
 			Assert.Contains("保存完毕!", admin.Save(Manage + "public_set.aspx", settings));
 			Assert.Equal("新公司 /ixberix-manage/image/logo/logo.png", Sql("select qiye || ' ' || qy_pic from public1 where yuming = 'www.sample-site.example'"));
 			Assert.True(File.Exists(Path.Combine(site.Folder, Manage + "image/logo/logo.png")));
+			Assert.DoesNotContain("保存完毕!", admin.Save(Manage + "public_set.aspx", "CompanyNameBox", "", "tb_description", "公司简介", "upfile", "logo.png"));
 		}
 
 		[Fact]
@@ -186,6 +213,22 @@ namespace QaForum.Tests
 			Assert.Equal(1L, Sql("select count(*) from answer where title = '答乙'"));
 			Assert.Contains("的资料删除!", admin.DeleteRow(Manage + "answer_list.aspx", "答乙"));
 			Assert.Equal(0L, Sql("select count(*) from answer where hyhao = 'ans1'"));
+		}
+
+		[Fact]
+		public void AnAnswerOnTheLastPageIsEdited()
+		{
+			for (int i = 0; i < 8; i++) Sql("insert into answer (num, hyhao, title, cont, a_time) values (0, 'ans2', '答新', '内容', datetime('now', '+2 day'))");
+			Sql("insert into answer (num, hyhao, title, cont, a_time) values (0, 'ans2', '答旧', '内容', '2000-01-01')");
+			try
+			{
+				string url = Manage + "answer_list.aspx";
+				string row = Regex.Match(admin.Post(url, "__EVENTTARGET", "PageLast"), @"<td>答旧</td>.*?(DataGrid1\$ctl\d+)", RegexOptions.Singleline).Groups[1].Value;
+				admin.Postback(url, "__EVENTTARGET", row + "$ctl00");
+				Assert.Contains("的资料更新!", admin.Postback(url, "__EVENTTARGET", row + "$ctl01", row + "$ctl00", "答改"));
+				Assert.Equal("答改", Sql("select title from answer where a_time = '2000-01-01'"));
+			}
+			finally { Sql("delete from answer where hyhao = 'ans2'"); }
 		}
 
 		[Fact]
@@ -230,12 +273,25 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AQqSupportRowOnTheLastPageIsTheOneEdited()
+		{
+			var web = BehindFree();
+			for (int i = 1; i <= 9; i++) Sql("insert into kefu (kf_name, kf_qq, kf_type) values (?, '20000', 'qq')", "翻页客服" + i);
+			web.Post(Manage + "kefu.aspx", "__EVENTTARGET", "PageLast");
+			Assert.Contains("的资料更新!", web.EditShownRow(Manage + "kefu.aspx", "翻页客服9", "客服丙", "20009", "qq"));
+			Assert.Equal(0L, Sql("select count(*) from kefu where kf_name = '翻页客服9'"));
+		}
+
+		[Fact]
 		public void StatsAndMailListCodeAreSaved()
 		{
 			var web = BehindFree();
 			Assert.Contains("添加成功!", web.Save(Manage + "add_liuliang.aspx", "tb_liuliang_type", "统计", "tb_liuliang_code", "<script src=\"/tj.js\"></script>"));
 			Assert.Contains("设置成功!", web.Save(Manage + "add_maillist.aspx", "tb_mail_type", "feedburner", "tb_mail_name", "订阅", "tb_mail_code", "<form>订阅</form>"));
 			Assert.Equal("<script src=\"/tj.js\"></script> <form>订阅</form>", Sql("select liuliang_code || ' ' || mail_code from liuliang, mail_list where mail_name = '订阅'"));
+			long stat = (long)Sql("select serial from liuliang where liuliang_type = '统计'");
+			web.Save(Manage + "add_liuliang.aspx?serial=" + stat, "tb_liuliang_type", "统计", "tb_liuliang_code", "<script src=\"/tj2.js\"></script>");
+			Assert.Equal("1 <script src=\"/tj2.js\"></script>", Sql("select count(*) || ' ' || max(liuliang_code) from liuliang where liuliang_type = '统计'"));
 		}
 
 		[Fact]
@@ -258,6 +314,15 @@ namespace QaForum.Tests
 			Assert.Equal("问乙 <p>新内容</p>", Sql("select title || ' ' || cont from quest where num = ?", num));
 			Assert.Contains("的资料删除!", web.DeleteRow(Manage + "quest_list.aspx", "问乙"));
 			Assert.Equal(0L, Sql("select count(*) from quest where num = ?", num));
+		}
+
+		[Fact]
+		public void AQuestionsTextKeepsItsHashAndTildeWhenItsKeywordsAreLinked()
+		{
+			var web = BehindFree();
+			Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem4', '问戊', '内容', '其他', datetime('now', '+100 day'))");
+			string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问戊'"), "tb_xx_cont", "<p>C# and ~/bin</p>", "Button2", "Button2");
+			Assert.Contains("&lt;p&gt;C# and ~/bin&lt;/p&gt;", page);
 		}
 
 		// the outside site the scraper reads: the site's http_proxy is this listener, which answers each request
@@ -328,7 +393,7 @@ namespace QaForum.Tests
 			Insert("文集乙", "文集", "wenji");
 			Assert.StartsWith("302 /pdf/wenji.pdf", web.Post(Manage + "pdf.aspx", "cb_xx_type", "文集", "tb_fn", "文集", "tb_fname", "wenji.pdf", "tb_url", "http://www.sample-site.example/", "Button3", "Button3"));
 			var titles = SimpleBookmark.GetBookmark(new PdfReader(Path.Combine(site.Folder, "pdf/wenji.pdf"))).Select(b => b["Title"].ToString());
-			Assert.Equal(new[] { "1. 文集甲", "1. 文集乙" }, titles);
+			Assert.Equal(new[] { "1. 文集甲", "2. 文集乙" }, titles);
 		}
 	}
 
@@ -368,24 +433,26 @@ namespace QaForum.Tests
 			return last = Answer(http.PostAsync(url, form).Result);
 		}
 
-		// the name of the row of the list page's grid that shows the text, as "DataGrid1$ctl03"
-		string Row(string url, string text)
+		// the name of the row of the grid on the page last fetched that shows the text, as "DataGrid1$ctl03"
+		string Row(string text)
 		{
-			Get(url);
 			return Regex.Matches(last, "<tr>.*?</tr>", RegexOptions.Singleline).Cast<Match>().Where(m => m.Value.Contains("<td>" + text + "</td>"))
 				.Select(m => Regex.Match(m.Value, @"DataGrid1\$ctl\d+").Value).First();
 		}
 
 		// the row's Edit, then its Update with the new text of each of its boxes
-		public string EditRow(string url, string text, params string[] cells)
+		public string EditRow(string url, string text, params string[] cells) { Get(url); return EditShownRow(url, text, cells); }
+
+		// the same on the page last fetched
+		public string EditShownRow(string url, string text, params string[] cells)
 		{
-			string row = Row(url, text);
+			string row = Row(text);
 			Postback(url, "__EVENTTARGET", row + "$ctl00");
 			var fields = new List<string> { "__EVENTTARGET", row + "$ctl" + cells.Length.ToString("00") };
 			for (int i = 0; i < cells.Length; i++) fields.AddRange(new[] { row + "$ctl" + i.ToString("00"), cells[i] });
 			return Postback(url, fields.ToArray());
 		}
 
-		public string DeleteRow(string url, string text) { string row = Row(url, text); return Postback(url, "__EVENTTARGET", row + "$ctl01"); }
+		public string DeleteRow(string url, string text) { Get(url); string row = Row(text); return Postback(url, "__EVENTTARGET", row + "$ctl01"); }
 	}
 }
