@@ -1,7 +1,7 @@
-// Stand-in for the obfuscator's string table. UcKeywordsDig.5.cs, UcKeywordsManage.4.cs and
-// UcKeywordsManage.5.cs read their captions, messages, control names and grid field names from it
-// by number, and the encoded table itself is not in the repository. It decodes nothing: every
-// number gives the empty string. The readable pieces of those classes set the texts and field
+// Stand-in for the obfuscator's string table. UcKeywordsDig.Layout.cs, UcKeywordsManage.RankAll.cs
+// and UcKeywordsManage.Layout.cs read their captions, messages, control names and grid field names
+// from it by number, and the encoded table itself is not in the repository. It decodes nothing:
+// every number gives the empty string. The readable pieces of those classes set the texts and field
 // names that their own code uses. It is compiled into the client's assembly.
 namespace SEO
 {

@@ -51,7 +51,7 @@ namespace Model.Client
         public string Description { get; set; }
         public string Standard { get; set; }
         // Id (a Guid, as its callers set it), StandardTime, Price and Status are declared once, in
-        // NoRankKeyWord.2.cs.
+        // NoRankKeyWord.Pricing.cs.
         /// <summary>
         /// 当前百度排名
         /// </summary>
