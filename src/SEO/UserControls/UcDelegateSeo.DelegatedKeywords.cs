@@ -1,9 +1,9 @@
 /*
  * Implements the grid actions of the keyword-promotion control. Cell clicks in the
- * contracted-keyword grid IvH4wWUxR9 open rank screenshots, renewals, details and delivery logs.
+ * contracted-keyword grid gridKeywordPageView open rank screenshots, renewals, details and delivery logs.
  * QueryKeyRank re-checks one keyword's rank and reports it to the server. A ParallelProcessor
  * feeds entered or related keywords through sender_Started, sender_Process and sender_Stoped,
- * which build priced NoRankKeyWord rows in the list bound to DemoEPMQMC. Slow work runs on
+ * which build priced NoRankKeyWord rows in the list bound to localResultBindingSource. Slow work runs on
  * background threads, which post grid and control changes back through Invoke or BeginInvoke and
  * share the bound lists under lock(this).
  */
@@ -34,7 +34,7 @@ namespace SEO.UserControls
     public partial class UcDelegateSeo : SEO.UserControls.BaseClientControl
     {
         /// <summary>
-        /// Chooses an action by the clicked column of IvH4wWUxR9 and acts on that row's
+        /// Chooses an action by the clicked column of gridKeywordPageView and acts on that row's
         /// KeyDelegate; screenshot, rank-image and auto-renew work run on new threads so the UI
         /// stays responsive.
         /// </summary>
@@ -45,10 +45,10 @@ namespace SEO.UserControls
             {
                 return;
             }
-            KeyDelegate data = this.IvH4wWUxR9.GetRow(e.RowHandle) as KeyDelegate;
+            KeyDelegate data = this.gridKeywordPageView.GetRow(e.RowHandle) as KeyDelegate;
             if (data == null)
                 return;
-            if (e.Column == Xgg4PoTSWe)
+            if (e.Column == gDestSearchUrlColumn)
             {
                 // Both mouse buttons on this column need Rank_Static\autoit.exe under the startup
                 // folder; without it nothing else runs.
@@ -134,7 +134,7 @@ namespace SEO.UserControls
                 }
 
             }
-            else if (e.Column == TIBTND9INC)
+            else if (e.Column == gStatusColumn)
             {
                 // Auto-renew accepts only rows whose Status is 0; other states ask for a refresh.
                 if (data.Status != 0)
@@ -167,7 +167,7 @@ namespace SEO.UserControls
                     }
                 }
             }
-            else if (e.Column == Y9Xojn03q5)
+            else if (e.Column == btnJumpUrl)
             {
 
                 // Only cells showing this text start a renewal; any other value in the column
@@ -219,7 +219,7 @@ namespace SEO.UserControls
                         }
                     }
                     // Column widths are refit whether or not the user confirmed the renewal.
-                    this.IvH4wWUxR9.BestFitColumns();
+                    this.gridKeywordPageView.BestFitColumns();
                     return;
                 }
 
@@ -231,7 +231,7 @@ namespace SEO.UserControls
             {
                 new Thread(() => QueryKeyRank(e.RowHandle, data)).Start();
             }
-            else if (e.Column == Pgh4FMQTIj)
+            else if (e.Column == KeywordColumn)
             {
 
                 if (!string.IsNullOrEmpty(data.Title))
@@ -253,7 +253,7 @@ namespace SEO.UserControls
                     }
                 }
             }
-            else if (e.Column == AdM46ASnsB)
+            else if (e.Column == gOperationColumn)
             {
                 try
                 {
@@ -409,52 +409,52 @@ namespace SEO.UserControls
 
         private void checkBox3_CheckedChanged(object sender, EventArgs e)
         {
-            // a2foTWPtOa is shown exactly while Bv5o4hUF4u is checked.
-            this.a2foTWPtOa.Visible = this.Bv5o4hUF4u.Checked;
+            // panelControl2 is shown exactly while cbKeywordNotWarning is checked.
+            this.panelControl2.Visible = this.cbKeywordNotWarning.Checked;
         }
 
         private void tabControl_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageCancelEventArgs e)
         {
-            // Every tab change rebuilds the zHPoXKNXSd items from BaseConfig.UrlList, so the list
+            // Every tab change rebuilds the keywordRankInterval items from BaseConfig.UrlList, so the list
             // follows the current configuration.
-            this.zHPoXKNXSd.Properties.Items.Clear();
+            this.keywordRankInterval.Properties.Items.Clear();
             BaseConfig.UrlList.ForEach(AddSiteUrlItem);
         }
 
         private void cboUrl_Enter(object sender, EventArgs e)
         {
-            BaseClientControl.ShowToolTip(this.zHPoXKNXSd, "", 7000, "");
+            BaseClientControl.ShowToolTip(this.keywordRankInterval, "", 7000, "");
         }
 
         /// <summary>
-        /// Totals the prices of rows picked by IsBuySelected and shows the sum in jRcTasIKdl.
+        /// Totals the prices of rows picked by IsBuySelected and shows the sum in lbLocalStatusMessage.
         /// </summary>
         private void chkBuy_CheckedChanged(object sender, EventArgs e)
         {
             // Commits the pending checkbox edit to the row first; without it the total would miss
             // the box just clicked.
-            this.IwIoQLl3kp.PostEditor();
-            List<NoRankKeyWord> keyWords = this.DemoEPMQMC.DataSource as List<NoRankKeyWord>;
+            this.gridLocalResultKeywordView.PostEditor();
+            List<NoRankKeyWord> keyWords = this.localResultBindingSource.DataSource as List<NoRankKeyWord>;
             if (keyWords != null)
             {
                 List<NoRankKeyWord> selected = keyWords.FindAll(IsNoRankSelected);
                 decimal price = 0;
                 // For example, selected rows priced 375 and 150 show 525.
                 selected.ForEach(keyWord => price += keyWord.Price);
-                this.jRcTasIKdl.Text = price.ToString();
+                this.lbLocalStatusMessage.Text = price.ToString();
             }
-            this.DemoEPMQMC.ResetBindings(false);
+            this.localResultBindingSource.ResetBindings(false);
         }
 
         /// <summary>
-        /// On the m2toZBhYMx column, left click opens UcSeeRank with a weight label for the
+        /// On the gLocalSearchEngineResult column, left click opens UcSeeRank with a weight label for the
         /// keyword, and any other button fetches that one keyword's index.
         /// </summary>
         void gvModel_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            if (e.Column == this.m2toZBhYMx)
+            if (e.Column == this.gLocalSearchEngineResult)
             {
-                NoRankKeyWord model = this.IwIoQLl3kp.GetRow(e.RowHandle) as NoRankKeyWord;
+                NoRankKeyWord model = this.gridLocalResultKeywordView.GetRow(e.RowHandle) as NoRankKeyWord;
                 if (model != null)
                 {
                     if (e.Button == MouseButtons.Left)
@@ -468,7 +468,7 @@ namespace SEO.UserControls
                     }
                     // The list does not raise change events, so the grid is refreshed from it
                     // explicitly.
-                    this.DemoEPMQMC.ResetBindings(false);
+                    this.localResultBindingSource.ResetBindings(false);
                 }
 
             }
@@ -476,25 +476,25 @@ namespace SEO.UserControls
         }
 
         /// <summary>
-        /// Starts building priced NoRankKeyWord rows from the keywords typed in RWAog2L5I1.
+        /// Starts building priced NoRankKeyWord rows from the keywords typed in txtLocalKeywords.
         /// </summary>
         private void btnGetKeyWords_Click(object s, EventArgs e)
         {
-            string[] keyWords = this.RWAog2L5I1.Lines;
+            string[] keyWords = this.txtLocalKeywords.Lines;
 
             // Only an empty box yields no lines; blank lines inside the text are skipped later in
             // sender_Started.
             if (keyWords.Length == 0)
             {
-                BaseClientControl.ShowToolTip(this.fEJoN9Wgnx, "请填写关键词！", 5000, "");
+                BaseClientControl.ShowToolTip(this.btnAddLocalKeywords, "请填写关键词！", 5000, "");
                 return;
             }
             // A fresh empty list is bound before processing, since sender_Process adds rows only
             // when a list is bound.
-            this.DemoEPMQMC.DataSource = new List<NoRankKeyWord>();
-            this.aRyocKibKB.Visible = true;
-            this.M1Lo352MTo.Visible = false;
-            this.GlaobtU8nV.Enabled = this.oLdoRoKnJY.Enabled = false;
+            this.localResultBindingSource.DataSource = new List<NoRankKeyWord>();
+            this.panelControl15.Visible = true;
+            this.panelControl3.Visible = false;
+            this.btnManualAdd.Enabled = this.btnCheckUrl.Enabled = false;
             ParallelProcessor<ZhiShuModel> sender = new ParallelProcessor<ZhiShuModel>(100);
             sender.Process += new ParallelProcessor<ZhiShuModel>.ProcessEventHandler(sender_Process);
             sender.Stoped += new ParallelProcessor<ZhiShuModel>.StopedEventHandler(sender_Stoped);
@@ -509,12 +509,12 @@ namespace SEO.UserControls
         /// </summary>
         void sender_Started(ParallelProcessor<ZhiShuModel> sender)
         {
-            // When KuyyvssPeT is checked, only the first line, trimmed, is sent to the zhiShuList
+            // When cbxIgnoreNetCafe is checked, only the first line, trimmed, is sent to the zhiShuList
             // API and its related words are queued with their index values; entries with an empty
             // word are dropped.
-            if (this.KuyyvssPeT.Checked)
+            if (this.cbxIgnoreNetCafe.Checked)
             {
-                List<ZhiShuModel> list = new HttpApiManager().HttpApiRequest<List<ZhiShuModel>>("zhiShuList", this.RWAog2L5I1.Lines[0].Trim(), false);
+                List<ZhiShuModel> list = new HttpApiManager().HttpApiRequest<List<ZhiShuModel>>("zhiShuList", this.txtLocalKeywords.Lines[0].Trim(), false);
                 foreach (ZhiShuModel model in list)
                 {
                     if (!string.IsNullOrEmpty(model.word))
@@ -527,7 +527,7 @@ namespace SEO.UserControls
             {
                 // Otherwise every non-empty line is queued trimmed with an empty zhishu, which
                 // makes sender_Process fetch the index itself.
-                foreach (Object keyWord in this.RWAog2L5I1.Lines)
+                foreach (Object keyWord in this.txtLocalKeywords.Lines)
                 {
                     if (string.IsNullOrEmpty(keyWord.ToString()))
                         continue;
@@ -546,21 +546,21 @@ namespace SEO.UserControls
             this.BeginInvoke(new ThreadStart(() =>
             {
 
-                this.aRyocKibKB.Visible = false;
-                this.M1Lo352MTo.Visible = this.GlaobtU8nV.Enabled = this.oLdoRoKnJY.Enabled = true;
+                this.panelControl15.Visible = false;
+                this.panelControl3.Visible = this.btnManualAdd.Enabled = this.btnCheckUrl.Enabled = true;
 
             }));
 
         }
 
         /// <summary>
-        /// On stop, aRyocKibKB is shown again along with the other controls, on the UI thread.
+        /// On stop, panelControl15 is shown again along with the other controls, on the UI thread.
         /// </summary>
         void sender_Stoped(ParallelProcessor<ZhiShuModel> sender)
         {
             this.BeginInvoke(new ThreadStart(() =>
             {
-                this.aRyocKibKB.Visible = this.M1Lo352MTo.Visible = this.GlaobtU8nV.Enabled = this.oLdoRoKnJY.Enabled = true;
+                this.panelControl15.Visible = this.panelControl3.Visible = this.btnManualAdd.Enabled = this.btnCheckUrl.Enabled = true;
                 OnNoRankKeywordsLoaded();
             }));
         }
@@ -635,14 +635,14 @@ namespace SEO.UserControls
                     // must not be touched from the worker.
                     this.BeginInvoke(new ThreadStart(() =>
                     {
-                        List<NoRankKeyWord> keyWords = this.DemoEPMQMC.DataSource as List<NoRankKeyWord>;
+                        List<NoRankKeyWord> keyWords = this.localResultBindingSource.DataSource as List<NoRankKeyWord>;
 
                         if (keyWords != null)
                         {
                             keyWords.Add(row);
-                            this.DemoEPMQMC.ResetBindings(false);
+                            this.localResultBindingSource.ResetBindings(false);
                         }
-                        this.IwIoQLl3kp.SelectRow(this.IwIoQLl3kp.FocusedRowHandle);
+                        this.gridLocalResultKeywordView.SelectRow(this.gridLocalResultKeywordView.FocusedRowHandle);
                     }));
 
 
@@ -658,25 +658,25 @@ namespace SEO.UserControls
         }
 
         /// <summary>
-        /// Disables u2byhxtTtU as well, so upload stays off until the FTP check succeeds again.
+        /// Disables btnStopLocalRank as well, so upload stays off until the FTP check succeeds again.
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
-            this.aRyocKibKB.Visible = false;
-            this.M1Lo352MTo.Visible = true;
-            this.u2byhxtTtU.Enabled = false;
+            this.panelControl15.Visible = false;
+            this.panelControl3.Visible = true;
+            this.btnStopLocalRank.Enabled = false;
         }
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            if (KuyyvssPeT.Checked)
+            if (cbxIgnoreNetCafe.Checked)
             {
                 // Explains what checking the box changes before keywords are processed.
-                ShowToolTip(KuyyvssPeT, "选中代表你输入的【关键词】直接在k.zhanzhang.net中拿【相关词】，根据【相关词】拿百度指数 否则的话，你输入是什么关键词就拿什么关键词的百度指数。", 5000, "");
+                ShowToolTip(cbxIgnoreNetCafe, "选中代表你输入的【关键词】直接在k.zhanzhang.net中拿【相关词】，根据【相关词】拿百度指数 否则的话，你输入是什么关键词就拿什么关键词的百度指数。", 5000, "");
             }
         }
  
         /// <summary>
-        /// Tests FTP access with the entered connection details and enables u2byhxtTtU only when a
+        /// Tests FTP access with the entered connection details and enables btnStopLocalRank only when a
         /// directory listing comes back.
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -684,14 +684,14 @@ namespace SEO.UserControls
             try
             {
                 // The client is built from three text boxes with an empty second argument.
-                Common.FtpClient client = new Common.FtpClient(this.zbvyRgYT6H.Text, "", this.m0FypjI425.Text, this.MfSyUvLm5O.Text);
+                Common.FtpClient client = new Common.FtpClient(this.txtNumber.Text, "", this.txtDays.Text, this.txtCount.Text);
                 string[] files = client.GetFilesDetailList();
                 // An empty listing counts as no permission, and an exception shows its message; in
-                // both cases u2byhxtTtU is left as it was.
+                // both cases btnStopLocalRank is left as it was.
                 if (files.Length > 0)
                 {
                     XtraMessageBox.Show("您可以上传！", "提示");
-                    this.u2byhxtTtU.Enabled = true;
+                    this.btnStopLocalRank.Enabled = true;
                     return;
                 }
                 else

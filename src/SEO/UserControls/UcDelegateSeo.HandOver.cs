@@ -1,11 +1,11 @@
 /*
- * Lets the user select low-ranked keywords from the grid bound through eeb4lNglXQ, keeps a running
- * total, and hands the selection over for optimisation, while a second grid (IvH4wWUxR9) lists
- * keywords already handed over. Clicking a row in wNL4KGOvIU either opens the rank viewer or
- * toggles the Check or Check3 flag; each toggle recomputes the total in tRv4h8BqLl through
+ * Lets the user select low-ranked keywords from the grid bound through keywordRankInfoItemsBindingSource, keeps a running
+ * total, and hands the selection over for optimisation, while a second grid (gridKeywordPageView) lists
+ * keywords already handed over. Clicking a row in gridKeywordView either opens the rank viewer or
+ * toggles the Check or Check3 flag; each toggle recomputes the total in lbLoadMaxKeywordCount through
  * GetPrice. btnDelegate_Click checks the total against the account balance, then either opens the
  * parent form's top-up dialog or runs SendRequest on a worker thread, which reloads the list
- * afterwards. GladLoadKeyWord and gladBtnRefreshKeyWord_Click do nothing while iY54Jr5rh9 is
+ * afterwards. GladLoadKeyWord and gladBtnRefreshKeyWord_Click do nothing while isFirst is
  * false, and the last two handlers set the text and colour of the handed-over rows.
  */
 using System;
@@ -48,7 +48,7 @@ namespace SEO.UserControls
             {
                 // The `as` cast gives null when the row holds no CheckKey, which is reported as a
                 // failed row read.
-                var keywordInfos = wNL4KGOvIU.GetRow(e.RowHandle) as CheckKey;
+                var keywordInfos = gridKeywordView.GetRow(e.RowHandle) as CheckKey;
                 if (keywordInfos == null)
                 {
                     ShowToolTip("获取行数据失败");
@@ -56,7 +56,7 @@ namespace SEO.UserControls
                 }
 
                 //查看排名
-                if (e.Column == EiOodctQro)
+                if (e.Column == gKeyword)
                 {
                     // Only when the role value is 3 or higher do left and right clicks differ;
                     // below that, both buttons open the encoded search URL.
@@ -67,40 +67,40 @@ namespace SEO.UserControls
                             // ToUpper applies to the whole encoded string, so any Latin letters in
                             // the keyword are upper-cased as well as the escape sequences.
                             var url = "http://www.baidu.com/s?ie=utf-8&wd=" + StringHelper.UrlEncode(keywordInfos.Key, Encoding.UTF8).ToUpper();
-                            UcSeeRank.Init(url, keywordInfos.Rank, er64DfnHSm, "");
+                            UcSeeRank.Init(url, keywordInfos.Rank, checkDomain, "");
                         }
                         else
                         {
                             // Here the keyword is not encoded into the URL; it is passed
                             // separately as a "key=" string in the last argument.
-                            UcSeeRank.Init("http://www.baidu.com/#ie=utf-8&wd=", keywordInfos.Rank, er64DfnHSm, "key=" + keywordInfos.Key);
+                            UcSeeRank.Init("http://www.baidu.com/#ie=utf-8&wd=", keywordInfos.Rank, checkDomain, "key=" + keywordInfos.Key);
                         }
                     }
                     else
                     {
                         var url = "http://www.baidu.com/s?ie=utf-8&wd=" + StringHelper.UrlEncode(keywordInfos.Key, Encoding.UTF8).ToUpper();
-                        UcSeeRank.Init(url, keywordInfos.Rank, er64DfnHSm, "");
+                        UcSeeRank.Init(url, keywordInfos.Rank, checkDomain, "");
                     }
                     return;
                 }
-                else if (e.Column == ckpokxwtDa)
+                else if (e.Column == gDestUrl)
                 {
                     // The cell is overwritten with whatever UcSeeRank.ResultUrl holds once Init
                     // returns, so the displayed hit URL follows the viewer's last result.
-                    UcSeeRank.Init(keywordInfos.CacheUrl, keywordInfos.Rank, er64DfnHSm, "");
+                    UcSeeRank.Init(keywordInfos.CacheUrl, keywordInfos.Rank, checkDomain, "");
                     //更新命中URL
-                    wNL4KGOvIU.SetRowCellValue(e.RowHandle, ckpokxwtDa, UcSeeRank.ResultUrl);
-                    wNL4KGOvIU.BestFitColumns();
+                    gridKeywordView.SetRowCellValue(e.RowHandle, gDestUrl, UcSeeRank.ResultUrl);
+                    gridKeywordView.BestFitColumns();
                     return;
                 }
                 else
                 {
-                    if (e.Column == AF8428K67f || e.Column == RcDofqb3Ti)
+                    if (e.Column == gbNum || e.Column == gRank)
                     {
                         // Rows with KeyType 1 can be selected only if their CacheUrl contains
-                        // er64DfnHSm. The check covers both selection columns before either toggle
+                        // checkDomain. The check covers both selection columns before either toggle
                         // runs.
-                        if (keywordInfos.KeyType == 1 && !keywordInfos.CacheUrl.Contains(er64DfnHSm))
+                        if (keywordInfos.KeyType == 1 && !keywordInfos.CacheUrl.Contains(checkDomain))
                         {
                             ShowToolTip("只有命中URL的URL才能选中");
                             return;
@@ -108,14 +108,14 @@ namespace SEO.UserControls
                     }
 
                     // This branch does not return, so it also reaches BestFitColumns. Its target
-                    // comes from zHPoXKNXSd.EditValue rather than er64DfnHSm.
-                    if (e.Column == NDq4qb10ob)
+                    // comes from keywordRankInterval.EditValue rather than checkDomain.
+                    if (e.Column == keywordGColumn)
                     {
                         //首页查看命中URL
-                        UcSeeRank.Init(UrlHelper.GetSearchUrlOfMaxRank(keywordInfos.Key, Common.BaiduSearch.Baidu, keywordInfos.Rank), keywordInfos.Rank, zHPoXKNXSd.EditValue.ToString(), "");
+                        UcSeeRank.Init(UrlHelper.GetSearchUrlOfMaxRank(keywordInfos.Key, Common.BaiduSearch.Baidu, keywordInfos.Rank), keywordInfos.Rank, keywordRankInterval.EditValue.ToString(), "");
                     }
                     //普通选中
-                    if (e.Column == AF8428K67f)
+                    if (e.Column == gbNum)
                     {
                         // The Check flag applies only to ranks above 10. For example, rank 10 gets
                         // the tooltip and stays unchanged, while rank 11 toggles.
@@ -132,15 +132,15 @@ namespace SEO.UserControls
 
                             // Check and Check3 are separate flags. A row with both set adds both
                             // Price and Price3 to the total.
-                            wNL4KGOvIU.SetRowCellValue(e.RowHandle, AF8428K67f, !keywordInfos.Check);
+                            gridKeywordView.SetRowCellValue(e.RowHandle, gbNum, !keywordInfos.Check);
 
                             // PostEditor commits the edited value to the bound object before
                             // GetPrice reads the list, so the new flag is included in the sum.
-                            wNL4KGOvIU.PostEditor();
+                            gridKeywordView.PostEditor();
                             GetPrice();
                         }
                     }
-                    else if (e.Column == RcDofqb3Ti)
+                    else if (e.Column == gRank)
                     {
                         // The Check3 flag takes ranks 4 to 20 inclusive. Rank 3 and rank 21 are
                         // refused, while rank 4 and rank 20 toggle.
@@ -155,15 +155,15 @@ namespace SEO.UserControls
                                 ShowToolTip("当前已加选,不可重复", 2000);
                             }
 
-                            wNL4KGOvIU.SetRowCellValue(e.RowHandle, RcDofqb3Ti, !keywordInfos.Check3);
+                            gridKeywordView.SetRowCellValue(e.RowHandle, gRank, !keywordInfos.Check3);
 
-                            wNL4KGOvIU.PostEditor();
+                            gridKeywordView.PostEditor();
                             GetPrice();
                         }
                     }
                 }
 
-                wNL4KGOvIU.BestFitColumns();
+                gridKeywordView.BestFitColumns();
 
             }
             catch (Exception ex)
@@ -183,7 +183,7 @@ namespace SEO.UserControls
             // Adds Price for each Check row, Price3 for each Check3 row and WebPrice for each
             // WebCheck row. For example, a row with Price 50 and Price3 30 that has both flags set
             // adds 80. If the data source is not a List<CheckKey>, the total shows 0.
-            var keylist = eeb4lNglXQ.DataSource as List<CheckKey>;
+            var keylist = keywordRankInfoItemsBindingSource.DataSource as List<CheckKey>;
             var price = 0;
             if (keylist != null)
             {
@@ -203,10 +203,10 @@ namespace SEO.UserControls
                     }
                 }
             }
-            tRv4h8BqLl.Text = price.ToString();
+            lbLoadMaxKeywordCount.Text = price.ToString();
             // ResetBindings(false) refreshes the displayed values without rebuilding the column
             // layout, so the grid shows the toggled flags.
-            eeb4lNglXQ.ResetBindings(false);
+            keywordRankInfoItemsBindingSource.ResetBindings(false);
         }
 
         /// <summary>
@@ -214,10 +214,10 @@ namespace SEO.UserControls
         /// </summary>
         private void btnDelegate_Click(object sender, EventArgs e)
         {
-            var keylist = eeb4lNglXQ.DataSource as List<CheckKey>;
+            var keylist = keywordRankInfoItemsBindingSource.DataSource as List<CheckKey>;
             if (keylist == null)
             {
-                ShowToolTip(Qal48yPdx6, "获取关键词发生错误");
+                ShowToolTip(btnSearchEngine, "获取关键词发生错误");
                 return;
             }
 
@@ -227,7 +227,7 @@ namespace SEO.UserControls
             needSend.AddRange(keylist.FindAll(it => it.WebCheck == true));
             if (needSend.Count == 0)
             {
-                ShowToolTip(Qal48yPdx6, "请选择排名大于10的关键词进行批量托管");
+                ShowToolTip(btnSearchEngine, "请选择排名大于10的关键词进行批量托管");
                 return;
             }
             var num = 0;
@@ -283,9 +283,9 @@ namespace SEO.UserControls
         {
             try
             {
-                // Runs on the worker thread. SendList receives the user, er64DfnHSm, the selected
+                // Runs on the worker thread. SendList receives the user, checkDomain, the selected
                 // entries and the computed total.
-                var result = DelegateSeo.SendList(BaseConfig.UserInfo, er64DfnHSm, list, count);
+                var result = DelegateSeo.SendList(BaseConfig.UserInfo, checkDomain, list, count);
 
                 if (result.Status)
                 {
@@ -319,7 +319,7 @@ namespace SEO.UserControls
         /// </summary>
         private void btnSelectAll_CheckedChanged(object sender, EventArgs e)
         {
-            var keylist = eeb4lNglXQ.DataSource as List<CheckKey>;
+            var keylist = keywordRankInfoItemsBindingSource.DataSource as List<CheckKey>;
             if (keylist != null)
                 foreach (var it in keylist)
                 {
@@ -327,10 +327,10 @@ namespace SEO.UserControls
                     // or better keep their current Check value.
                     if (it.Rank > 10)
                     {
-                        it.Check = Sd54017dMY.Checked;
+                        it.Check = cbKeywordByGroup.Checked;
                     }
                 }
-            eeb4lNglXQ.ResetBindings(false);
+            keywordRankInfoItemsBindingSource.ResetBindings(false);
             // GetPrice resets the bindings again and rewrites the total, so the total always
             // matches the flags after a select-all.
             GetPrice();
@@ -341,15 +341,15 @@ namespace SEO.UserControls
         /// </summary>
         private void gladBtnRefreshKeyWord_Click(object sender, EventArgs e)
         {
-            if (!iY54Jr5rh9)
+            if (!isFirst)
             {
-                ShowToolTip(ipsorjUj2J, "正在加载请等待", 5000);
+                ShowToolTip(simpleButton1, "正在加载请等待", 5000);
                 return;
             }
-            // The caption and the always-visible find panel of IvH4wWUxR9 switch together, so each
+            // The caption and the always-visible find panel of gridKeywordPageView switch together, so each
             // click reverses both.
-            AIW4NegJrx.Text = AIW4NegJrx.Text == "隐藏查询面板" ? "打开查询面板" : "隐藏查询面板";
-            IvH4wWUxR9.OptionsFind.AlwaysVisible = !IvH4wWUxR9.OptionsFind.AlwaysVisible;
+            cbxKeywordType.Text = cbxKeywordType.Text == "隐藏查询面板" ? "打开查询面板" : "隐藏查询面板";
+            gridKeywordPageView.OptionsFind.AlwaysVisible = !gridKeywordPageView.OptionsFind.AlwaysVisible;
         }
 
         /// <summary>
@@ -357,9 +357,9 @@ namespace SEO.UserControls
         /// </summary>
         private void GladLoadKeyWord(object sender, EventArgs e)
         {
-            if (!iY54Jr5rh9)
+            if (!isFirst)
             {
-                ShowToolTip(ipsorjUj2J, "正在加载请等待", 5000);
+                ShowToolTip(simpleButton1, "正在加载请等待", 5000);
                 return;
             }
             try
@@ -367,32 +367,32 @@ namespace SEO.UserControls
                 Common.KeyDelegateStatus status;
                 // Each status text chooses both the status to request and which grid columns are
                 // visible. Any other text requests 优化中 and hides only two columns.
-                switch (W8QoBMtcm9.EditValue.ToString())
+                switch (cmbHangup.EditValue.ToString())
                 {
                     case "优化中":
                         status = Common.KeyDelegateStatus.优化中;
-                        Y9Xojn03q5.Visible = Dks4jkT2E5.Visible = I2w4Bjiip3.Visible = false;
-                        j7goV9fnjP.Visible = gPr4GoLits.Visible = TIBTND9INC.Visible = true;
+                        btnJumpUrl.Visible = gResultColumn.Visible = gUpdateTimeColumn.Visible = false;
+                        gAddTimeColumn.Visible = gEndTimeColumn.Visible = gStatusColumn.Visible = true;
                         break;
                     case "已达标":
                         status = Common.KeyDelegateStatus.已达标;
-                        Y9Xojn03q5.Visible = Dks4jkT2E5.Visible = I2w4Bjiip3.Visible = true;
-                        j7goV9fnjP.Visible = gPr4GoLits.Visible = TIBTND9INC.Visible = false;
+                        btnJumpUrl.Visible = gResultColumn.Visible = gUpdateTimeColumn.Visible = true;
+                        gAddTimeColumn.Visible = gEndTimeColumn.Visible = gStatusColumn.Visible = false;
                         break;
                     case "已完成":
                         status = Common.KeyDelegateStatus.已完成;
-                        Y9Xojn03q5.Visible = Dks4jkT2E5.Visible = I2w4Bjiip3.Visible = true;
-                        j7goV9fnjP.Visible = gPr4GoLits.Visible = true;
-                        TIBTND9INC.Visible = false;
+                        btnJumpUrl.Visible = gResultColumn.Visible = gUpdateTimeColumn.Visible = true;
+                        gAddTimeColumn.Visible = gEndTimeColumn.Visible = true;
+                        gStatusColumn.Visible = false;
                         break;
                     case "未达标":
                         status = Common.KeyDelegateStatus.未达标;
-                        Y9Xojn03q5.Visible = Dks4jkT2E5.Visible = I2w4Bjiip3.Visible = TIBTND9INC.Visible = false;
-                        j7goV9fnjP.Visible = gPr4GoLits.Visible = true;
+                        btnJumpUrl.Visible = gResultColumn.Visible = gUpdateTimeColumn.Visible = gStatusColumn.Visible = false;
+                        gAddTimeColumn.Visible = gEndTimeColumn.Visible = true;
                         break;
                     default:
                         status = Common.KeyDelegateStatus.优化中;
-                        Dks4jkT2E5.Visible = I2w4Bjiip3.Visible = false;
+                        gResultColumn.Visible = gUpdateTimeColumn.Visible = false;
                         break;
                 }
                 // Loading runs off the UI thread. If EditValue is null, ToString throws before the
@@ -402,7 +402,7 @@ namespace SEO.UserControls
             }
             catch (Exception)
             {
-                ShowToolTip(Ir64g7tBXD, "正在加载请等待", 5000);
+                ShowToolTip(simpleButton1, "正在加载请等待", 5000);
             }
         }
         #endregion
@@ -422,7 +422,7 @@ namespace SEO.UserControls
 
                 ThreadStart threadStart = () =>
                 {
-                    iyw4suDQFN.DataSource = get.List;
+                    keywordRankInfoItemsBindingSource1.DataSource = get.List;
                 };
                 BeginInvoke(threadStart);
             }
@@ -441,7 +441,7 @@ namespace SEO.UserControls
         {
             lock (checkKeys)
                 checkKeys.Clear();
-            eeb4lNglXQ.DataSource = new List<CheckKey>();
+            keywordRankInfoItemsBindingSource.DataSource = new List<CheckKey>();
             GetPrice();
         }
 
@@ -455,12 +455,12 @@ namespace SEO.UserControls
                 return;
             }
 
-            var obj = IvH4wWUxR9.GetRow(e.RowHandle) as KeyDelegate;
+            var obj = gridKeywordPageView.GetRow(e.RowHandle) as KeyDelegate;
             if (obj == null)
             {
                 return;
             }
-            if (e.Column == DSG4nmtEPR)
+            if (e.Column == gUpdateInfoColumn)
             {
                 // The integer Status is parsed through its string form. Enum.Parse also accepts a
                 // number that has no named member, and that value then displays as the number
@@ -469,7 +469,7 @@ namespace SEO.UserControls
                 e.Value = status.ToString();
             }
 
-            if (e.Column == yw0oLHy1UV)
+            if (e.Column == gLocalRankColumn)
             {
                 var keyType = (Common.KeyDelegateKeyType)Enum.Parse(typeof(Common.KeyDelegateKeyType), obj.KeyType.ToString());
                 // The key type name has "普通查假" removed and "查询劫持" replaced with "伪原创". When Title
@@ -477,7 +477,7 @@ namespace SEO.UserControls
                 e.Value = keyType.ToString().Replace("普通查假", "").Replace("查询劫持", "伪原创") + (string.IsNullOrEmpty(obj.Title) ? "" : "[查询劫持]");
             }
 
-            if (e.Column == Y9Xojn03q5)
+            if (e.Column == btnJumpUrl)
             {
                 // Status 1 or 2 shows "查看分类", and any other status shows "分类未完成". The style
                 // handler colours the cell based on this text.
@@ -502,7 +502,7 @@ namespace SEO.UserControls
                 return;
             }
 
-            if (e.Column == DSG4nmtEPR)
+            if (e.Column == gUpdateInfoColumn)
             {
                 // The cell value's string form is compared with the status names, and a value
                 // matching none of them keeps the default colour.
@@ -520,7 +520,7 @@ namespace SEO.UserControls
                     e.Appearance.ForeColor = System.Drawing.Color.Blue;
                 }
             }
-            else if (e.Column == Y9Xojn03q5)
+            else if (e.Column == btnJumpUrl)
             {
                 string value = e.CellValue.ToString();
                 // Cells reading "查看分类" turn green, and every other value turns red.
@@ -533,9 +533,9 @@ namespace SEO.UserControls
                     e.Appearance.ForeColor = System.Drawing.Color.Red;
                 }
             }
-            else if (e.Column == Pgh4FMQTIj)
+            else if (e.Column == KeywordColumn)
             {
-                var row = IvH4wWUxR9.GetRow(e.RowHandle) as KeyDelegate;
+                var row = gridKeywordPageView.GetRow(e.RowHandle) as KeyDelegate;
                 if (row == null)
                 {
                     return;

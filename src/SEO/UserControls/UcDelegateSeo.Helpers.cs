@@ -1,7 +1,7 @@
 /*
  * Small helpers for a partial user control. Predicates over CheckKey, NoRankKeyWord and
  * KeywordRankInfo pick out checked, selected or rank-banded entries. Void helpers add site URLs to
- * zHPoXKNXSd, start keyword adds through F3wash1U50 with tooltips, and step progress bars while
+ * keywordRankInterval, start keyword adds through OnKeywordsLoaded with tooltips, and step progress bars while
  * resetting grid bindings.
  */
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ namespace SEO.UserControls
         /// <param name="c"></param>
         private void AddSiteUrl(UrlInfo c)
         {
-            zHPoXKNXSd.Properties.Items.Add(c.Url);
+            keywordRankInterval.Properties.Items.Add(c.Url);
         }
 
         private static bool IsChecked(CheckKey c)
@@ -40,16 +40,16 @@ namespace SEO.UserControls
             // Passes null sender and args, so GladLoadKeyWord must accept nulls before the view
             // switches to tab index 1.
             GladLoadKeyWord(null, null);
-            pCfouQr7L6.SelectedTabPageIndex = 1;
+            keywordTab.SelectedTabPageIndex = 1;
         }
         private void RefreshDelegateBinding()
         {
-            iyw4suDQFN.ResetBindings(false);
+            keywordRankInfoItemsBindingSource1.ResetBindings(false);
         }
 
         private void AddSiteUrlItem(UrlInfo c)
         {
-            zHPoXKNXSd.Properties.Items.Add(c.Url);
+            keywordRankInterval.Properties.Items.Add(c.Url);
         }
 
         private static bool IsNoRankSelected(NoRankKeyWord c)
@@ -59,18 +59,18 @@ namespace SEO.UserControls
 
         private void OnNoRankKeywordsLoaded()
         {
-            DemoEPMQMC.ResetBindings(false);
+            localResultBindingSource.ResetBindings(false);
             // The chained assignment enables both controls together; a five-second tooltip then
             // warns that the first rank crawl takes about three minutes.
-            GlaobtU8nV.Enabled = oLdoRoKnJY.Enabled = true;
-            ShowToolTip(GlaobtU8nV, "请等待爬取排名！第一次爬取数据需要耗时三分钟左右", 5000, "提示");
-            IwIoQLl3kp.BestFitColumns();
+            btnManualAdd.Enabled = btnCheckUrl.Enabled = true;
+            ShowToolTip(btnManualAdd, "请等待爬取排名！第一次爬取数据需要耗时三分钟左右", 5000, "提示");
+            gridLocalResultKeywordView.BestFitColumns();
         }
         private void StepNoRankProgress()
         {
             // Resetting bindings after every step redraws the grid each time the bar advances.
-            fuWoIUHTMj.PerformStep();
-            DemoEPMQMC.ResetBindings(false);
+            progressBarLocal.PerformStep();
+            localResultBindingSource.ResetBindings(false);
         }
         private static bool IsNoRankKeywordSelected(NoRankKeyWord c)
         {
@@ -82,44 +82,44 @@ namespace SEO.UserControls
         /// </summary>
         private void AddKeywordsStart()
         {
-            ShowToolTip(UsO4RHVl7X, "准备添加关键词", 5000, "提示");
-            F3wash1U50( KeywordType.普通关键词);
+            ShowToolTip(keywordInterval, "准备添加关键词", 5000, "提示");
+            OnKeywordsLoaded( KeywordType.普通关键词);
         }
 
         /// <summary>
         /// 关键词载入后的提示与后续操作
         /// </summary>
-        private void F3wash1U50(KeywordType type) => ShowLoaded(type);
+        private void OnKeywordsLoaded(KeywordType type) => ShowLoaded(type);
 
         private void AddKeywordsStartAgain()
         {
-            ShowToolTip(UsO4RHVl7X, "准备添加关键词", 5000, "提示");
-            F3wash1U50( KeywordType.普通关键词);
+            ShowToolTip(keywordInterval, "准备添加关键词", 5000, "提示");
+            OnKeywordsLoaded( KeywordType.普通关键词);
         }
         /// <summary>
-        /// The ThenTip variants differ only in tooltip text, which is shown after F3wash1U50
+        /// The ThenTip variants differ only in tooltip text, which is shown after OnKeywordsLoaded
         /// returns rather than before it.
         /// </summary>
         private void AddKeywordsThenTip()
         {
-            F3wash1U50( KeywordType.普通关键词);
-            ShowToolTip(UsO4RHVl7X, "添加《百度提示库》成功", 5000, "提示");
+            OnKeywordsLoaded( KeywordType.普通关键词);
+            ShowToolTip(keywordInterval, "添加《百度提示库》成功", 5000, "提示");
         }
         private void AddKeywordsThenTipAgain()
         {
-            F3wash1U50( KeywordType.普通关键词);
-            ShowToolTip(UsO4RHVl7X, "添加《相关搜索库》成功", 5000, "提示");
+            OnKeywordsLoaded( KeywordType.普通关键词);
+            ShowToolTip(keywordInterval, "添加《相关搜索库》成功", 5000, "提示");
         }
         private void AddKeywordsThenStartTip()
         {
-            F3wash1U50( KeywordType.普通关键词);
-            ShowToolTip(UsO4RHVl7X, "准备添加关键词", 5000, "提示");
+            OnKeywordsLoaded( KeywordType.普通关键词);
+            ShowToolTip(keywordInterval, "准备添加关键词", 5000, "提示");
         }
 
         private void AddKeywordsThenRefresh()
         {
-            F3wash1U50( KeywordType.普通关键词);
-            eeb4lNglXQ.ResetBindings(false);
+            OnKeywordsLoaded( KeywordType.普通关键词);
+            keywordRankInfoItemsBindingSource.ResetBindings(false);
         }
 
         private static bool IsUnranked(KeywordRankInfo c)
@@ -147,14 +147,14 @@ namespace SEO.UserControls
 
         private void SortRankColumn()
         {
-            FXqyNFVEV9.SortOrder = ColumnSortOrder.Ascending;
-            tpEyMsjE2l.Visible = true;
+            gridColumn2.SortOrder = ColumnSortOrder.Ascending;
+            gridColumn12.Visible = true;
         }
 
         private void StepRankProgress()
         {
-            Jnjy6Xw2nZ.PerformStep();
-            pHLyS0uQHt.ResetBindings(false);
+            progressBarControl2.PerformStep();
+            KeywordRankInfodemobindingSource.ResetBindings(false);
         }
 
         private static void ClearRelateUrl(KeywordRankInfo c)

@@ -3,8 +3,8 @@
  * thread or opens its result link, and a button looks up every row still lacking a rank. The
  * keyword list is kept as XML in config.b beside the executable, which the save button overwrites
  * or appends to and the load button reads back with every rank reset. Radio buttons filter the
- * grid view nkwys8o5g2 on the Rank value. Each save, load or filter change clears the chart's
- * first series and then calls ILbaEVHJ72(null).
+ * grid view gridView4 on the Rank value. Each save, load or filter change clears the chart's
+ * first series and then calls DrawRankChart(null).
  */
 using System.Windows.Forms;
 using Common;
@@ -28,15 +28,15 @@ namespace SEO.UserControls
             // KeywordRankInfo to use.
             if (e.RowHandle < 0)
                 return;
-            var data = nkwys8o5g2.GetRow(e.RowHandle) as KeywordRankInfo;
-            if (e.Column == tpEyMsjE2l)
+            var data = gridView4.GetRow(e.RowHandle) as KeywordRankInfo;
+            if (e.Column == gridColumn12)
             {
                 //查排名
                 try
                 {
                     // The status text goes in first so the cell changes at once; the lookup itself
                     // runs on a new thread so the click returns without waiting.
-                    nkwys8o5g2.SetRowCellValue(e.RowHandle, tpEyMsjE2l, "获取排名中..");
+                    gridView4.SetRowCellValue(e.RowHandle, gridColumn12, "获取排名中..");
                     ThreadStart wc = null;
                     wc = delegate()
                    {
@@ -57,7 +57,7 @@ namespace SEO.UserControls
                     XtraMessageBox.Show("获取排名失败", "提示");
                 }
             }
-            if (e.Column == gLDycOS4d1)
+            if (e.Column == gridColumn7)
             {
                 //打开链接，看排名
                 try
@@ -88,19 +88,19 @@ namespace SEO.UserControls
         private void getRank(KeywordRankInfo data, int rowHandle)
         {
             //查排名
-            data = new BLL.Client.Baidu().GetBaiduLink(data.Keyword, data.RealLinkUrl, EccTP2lpoT.Checked, XicT7dmXL5.Checked);
+            data = new BLL.Client.Baidu().GetBaiduLink(data.Keyword, data.RealLinkUrl, cbRankChange.Checked, checkBoxLocal.Checked);
             var rank = data.Rank;
             BeginInvoke(new MethodInvoker(delegate()
             {
-                nkwys8o5g2.SetRowCellValue(rowHandle, tpEyMsjE2l, "收录查询中..");
-                nkwys8o5g2.SetRowCellValue(rowHandle, FXqyNFVEV9, rank);
+                gridView4.SetRowCellValue(rowHandle, gridColumn12, "收录查询中..");
+                gridView4.SetRowCellValue(rowHandle, gridColumn2, rank);
             }));
         }
         #endregion
 
         private void simpleButton13_Click(object sender, EventArgs e)
         {
-            if (DialogResult.Cancel == XtraMessageBox.Show(xlUyxUTbVZ.Checked ? "确定要覆盖保存配置吗？" : "确定要追加保存配置吗？", "提示", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == XtraMessageBox.Show(checkBox11.Checked ? "确定要覆盖保存配置吗？" : "确定要追加保存配置吗？", "提示", MessageBoxButtons.OKCancel))
                 return;
             // Save and load share this path and both create an empty serialized list when the file
             // is missing, so the read that follows always finds a file.
@@ -115,25 +115,25 @@ namespace SEO.UserControls
             // When the overwrite box is unchecked the saved list is read first and grid rows are
             // added after it, with no duplicate check, so saving the same rows twice stores them
             // twice.
-            if (!xlUyxUTbVZ.Checked)
+            if (!checkBox11.Checked)
             {
                 var s = File.ReadAllText(configPath, Encoding.Default);
                 listData = DbXml.DeserializeXml<List<KeywordRankInfo>>(s);
             }
             // RowCount and GetRow follow the view, so an active filter limits which rows are
             // saved.
-            for (int i = 0; i < nkwys8o5g2.RowCount; i++)
+            for (int i = 0; i < gridView4.RowCount; i++)
             {
-                var tag = nkwys8o5g2.GetRow(i) as KeywordRankInfo;
+                var tag = gridView4.GetRow(i) as KeywordRankInfo;
                 if (tag == null) continue;
                 listData.Add(tag);
             }
             var js2 = DbXml.SerializeXml(listData);
             File.WriteAllText(configPath, js2, Encoding.Default);
-            ShowToolTip(xBayj4VE8l, "保存配置成功", 5000, "提示");
-            if (U6pyPgPEUf.Series[0].Points.Count > 0)
-                U6pyPgPEUf.Series[0].Points.Clear();
-            ILbaEVHJ72(null);
+            ShowToolTip(simpleButton13, "保存配置成功", 5000, "提示");
+            if (chartControl1.Series[0].Points.Count > 0)
+                chartControl1.Series[0].Points.Clear();
+            DrawRankChart(null);
         }
         private void simpleButton3_Click(object sender, EventArgs e)
         {
@@ -150,65 +150,65 @@ namespace SEO.UserControls
             // Setting -2 marks every loaded keyword as unranked, so all of them match the "no
             // rank" filter and get looked up by the bulk button.
             data2.ForEach(arg => arg.Rank = -2);
-            pHLyS0uQHt.DataSource = data2;
-            pHLyS0uQHt.ResetBindings(false);
+            KeywordRankInfodemobindingSource.DataSource = data2;
+            KeywordRankInfodemobindingSource.ResetBindings(false);
 
-            ShowToolTip(mFhyGwa0q5, "载入配置成功", 5000, "提示");
-            if (U6pyPgPEUf.Series[0].Points.Count > 0)
-                U6pyPgPEUf.Series[0].Points.Clear();
-            ILbaEVHJ72(null);
+            ShowToolTip(simpleButton12, "载入配置成功", 5000, "提示");
+            if (chartControl1.Series[0].Points.Count > 0)
+                chartControl1.Series[0].Points.Clear();
+            DrawRankChart(null);
         }
         private void radioButton_CheckedChanged(object sender, EventArgs e)
         {
             var rb = sender as RadioButton;
-            if (nkwys8o5g2.RowCount <= 0)
+            if (gridView4.RowCount <= 0)
             {
-                ShowToolTip(zDnyBBJ36W, "没有排名明细，请先导入或编辑词", 5000, "提示");
+                ShowToolTip(radioButton9, "没有排名明细，请先导入或编辑词", 5000, "提示");
                 return;
             }
             switch (rb.Text)
             {
                 case "全部显示":
-                    nkwys8o5g2.ActiveFilterString = "";
+                    gridView4.ActiveFilterString = "";
                     break;
                 case "只显示无排名的词":
                     // The two filters are strict, so a row with Rank 0 shows in neither and
                     // appears only under "show all".
-                    nkwys8o5g2.ActiveFilterString = "[Rank] < 0";
+                    gridView4.ActiveFilterString = "[Rank] < 0";
                     break;
                 case "只显示存在排名的关键词":
-                    nkwys8o5g2.ActiveFilterString = "[Rank] > 0";
+                    gridView4.ActiveFilterString = "[Rank] > 0";
                     break;
             }
-            nkwys8o5g2.PostEditor();
+            gridView4.PostEditor();
             ShowToolTip(rb, rb.Text + "\r\r(提示：导出的是当前过滤出的当前显示的内容)", 5000, "提示");
-            if (U6pyPgPEUf.Series[0].Points.Count > 0)
-                U6pyPgPEUf.Series[0].Points.Clear();
-            ILbaEVHJ72(null);
+            if (chartControl1.Series[0].Points.Count > 0)
+                chartControl1.Series[0].Points.Clear();
+            DrawRankChart(null);
         }
 
         private void checkEdit1_CheckedChanged(object sender, EventArgs e)
         {
-            ShowToolTip(xlUyxUTbVZ, "优化导出表格，增加系统级别统计列\r\r会多消耗一倍的时间", 5000, "提示");
+            ShowToolTip(checkBox11, "优化导出表格，增加系统级别统计列\r\r会多消耗一倍的时间", 5000, "提示");
         }
 
         private void simpleButton9_Click(object sender, EventArgs e)
         {
             if (DialogResult.Cancel == XtraMessageBox.Show("确定要清除排名结果吗？", "提示", MessageBoxButtons.OKCancel))
                 return;
-            if (nkwys8o5g2.RowCount <= 0)
+            if (gridView4.RowCount <= 0)
                 return;
             // Only rows with Rank <= 0 are looked up: with ranks 5, -2 and 0, rows 1 and 2 are
             // done and row 0 is skipped.
             Thread last = null;
-            for (int i = 0; i < nkwys8o5g2.RowCount; i++)
+            for (int i = 0; i < gridView4.RowCount; i++)
             {
-                var data = nkwys8o5g2.GetRow(i) as KeywordRankInfo;
+                var data = gridView4.GetRow(i) as KeywordRankInfo;
                 try
                 {
                     if (data.Rank <= 0)
                     {
-                        nkwys8o5g2.SetRowCellValue(i, tpEyMsjE2l, "获取排名中..");
+                        gridView4.SetRowCellValue(i, gridColumn12, "获取排名中..");
                         var rowHandle = i;
                         var prev = last;
                         ThreadStart wc = delegate()
@@ -247,11 +247,11 @@ namespace SEO.UserControls
 
         protected override void Dispose(bool disposing)
         {
-            // qaA4kThLtk is disposed only on an explicit Dispose call, not when the finalizer
+            // components is disposed only on an explicit Dispose call, not when the finalizer
             // runs, and the base class then releases its own resources.
-            if (disposing && (qaA4kThLtk != null))
+            if (disposing && (components != null))
             {
-                qaA4kThLtk.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -3,7 +3,7 @@
  * a site's keywords, and exporting the grids to Excel. Network calls run on background threads,
  * and grid changes are marshalled back with BeginInvoke or Invoke. Keyword queries are fed to a
  * ParallelProcessor whose workers fill CheckKey objects and append them to the list behind
- * eeb4lNglXQ, then refresh its bindings. Recovery submission filters the loaded rows and checks a
+ * keywordRankInfoItemsBindingSource, then refresh its bindings. Recovery submission filters the loaded rows and checks a
  * price minimum, the contact fields and the account balance, in that order, before anything is
  * sent.
  */
@@ -23,12 +23,12 @@ namespace SEO.UserControls
     public partial class UcDelegateSeo : BaseClientControl
     {
         /// <summary>
-        /// Works on the list last loaded into DemoEPMQMC by LoadNoRankKeyWords, so a query has to
+        /// Works on the list last loaded into localResultBindingSource by LoadNoRankKeyWords, so a query has to
         /// be run before this button has anything to submit.
         /// </summary>
         void btnRecover_Click(object d, EventArgs e)
         {
-            List<NoRankKeyWord> list = DemoEPMQMC.DataSource as List<NoRankKeyWord>;
+            List<NoRankKeyWord> list = localResultBindingSource.DataSource as List<NoRankKeyWord>;
             // FindAll returns a new list, so the stamping and sending below only touch rows in the
             // four-hour-recovery status. The bound list itself keeps all its rows.
             list = list.FindAll(x => x.Status == (int)NoRankKeyWordType.四小时恢复);
@@ -52,29 +52,29 @@ namespace SEO.UserControls
 
             // Each field is checked in turn, and only the first empty one gets a tooltip, anchored
             // to that control.
-            if (string.IsNullOrEmpty(WXwy2uWNcN.Text))
+            if (string.IsNullOrEmpty(txtSearchEngine.Text))
             {
-                ShowToolTip(WXwy2uWNcN, "手机号码不能为空", 5000, "温馨提示");
+                ShowToolTip(txtSearchEngine, "手机号码不能为空", 5000, "温馨提示");
                 return;
             }
-            if (string.IsNullOrEmpty(RVOTXF2d4b.Text))
+            if (string.IsNullOrEmpty(txtContact.Text))
             {
-                ShowToolTip(RVOTXF2d4b, "联系人不能包含网址", 5000, "温馨提示");
+                ShowToolTip(txtContact, "联系人不能包含网址", 5000, "温馨提示");
                 return;
             }
-            if (string.IsNullOrEmpty(A17Tufgvwo.Text))
+            if (string.IsNullOrEmpty(txtArea.Text))
             {
-                ShowToolTip(A17Tufgvwo, "招商类型不能为空", 5000, "温馨提示");
+                ShowToolTip(txtArea, "招商类型不能为空", 5000, "温馨提示");
                 return;
             }
-            if (string.IsNullOrEmpty(g8dTd2nIFP.Text))
+            if (string.IsNullOrEmpty(txtKeyword.Text))
             {
-                ShowToolTip(g8dTd2nIFP, "关键词不能为空", 5000, "温馨提示");
+                ShowToolTip(txtKeyword, "关键词不能为空", 5000, "温馨提示");
                 return;
             }
-            if (string.IsNullOrEmpty(XGFyq03bDL.Text))
+            if (string.IsNullOrEmpty(txtUrl.Text))
             {
-                ShowToolTip(XGFyq03bDL, "前一页URL不能为空", 5000, "温馨提示");
+                ShowToolTip(txtUrl, "前一页URL不能为空", 5000, "温馨提示");
                 return;
             }
 
@@ -93,9 +93,9 @@ namespace SEO.UserControls
 电话号码：{3}
 联系人&QQ：{4}
 关键词：{5}
-", zbvyRgYT6H.Text, m0FypjI425.Text, MfSyUvLm5O.Text, WXwy2uWNcN.Text, RVOTXF2d4b.Text, A17Tufgvwo.Text);
+", txtNumber.Text, txtDays.Text, txtCount.Text, txtSearchEngine.Text, txtContact.Text, txtArea.Text);
 
-            string info = string.Format("直接电话：{0}\r\n其他联系方式：{1}", g8dTd2nIFP.Text, XGFyq03bDL.Text);
+            string info = string.Format("直接电话：{0}\r\n其他联系方式：{1}", txtKeyword.Text, txtUrl.Text);
 
             // The confirmation shows the number of selected rows and the summed price. Cancel
             // leaves the rows unchanged.
@@ -111,8 +111,8 @@ namespace SEO.UserControls
                 x.Username = BaseConfig.UserInfo.Username;
             });
 
-            u2byhxtTtU.Enabled = false;
-            ShowToolTip(u2byhxtTtU, "请等待，数据量大的话，等待时间稍长", 5000, "温馨提示");
+            btnStopLocalRank.Enabled = false;
+            ShowToolTip(btnStopLocalRank, "请等待，数据量大的话，等待时间稍长", 5000, "温馨提示");
             // The send runs on its own thread. The code after Start runs at once and does not wait
             // for that send to finish.
             new System.Threading.Thread(() =>
@@ -123,7 +123,7 @@ namespace SEO.UserControls
                 }
                 finally
                 {
-                    BeginInvoke(new System.Threading.ThreadStart(() => u2byhxtTtU.Enabled = true));
+                    BeginInvoke(new System.Threading.ThreadStart(() => btnStopLocalRank.Enabled = true));
                 }
             }).Start();
 
@@ -162,7 +162,7 @@ namespace SEO.UserControls
             {
                 LoadNoRankKeyWords();
             }).Start();
-            ShowToolTip(Q3gTJ5agBR, "该查询正在查询。。", 5000, "温馨提示");
+            ShowToolTip(btnRefreshLocalRank, "该查询正在查询。。", 5000, "温馨提示");
         }
 
         /// <summary>
@@ -180,12 +180,12 @@ namespace SEO.UserControls
             //清空现有数据
             BeginInvoke(new System.Threading.ThreadStart(() =>
             {
-                // The grid is detached and refreshed before DemoEPMQMC gets the new data and is
+                // The grid is detached and refreshed before localResultBindingSource gets the new data and is
                 // reattached, so the old rows are cleared before the new list is bound.
-                tnu4pvZU09.DataSource = null;
-                tnu4pvZU09.RefreshDataSource();
-                DemoEPMQMC.DataSource = res.List;
-                tnu4pvZU09.DataSource = DemoEPMQMC;
+                gridLocalRankControl.DataSource = null;
+                gridLocalRankControl.RefreshDataSource();
+                localResultBindingSource.DataSource = res.List;
+                gridLocalRankControl.DataSource = localResultBindingSource;
             }));
         }
 
@@ -197,9 +197,9 @@ namespace SEO.UserControls
         {
             // Negative handles are not data rows, so GetRow would not give a keyword for them.
             if (e.RowHandle < 0) return;
-            NoRankKeyWord item = cwjTmyZYy4.GetRow(e.RowHandle) as Model.Client.NoRankKeyWord;
+            NoRankKeyWord item = gridLocalRankView.GetRow(e.RowHandle) as Model.Client.NoRankKeyWord;
 
-            if (e.Column == BwwTl8XQyl)
+            if (e.Column == gLocalRankArea)
             {
                 // A missing standard time shows as an empty string, not as a blank date.
                 if (item.StandardTime == null)
@@ -210,7 +210,7 @@ namespace SEO.UserControls
                     e.Value = item.StandardTime;
             }
             // Turns the integer status into the text of the matching NoRankKeyWordType value.
-            if (e.Column == HQsTscD8sp)
+            if (e.Column == gLocalRankInfo)
             {
                 e.Value = EnumPlus.GetText<NoRankKeyWordType>(item.Status);
             }
@@ -225,13 +225,13 @@ namespace SEO.UserControls
             {
                 // Checks the row count of the main view, so an empty grid gives a tooltip and no
                 // file.
-                if (tnu4pvZU09.MainView.RowCount > 0)
+                if (gridLocalRankControl.MainView.RowCount > 0)
                 {
-                    UcKeywordsManage.ExportDataGridViewToExcel(tnu4pvZU09.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
+                    UcKeywordsManage.ExportDataGridViewToExcel(gridLocalRankControl.MainView as DevExpress.XtraGrid.Views.Grid.GridView);
                 }
                 else
                 {
-                    ShowToolTip(WLhow8iMIo, "暂无数据", 5000, "温馨提示");
+                    ShowToolTip(btnRefreshLocalRank, "暂无数据", 5000, "温馨提示");
                 }
             }
             catch (Exception ex)
@@ -247,14 +247,14 @@ namespace SEO.UserControls
         {
             try
             {
-                // Same guard as the recovery export, but it reads IvH4wWUxR9 directly.
-                if (IvH4wWUxR9.RowCount > 0)
+                // Same guard as the recovery export, but it reads gridKeywordPageView directly.
+                if (gridKeywordPageView.RowCount > 0)
                 {
-                    UcKeywordsManage.ExportDataGridViewToExcel(IvH4wWUxR9);
+                    UcKeywordsManage.ExportDataGridViewToExcel(gridKeywordPageView);
                 }
                 else
                 {
-                    ShowToolTip(KyVoOLBNiQ, "暂无数据", 5000, "温馨提示");
+                    ShowToolTip(simpleButton5, "暂无数据", 5000, "温馨提示");
                 }
 
             }
@@ -270,7 +270,7 @@ namespace SEO.UserControls
         /// </summary>
         void btnExportAll_Click(object d, EventArgs e)
         {
-            UcKeywordsManage.ExportDataGridViewToExcel(IwIoQLl3kp);
+            UcKeywordsManage.ExportDataGridViewToExcel(gridLocalResultKeywordView);
         }
 
         /// <summary>
@@ -280,27 +280,27 @@ namespace SEO.UserControls
         {
             if (ktype == KeywordType.普通关键词)
             {
-                T68oeZT9j1.Appearance.ForeColor = Color.Green;
-                T68oeZT9j1.Text = "正常关键词";
+                lbNotLoadKeywordCount.Appearance.ForeColor = Color.Green;
+                lbNotLoadKeywordCount.Text = "正常关键词";
             }
             else
             {
-                T68oeZT9j1.Appearance.ForeColor = Color.Blue;
-                T68oeZT9j1.Text = "无排名关键词";
+                lbNotLoadKeywordCount.Appearance.ForeColor = Color.Blue;
+                lbNotLoadKeywordCount.Text = "无排名关键词";
             }
-            ShowToolTip(T68oeZT9j1, "加载完毕，请继续下一步操作", 5000, "温馨提示");
-            // Fits the columns and rebinds eeb4lNglXQ without metadata changes. Then it enables
+            ShowToolTip(lbNotLoadKeywordCount, "加载完毕，请继续下一步操作", 5000, "温馨提示");
+            // Fits the columns and rebinds keywordRankInfoItemsBindingSource without metadata changes. Then it enables
             // the three controls for the next step.
-            wNL4KGOvIU.BestFitColumns();
-            eeb4lNglXQ.ResetBindings(false);
-            QqN45bb4BS.Enabled = Qal48yPdx6.Enabled = Sd54017dMY.Enabled = true;
+            gridKeywordView.BestFitColumns();
+            keywordRankInfoItemsBindingSource.ResetBindings(false);
+            btnStopKeywordRank.Enabled = btnSearchEngine.Enabled = cbKeywordByGroup.Enabled = true;
 
         }
         #region 查询操作
 
         void LoadZhiShuKeyWords()
         {
-            List<ZhiShuModel> zhiShuList = new BLL.HttpApiManager().HttpApiRequest<List<ZhiShuModel>>("api/ZhiShu/GetList", er64DfnHSm, true);
+            List<ZhiShuModel> zhiShuList = new BLL.HttpApiManager().HttpApiRequest<List<ZhiShuModel>>("api/ZhiShu/GetList", checkDomain, true);
             List<string> keylist = new List<string>();
             // A null response becomes an empty list, which QueryKeyWords answers by posting its
             // finish callback.
@@ -321,35 +321,35 @@ namespace SEO.UserControls
             // Only keylist[0] is queried. Any further keys are ignored.
             if (keylist.Count == 0 || string.IsNullOrEmpty(keylist[0]))
             {
-                ShowToolTip(WeEyT0WL4s, "关键词不能为空", 5000, "温馨提示");
+                ShowToolTip(keywordRankInterval, "关键词不能为空", 5000, "温馨提示");
                 return;
             }
             string key = keylist[0];
             // 查询该关键词
-            var Data = new BLL.Baidu().GetAllRanking(key, er64DfnHSm);
+            var Data = new BLL.Baidu().GetAllRanking(key, checkDomain);
             // The results are bound asynchronously on the UI thread while this thread goes on to
             // build rows from the same list.
             BeginInvoke(new System.Threading.ThreadStart(delegate ()
             {
-                iyw4suDQFN.DataSource = Data;
+                keywordRankInfoItemsBindingSource1.DataSource = Data;
 
             }));
             // 如果指定关键词无排名则显示无排名信息
             if (Data.Count == 0)
             {
-                ShowToolTip(WeEyT0WL4s, "关键词未找到，当前网址无排名", 5000, "温馨提示");
-                // An empty result posts TEo4VUTONW and stops, so no CheckKey rows are added.
-                if (seoKeyNotFunnyk == null) seoKeyNotFunnyk = new System.Threading.ThreadStart(TEo4VUTONW);
+                ShowToolTip(keywordRankInterval, "关键词未找到，当前网址无排名", 5000, "温馨提示");
+                // An empty result posts OnRankingNotFound and stops, so no CheckKey rows are added.
+                if (seoKeyNotFunnyk == null) seoKeyNotFunnyk = new System.Threading.ThreadStart(OnRankingNotFound);
                 BeginInvoke(seoKeyNotFunnyk);
                 return;
             }
             if (keylist.Count == 0)
             {
-                if (seoKeyNotFunnyc == null) seoKeyNotFunnyc = new System.Threading.ThreadStart(Q014XrEXRO);
+                if (seoKeyNotFunnyc == null) seoKeyNotFunnyc = new System.Threading.ThreadStart(OnRankingQueryEmpty);
                 BeginInvoke(seoKeyNotFunnyc);
                 return;
             }
-            var webConfig = BLL.Client.DelegateSeo.GetDelegateKeyWord(key, er64DfnHSm);
+            var webConfig = BLL.Client.DelegateSeo.GetDelegateKeyWord(key, checkDomain);
             if (webConfig != null)
             {
                 // The unit price is parsed from text, times 30, times WebSeoBase, and truncated to
@@ -414,9 +414,9 @@ namespace SEO.UserControls
                         item.Ip = webConfig.Ip;
                         item.WebSeoBase = BaseConfig.WebSeoBase;
                         item.SeoBase = BaseConfig.SeoBase;
-                        // Rows are only collected when eeb4lNglXQ is bound to a List of CheckKey.
+                        // Rows are only collected when keywordRankInfoItemsBindingSource is bound to a List of CheckKey.
                         // With any other source they are built and dropped.
-                        var sj = eeb4lNglXQ.DataSource as List<CheckKey>;
+                        var sj = keywordRankInfoItemsBindingSource.DataSource as List<CheckKey>;
                         if (sj != null)
                             sj.Add(item);
                         var index1 = i;
@@ -426,10 +426,10 @@ namespace SEO.UserControls
                             // first result runs. Each later callback hides them again.
                             bool is定 = index1 == 0;
                             //是定位
-                            IvH4wWUxR9.Columns[10].Visible = is定;
-                            IvH4wWUxR9.Columns[11].Visible = is定;
-                            IvH4wWUxR9.Columns[12].Visible = is定;
-                            while (Sd54017dMY.IsLoading)
+                            gridKeywordPageView.Columns[10].Visible = is定;
+                            gridKeywordPageView.Columns[11].Visible = is定;
+                            gridKeywordPageView.Columns[12].Visible = is定;
+                            while (cbKeywordByGroup.IsLoading)
                             {
                                 System.Threading.Thread.Sleep(200);
                             }
@@ -463,7 +463,7 @@ namespace SEO.UserControls
             {
                 if (keylist.Count == 0)
                 {
-                    if (finishStart == null) finishStart = new System.Threading.ThreadStart(tfw4AI1B1I);
+                    if (finishStart == null) finishStart = new System.Threading.ThreadStart(OnKeywordQueryEmpty);
                     BeginInvoke(finishStart);
                     return;
                 }
@@ -471,7 +471,7 @@ namespace SEO.UserControls
                 // Builds a comma list with a trailing comma. For example, keys a and b give
                 // "a,b,".
                 keylist.ForEach(x => keys += x + ",");
-                var webKeyIds = BLL.Client.DelegateSeo.GetSeoKeyIds(keys, er64DfnHSm);
+                var webKeyIds = BLL.Client.DelegateSeo.GetSeoKeyIds(keys, checkDomain);
                 // Pulls every run of digits that follows "id": in the reply, optionally after a
                 // minus sign, into a list.
                 var ids = StringHelper.getMatchValueList(webKeyIds, "((?<=\"id\": (\\b|-))\\d+\\b(?!>%#@\\$&))", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -481,14 +481,14 @@ namespace SEO.UserControls
                     // whole query. A null match list lets every key go through with id 0.
                     if (keylist.Count != ids.Count)
                     {
-                        if (errorStart == null) errorStart = new System.Threading.ThreadStart(I5M4t5dbsF);
+                        if (errorStart == null) errorStart = new System.Threading.ThreadStart(OnKeywordIdMismatch);
                         BeginInvoke(errorStart);
                         return;
                     }
                 }
                 if (keylist.Count == 0)
                 {
-                    if (beginStart == null) beginStart = new System.Threading.ThreadStart(Xmx4aDyNua);
+                    if (beginStart == null) beginStart = new System.Threading.ThreadStart(OnKeywordQueryBegin);
                     BeginInvoke(beginStart);
                     return;
                 }
@@ -510,7 +510,7 @@ namespace SEO.UserControls
                         // Id 0 tells Processor_Process to look the id up for this one key.
                         item.Id = ids == null ? 0 : IntPlus.Parse(ids[i]);
                         item.Key = key;
-                        item.Url = er64DfnHSm;
+                        item.Url = checkDomain;
                         item.Ip = String.Empty;
                         // Every item starts as invalid with no ranking. Only items the worker
                         // resolves get their state overwritten.
@@ -535,16 +535,16 @@ namespace SEO.UserControls
             catch (Exception ex)
             {
                 XtraMessageBox.Show("查询异常，请联系管理员核实！");
-                BLL.Client.OprBugs.Error("发布任务后，查询异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new[] { er64DfnHSm });
+                BLL.Client.OprBugs.Error("发布任务后，查询异常", ex, BugProduct.客户端, BaseConfig.UserInfo.Username, new[] { checkDomain });
             }
         }
 
         /// <summary>
-        /// Runs when the processor stops, and posts x5S44ccRvY to the UI thread.
+        /// Runs when the processor stops, and posts OnKeywordQueryStopped to the UI thread.
         /// </summary>
         private void Processor_Stoped(ParallelProcessor<Model.Client.CheckKey> sender)
         {
-            BeginInvoke(new System.Threading.ThreadStart(x5S44ccRvY));
+            BeginInvoke(new System.Threading.ThreadStart(OnKeywordQueryStopped));
         }
         /// <summary>
         /// Called per queued item on a worker thread. It resolves the id if needed, fetches the
@@ -560,7 +560,7 @@ namespace SEO.UserControls
                 System.Threading.Thread.Sleep(200);
                 if (data.Id == 0)
                 {
-                    var webKeyIds = BLL.Client.DelegateSeo.GetSeoKeyIds(data.Key, er64DfnHSm);
+                    var webKeyIds = BLL.Client.DelegateSeo.GetSeoKeyIds(data.Key, checkDomain);
                     if (webKeyIds == null)
                         return;
                     // Keeps the first id match from the single-key reply. If the match no longer
@@ -598,7 +598,7 @@ namespace SEO.UserControls
                     data.Level = webConfig.Level.ToString();
                     data.Url = webConfig.RealUrl;
                     data.Ip = webConfig.Ip;
-                    var sj = eeb4lNglXQ.DataSource as List<CheckKey>;
+                    var sj = keywordRankInfoItemsBindingSource.DataSource as List<CheckKey>;
                     if (sj != null)
                         Invoke(new System.Threading.ThreadStart(() => sj.Add(data)));
                 }
@@ -607,7 +607,7 @@ namespace SEO.UserControls
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if (refreshStart == null) refreshStart = new System.Threading.ThreadStart(() => eeb4lNglXQ.ResetBindings(false));
+                    if (refreshStart == null) refreshStart = new System.Threading.ThreadStart(() => keywordRankInfoItemsBindingSource.ResetBindings(false));
                     Invoke(refreshStart);
                 }
                 finally
@@ -627,20 +627,20 @@ namespace SEO.UserControls
         /// <summary>
         /// 批量查询的界面回调：查询开始、结束（有结果、无排名、无关键词）与编号不符
         /// </summary>
-        private void gotoBegai() { ShowToolTip(WeEyT0WL4s, "开始查询，请稍候", 5000, "温馨提示"); }
-        private void Xmx4aDyNua() { gotoBegai(); }
-        private void x5S44ccRvY() { ShowLoaded(); }
-        private void tfw4AI1B1I() { ShowLoaded(); }
-        private void Q014XrEXRO() { ShowLoaded(); }
-        private void TEo4VUTONW() { ShowLoaded(KeywordType.独立关键词); }
-        private void I5M4t5dbsF() { ShowToolTip(WeEyT0WL4s, "关键词编号与关键词数量不符，请重新查询", 5000, "温馨提示"); }
+        private void gotoBegai() { ShowToolTip(keywordRankInterval, "开始查询，请稍候", 5000, "温馨提示"); }
+        private void OnKeywordQueryBegin() { gotoBegai(); }
+        private void OnKeywordQueryStopped() { ShowLoaded(); }
+        private void OnKeywordQueryEmpty() { ShowLoaded(); }
+        private void OnRankingQueryEmpty() { ShowLoaded(); }
+        private void OnRankingNotFound() { ShowLoaded(KeywordType.独立关键词); }
+        private void OnKeywordIdMismatch() { ShowToolTip(keywordRankInterval, "关键词编号与关键词数量不符，请重新查询", 5000, "温馨提示"); }
 
         /// <summary>
         /// 显示颜色
         /// </summary>
         private void gvCheckKey_RowStyle(object sender, RowStyleEventArgs e)
         {
-            CheckKey row = yscoFKyHkO.GetRow(e.RowHandle) as CheckKey;
+            CheckKey row = _keywordView.GetRow(e.RowHandle) as CheckKey;
             if (row == null)
                 return;
             // Rows whose state is the display value are blue, and all others are red.
@@ -675,10 +675,10 @@ namespace SEO.UserControls
             {
                 row.Ip = "非企业商户";
             }
-            // Rebinds iyw4suDQFN and posts the editor value after the row values have been changed
+            // Rebinds keywordRankInfoItemsBindingSource1 and posts the editor value after the row values have been changed
             // in place.
-            iyw4suDQFN.ResetBindings(false);
-            yscoFKyHkO.PostEditor();
+            keywordRankInfoItemsBindingSource1.ResetBindings(false);
+            _keywordView.PostEditor();
         }
     }
 }

@@ -286,7 +286,7 @@ namespace SEO.UserControls
         private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemOperationLink;
 
         /// <summary>
-        /// Chooses DHYvvHY5sr and the batch columns instead of BLcvNAMBdD for both single and list
+        /// Chooses CheckDelegateKeyword and the batch columns instead of CheckBaiduRank for both single and list
         /// checks.
         /// </summary>
         private CheckBox cbAutoKeywordRank;
@@ -476,141 +476,61 @@ namespace SEO.UserControls
         private DevExpress.XtraGrid.Columns.GridColumn urlF => GGroupColumn;
         private DevExpress.XtraGrid.Columns.GridColumn extraResultColumn => GLocalRankColumn;
         private DevExpress.XtraGrid.Columns.GridColumn adminColumn2 => GYesterdayColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn Pgh4FMQTIj => KeywordColumn;
         private DevExpress.XtraGrid.Columns.GridColumn statee => KeywordGColumn;
         private BindingSource keywordRankInfoBindingSource => KeywordRankInfodemobindingSource;
-        private BindingSource pHLyS0uQHt => KeywordRankInfodemobindingSource;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1 => _keywordView;
-        private DevExpress.XtraGrid.Views.Grid.GridView yscoFKyHkO => _keywordView;
         private DevExpress.XtraGrid.Views.Grid.GridView resultGridView => _keywordView;
-        private DevExpress.XtraEditors.SimpleButton fEJoN9Wgnx => btnAddLocalKeywords;
-        private DevExpress.XtraEditors.SimpleButton oLdoRoKnJY => btnCheckUrl;
-        private DevExpress.XtraGrid.Columns.GridColumn Y9Xojn03q5 => btnJumpUrl;
-        private DevExpress.XtraEditors.SimpleButton GlaobtU8nV => btnManualAdd;
-        private DevExpress.XtraEditors.SimpleButton Q3gTJ5agBR => btnRefreshLocalRank;
-        private DevExpress.XtraEditors.SimpleButton WLhow8iMIo => btnRefreshLocalRank;
-        private DevExpress.XtraEditors.SimpleButton Qal48yPdx6 => btnSearchEngine;
         private DevExpress.XtraEditors.SimpleButton simpleButton3 => btnSearchEngine;
-        private DevExpress.XtraEditors.SimpleButton u2byhxtTtU => btnStopLocalRank;
-        private DevExpress.XtraEditors.SimpleButton QqN45bb4BS => btnStopKeywordRank;
         private CheckBox batchModeCheckBox => cbAutoKeywordRank;
-        private DevExpress.XtraEditors.CheckEdit Sd54017dMY => cbKeywordByGroup;
         private DevExpress.XtraEditors.CheckEdit checkEdit1 => cbKeywordByGroup;
-        private CheckBox Bv5o4hUF4u => cbKeywordNotWarning;
         private CheckBox multiKeywordCheckBox => cbKeywordNotWarning;
         private DevExpress.XtraEditors.CheckEdit Find_rank_Checkbox => cbLogItemCheckedRank;
-        private CheckBox EccTP2lpoT => cbRankChange;
         private CheckBox chkAllFind => cbRankChange;
-        private CheckBox KuyyvssPeT => cbxIgnoreNetCafe;
-        private DevExpress.XtraEditors.CheckEdit AIW4NegJrx => cbxKeywordType;
-        private DevExpress.XtraCharts.ChartControl U6pyPgPEUf => chartControl1;
-        private CheckBox xlUyxUTbVZ => checkBox11;
-        private CheckBox XicT7dmXL5 => checkBoxLocal;
         private CheckBox chkVerify => checkBoxLocal;
-        private DevExpress.XtraEditors.ComboBoxEdit W8QoBMtcm9 => cmbHangup;
-        private DevExpress.XtraGrid.Columns.GridColumn j7goV9fnjP => gAddTimeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn adminColumn1 => gBestRankColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn Xgg4PoTSWe => gDestSearchUrlColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn ckpokxwtDa => gDestUrl;
-        private DevExpress.XtraGrid.Columns.GridColumn gPr4GoLits => gEndTimeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn batchColumn2 => gGroupInfo;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn4 => gHistoryOperation;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn5 => gHistoryUrl;
-        private DevExpress.XtraGrid.Columns.GridColumn EiOodctQro => gKeyword;
-        private DevExpress.XtraGrid.Columns.GridColumn BwwTl8XQyl => gLocalRankArea;
-        private DevExpress.XtraGrid.Columns.GridColumn yw0oLHy1UV => gLocalRankColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn HQsTscD8sp => gLocalRankInfo;
-        private DevExpress.XtraGrid.Columns.GridColumn m2toZBhYMx => gLocalSearchEngineResult;
-        private DevExpress.XtraGrid.Columns.GridColumn AdM46ASnsB => gOperationColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn RcDofqb3Ti => gRank;
-        private DevExpress.XtraGrid.Columns.GridColumn Dks4jkT2E5 => gResultColumn;
         private DevExpress.XtraGrid.Columns.GridColumn treport => gSelectGColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn TIBTND9INC => gStatusColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn DSG4nmtEPR => gUpdateInfoColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn I2w4Bjiip3 => gUpdateTimeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn batchColumn1 => gYesterday;
-        private DevExpress.XtraGrid.Columns.GridColumn AF8428K67f => gbNum;
-        private DevExpress.XtraGrid.Columns.GridColumn tpEyMsjE2l => gridColumn12;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn6 => gridColumn12;
-        private DevExpress.XtraGrid.Columns.GridColumn FXqyNFVEV9 => gridColumn2;
-        private DevExpress.XtraGrid.Columns.GridColumn gLDycOS4d1 => gridColumn7;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView3 => gridHistoryView;
         private DevExpress.XtraGrid.GridControl resultGridControl => gridKeywordControl;
-        private DevExpress.XtraGrid.Views.Grid.GridView IvH4wWUxR9 => gridKeywordPageView;
-        private DevExpress.XtraGrid.Views.Grid.GridView wNL4KGOvIU => gridKeywordView;
         private DevExpress.XtraGrid.Views.Grid.GridView batchResultGridView => gridKeywordView;
-        private DevExpress.XtraGrid.GridControl tnu4pvZU09 => gridLocalRankControl;
-        private DevExpress.XtraGrid.Views.Grid.GridView cwjTmyZYy4 => gridLocalRankView;
-        private DevExpress.XtraGrid.Views.Grid.GridView IwIoQLl3kp => gridLocalResultKeywordView;
-        private DevExpress.XtraGrid.Views.Grid.GridView nkwys8o5g2 => gridView4;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2 => gridView4;
         private DevExpress.XtraEditors.PanelControl resultPanel => groupControl1;
         private DevExpress.XtraEditors.PanelControl editPanel => groupControl2;
         private BindingSource includeUrlInfoBindingSource => historyBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn NDq4qb10ob => keywordGColumn;
-        private DevExpress.XtraEditors.SimpleButton UsO4RHVl7X => keywordInterval;
         private DevExpress.XtraEditors.SimpleButton checkButton => keywordInterval;
-        private BindingSource eeb4lNglXQ => keywordRankInfoItemsBindingSource;
         private BindingSource checkKeyBindingSource => keywordRankInfoItemsBindingSource;
-        private BindingSource iyw4suDQFN => keywordRankInfoItemsBindingSource1;
         private BindingSource keyDelegateBindingSource => keywordRankInfoItemsBindingSource1;
-        private DevExpress.XtraEditors.ComboBoxEdit zHPoXKNXSd => keywordRankInterval;
-        private DevExpress.XtraEditors.ComboBoxEdit WeEyT0WL4s => keywordRankInterval;
         private DevExpress.XtraEditors.ComboBoxEdit domainComboBox => keywordRankInterval;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl2 => keywordTab;
         private DevExpress.XtraEditors.LabelControl statusLabel => lbKeywordEngineMessage;
         private DevExpress.XtraEditors.LabelControl moneyLabel => lbKeywordTaskPageMessage;
-        private DevExpress.XtraEditors.LabelControl tRv4h8BqLl => lbLoadMaxKeywordCount;
-        private DevExpress.XtraEditors.LabelControl jRcTasIKdl => lbLocalStatusMessage;
-        private DevExpress.XtraEditors.LabelControl T68oeZT9j1 => lbNotLoadKeywordCount;
         private DevExpress.XtraEditors.LabelControl noticeLabel => lbNotLoadKeywordCount;
-        private BindingSource DemoEPMQMC => localResultBindingSource;
-        private DevExpress.XtraEditors.PanelControl aRyocKibKB => panelControl15;
         private DevExpress.XtraEditors.PanelControl panelControl4 => panelControl15;
-        private DevExpress.XtraEditors.PanelControl a2foTWPtOa => panelControl2;
-        private DevExpress.XtraEditors.PanelControl M1Lo352MTo => panelControl3;
         private DevExpress.XtraEditors.PanelControl panelControl7 => panelLocalRank;
         private DevExpress.XtraEditors.ProgressBarControl checkProgressBar => progressBarControl1;
-        private DevExpress.XtraEditors.ProgressBarControl Jnjy6Xw2nZ => progressBarControl2;
-        private DevExpress.XtraEditors.ProgressBarControl fuWoIUHTMj => progressBarLocal;
-        private RadioButton zDnyBBJ36W => radioButton9;
-        private DevExpress.XtraEditors.SimpleButton ipsorjUj2J => simpleButton1;
-        private DevExpress.XtraEditors.SimpleButton Ir64g7tBXD => simpleButton1;
-        private DevExpress.XtraEditors.SimpleButton mFhyGwa0q5 => simpleButton12;
-        private DevExpress.XtraEditors.SimpleButton xBayj4VE8l => simpleButton13;
         private DevExpress.XtraEditors.SimpleButton simpleButton4 => simpleButton2;
-        private DevExpress.XtraEditors.SimpleButton KyVoOLBNiQ => simpleButton5;
         private DevExpress.XtraEditors.SimpleButton simpleButton6 => simpleButton8;
         private DevExpress.XtraTab.XtraTabPage siteTabPage2 => tabHistoryPage;
         private DevExpress.XtraTab.XtraTabPage siteTabPage1 => tabNoticePage;
-        private DevExpress.XtraTab.XtraTabControl pCfouQr7L6 => keywordTab;
         private DevExpress.XtraTab.XtraTabControl mainTabControl => tbContent;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl3 => tbResultPage;
-        private System.ComponentModel.IContainer qaA4kThLtk => components;
 
         /// <summary>
         /// 检测的域名（不含http://），托管、查看排名与报价都以它为目标网站
         /// </summary>
-        private string er64DfnHSm => checkDomain;
         private string CodingForGetSearchUrlOfMaxRank => checkDomain;
-        private bool iY54Jr5rh9 => isFirst;
 
         /// <summary>
         /// 批量删除进行中为 false
         /// </summary>
         private bool canSend = true;
         private readonly List<Model.KeyDelegate> deletedKeys = new List<Model.KeyDelegate>();
-        private DevExpress.XtraEditors.TextEdit A17Tufgvwo => txtArea;
-        private DevExpress.XtraEditors.TextEdit RVOTXF2d4b => txtContact;
-        private DevExpress.XtraEditors.TextEdit MfSyUvLm5O => txtCount;
-        private DevExpress.XtraEditors.TextEdit m0FypjI425 => txtDays;
         private DevExpress.XtraEditors.TextEdit DBobjectTextBox => txtHistorySearch;
-        private DevExpress.XtraEditors.TextEdit g8dTd2nIFP => txtKeyword;
         private DevExpress.XtraEditors.MemoEdit keywordMemo => txtKeywordInfo;
-        private DevExpress.XtraEditors.MemoEdit RWAog2L5I1 => txtLocalKeywords;
-        private DevExpress.XtraEditors.TextEdit zbvyRgYT6H => txtNumber;
-        private DevExpress.XtraEditors.TextEdit WXwy2uWNcN => txtSearchEngine;
-        private DevExpress.XtraEditors.TextEdit XGFyq03bDL => txtUrl;
 
         #endregion
 
@@ -758,9 +678,9 @@ namespace SEO.UserControls
 
                     checkProgressBar.Properties.Maximum = 1;
                     if (!batchModeCheckBox.Checked)
-                        BLcvNAMBdD(domainComboBox.Text.Trim());
+                        CheckBaiduRank(domainComboBox.Text.Trim());
                     else
-                        DHYvvHY5sr(domainComboBox.Text.Trim());
+                        CheckDelegateKeyword(domainComboBox.Text.Trim());
 
                     // Both exits call StopApplicationRemindPlus(0); only OnCheckComplete is
                     // skipped when StopWork is set after the check returns.
@@ -792,7 +712,7 @@ namespace SEO.UserControls
                 //关键字检测
                 if (!batchModeCheckBox.Checked)
                 {
-                    // Keyword list mode runs BLcvNAMBdD once per keyword, in order, on one thread.
+                    // Keyword list mode runs CheckBaiduRank once per keyword, in order, on one thread.
                     batchColumn1.Visible = batchColumn2.Visible = false;
                     new Thread(() =>
                     {
@@ -817,8 +737,8 @@ namespace SEO.UserControls
                             }
 
                             // Called outside the lock, so the grid can be rebound during a long
-                            // check; BLcvNAMBdD receives the raw trimmed keyword.
-                            BLcvNAMBdD(key);
+                            // check; CheckBaiduRank receives the raw trimmed keyword.
+                            CheckBaiduRank(key);
 
                             lock (checkKeys)
                             {
@@ -882,18 +802,18 @@ namespace SEO.UserControls
                                         // StopWork is read again because it may have been set
                                         // since the loop condition was tested.
                                         if (!StopWork)
-                                            DHYvvHY5sr(key);
+                                            CheckDelegateKeyword(key);
                                         checkKeyBindingSource.DataSource = checkKeys.ToList();
                                         continue;
                                     }
                                     else
                                     {
-                                        // Starts a separate thread running DHYvvHY5sr for this
+                                        // Starts a separate thread running CheckDelegateKeyword for this
                                         // key; the loop does not wait for it and goes on to the
                                         // next keyword.
                                         new Thread(() =>
                                         {
-                                            DHYvvHY5sr(key);
+                                            CheckDelegateKeyword(key);
                                         }).Start();
 
                                         lock (checkKeys)
@@ -963,7 +883,7 @@ namespace SEO.UserControls
 
                             // Runs outside the lock with the full original line, underscores
                             // included, not just the keyword part.
-                            DHYvvHY5sr(key);
+                            CheckDelegateKeyword(key);
 
                             lock (checkKeys)
                             {
@@ -1032,7 +952,7 @@ namespace SEO.UserControls
         /// <summary>
         /// 查询关键词在检测域名下的百度排名
         /// </summary>
-        private void BLcvNAMBdD(string key)
+        private void CheckBaiduRank(string key)
         {
             CheckKey row = CheckRow(key);
             KeywordRankInfo info = new BLL.Client.Baidu().GetRankInfo(key, checkDomain, KeywordType.普通关键词, "", 0, false);
@@ -1053,7 +973,7 @@ namespace SEO.UserControls
         /// <summary>
         /// 人工查询：外包平台对该关键词（批量记录取第一段）的报价与排名
         /// </summary>
-        private void DHYvvHY5sr(string key)
+        private void CheckDelegateKeyword(string key)
         {
             CheckKey row = CheckRow(key.Split('_').Length < 9 ? key : key.Split('_')[0]);
             try
@@ -1090,7 +1010,7 @@ namespace SEO.UserControls
                 checkKeyBindingSource.DataSource = list;
                 ShowLoaded();
                 GetPrice();
-                ILbaEVHJ72(list.Select(c => c.Rank));
+                DrawRankChart(list.Select(c => c.Rank));
             }));
         }
 
@@ -1109,20 +1029,20 @@ namespace SEO.UserControls
         /// <summary>
         /// 排名分布图：第一至第四页各有几个排名；ranks 为 null 时取本地排名列表当前显示的行
         /// </summary>
-        private void ILbaEVHJ72(IEnumerable<int> ranks)
+        private void DrawRankChart(IEnumerable<int> ranks)
         {
             if (ranks == null)
             {
                 List<int> shown = new List<int>();
-                for (int i = 0; i < nkwys8o5g2.RowCount; i++)
-                    shown.Add(((KeywordRankInfo)nkwys8o5g2.GetRow(i)).Rank);
+                for (int i = 0; i < gridView4.RowCount; i++)
+                    shown.Add(((KeywordRankInfo)gridView4.GetRow(i)).Rank);
                 ranks = shown;
             }
             string[] pages = { "第一页", "第二页", "第三页", "第四页" };
-            U6pyPgPEUf.Series[0].Points.Clear();
+            chartControl1.Series[0].Points.Clear();
             for (int p = 0; p < pages.Length; p++)
-                U6pyPgPEUf.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint(pages[p], new double[] { ranks.Count(r => r > p * 10 && r <= p * 10 + 10) }));
-            U6pyPgPEUf.Refresh();
+                chartControl1.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint(pages[p], new double[] { ranks.Count(r => r > p * 10 && r <= p * 10 + 10) }));
+            chartControl1.Refresh();
         }
 
         /// <summary>
