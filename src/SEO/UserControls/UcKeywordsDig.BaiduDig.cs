@@ -5,7 +5,7 @@
  * ThreadProgress. That worker binds a list to the grid, fills it row by row and marshals progress
  * refreshes back with Invoke. When the worker ends, tpDigFormBaidu_OnCompleted re-enables the
  * controls. The checkbox handlers enforce ranking rules and always finish with ComputeScore, which
- * reads the list bound to qfqe4XxZux together with the times and multiplier inputs.
+ * reads the list bound to resultsBindingSource together with the times and multiplier inputs.
  */
 using System;
 using System.IO;
@@ -42,10 +42,10 @@ namespace SEO.UserControls
         /// </summary>
         public event KeywordAddedDelegate KeywordAdded
         {
-            // Handlers are stored in the QyiLm8751J field, which btnDig_Click invokes directly
+            // Handlers are stored in the keywordAddedHandler field, which btnDig_Click invokes directly
             // with no null check, so a handler must be attached before that button is used.
-            add { QyiLm8751J += value; }
-            remove { QyiLm8751J -= value; }
+            add { keywordAddedHandler += value; }
+            remove { keywordAddedHandler -= value; }
         }
 
         /// <summary>
@@ -53,14 +53,14 @@ namespace SEO.UserControls
         /// </summary>
         private void SetProgress()
         {
-            // The label shows jqULoNSKnv keywords checked out of y7PL4u0nfZ, with hGoLyTFVLK of
-            // them having a ranking; the bar's maximum is y7PL4u0nfZ and its value is jqULoNSKnv,
+            // The label shows counter2 keywords checked out of counter1, with counter3 of
+            // them having a ranking; the bar's maximum is counter1 and its value is counter2,
             // so 10 of 40 draws it a quarter full.
-            t2pDitHfek.Text = "已检查关键词数 " + y7PL4u0nfZ + "/" + jqULoNSKnv + " (包含排名 " + hGoLyTFVLK + ")";
-            OcpDum6AYy.Properties.Maximum = y7PL4u0nfZ;
-            OcpDum6AYy.Properties.Minimum = 0;
-            OcpDum6AYy.Properties.Step = 1;
-            OcpDum6AYy.EditValue = jqULoNSKnv;
+            resultsInfoLabel.Text = "已检查关键词数 " + counter1 + "/" + counter2 + " (包含排名 " + counter3 + ")";
+            resultsProgressBar.Properties.Maximum = counter1;
+            resultsProgressBar.Properties.Minimum = 0;
+            resultsProgressBar.Properties.Step = 1;
+            resultsProgressBar.EditValue = counter2;
         }
 
         /// <summary>
@@ -79,25 +79,25 @@ namespace SEO.UserControls
             {
                 // Every call resets the times and multiplier inputs to "1" and the score text to
                 // zero, so a fresh dig starts from the default price.
-                cThDtRdGRa.Text = "1";
-                UreDLXEbBH.Text = "1";
-                wnBLqANQpo.Text = "需" + 0 + "具体分";
-                cThDtRdGRa.Enabled = status;
-                UreDLXEbBH.Enabled = status;
-                HlWD47n58h.Enabled = status;
-                uS4DoEroXK.Enabled = status;
-                VAgDIbnt43.Enabled = status;
-                IYgeHVgrAC.Enabled = status;
+                limitTextEdit.Text = "1";
+                depthCombo.Text = "1";
+                depthLabel.Text = "需" + 0 + "具体分";
+                limitTextEdit.Enabled = status;
+                depthCombo.Enabled = status;
+                okButton.Enabled = status;
+                cancelButton.Enabled = status;
+                resultsActionButton2.Enabled = status;
+                resultsActionButton1.Enabled = status;
             }
 
             // The status label changes only on re-enable: "check complete" when the grid has rows,
             // otherwise "no keywords".
             if (status)
             {
-                if (this.I7VDTQtVqc.MainView.RowCount > 0)
-                    yctDaJuysv.Text = "检查排名完成";
+                if (this.resultsGrid.MainView.RowCount > 0)
+                    statusLabel.Text = "检查排名完成";
                 else
-                    yctDaJuysv.Text = "无关键词";
+                    statusLabel.Text = "无关键词";
             }
         }
 
@@ -109,7 +109,7 @@ namespace SEO.UserControls
         private void btnDig_Click(object sender, EventArgs e)
         {
             SaveDigKeywords(null, e);
-            QyiLm8751J.Invoke(this, e);
+            keywordAddedHandler.Invoke(this, e);
             Loading frmLoading = new Loading();
             frmLoading.HideLoading(ParentForm);
             XtraMessageBox.Show("关键词导出完成,请回到关键词管理点击'刷新'按钮获取你导出的关键词列表", "提示");
@@ -131,11 +131,11 @@ namespace SEO.UserControls
                 {
                     if (InvokeRequired)
                     {
-                        Invoke((ThreadStart)(() => keywordsManager.SelectedLoadingKeywords(this.rKVL1QGYGO.Text, this.aiXDd6i1wM.Text)));
+                        Invoke((ThreadStart)(() => keywordsManager.SelectedLoadingKeywords(this.textOnlyLabel.Text, this.resultsSiteValueLabel.Text)));
                     }
                     else
                     {
-                        keywordsManager.SelectedLoadingKeywords(this.rKVL1QGYGO.Text, this.aiXDd6i1wM.Text);
+                        keywordsManager.SelectedLoadingKeywords(this.textOnlyLabel.Text, this.resultsSiteValueLabel.Text);
                     }
                 }
             }
@@ -143,17 +143,17 @@ namespace SEO.UserControls
 
         private void btnStartDig_Click(object sender, EventArgs e)
         {
-            string key = oj1DOvGGDq.Text.Trim();
-            string url = awrDMWdRAM.Text.Trim();
+            string key = textInputEdit.Text.Trim();
+            string url = textSiteCombo.Text.Trim();
             if (key == "" || url == "")
             {
-                ShowToolTip(awrDMWdRAM, "请输入关键词和网站地址", 5000, "提示");
+                ShowToolTip(textSiteCombo, "请输入关键词和网站地址", 5000, "提示");
                 return;
             }
             if (!StringHelper.IsMatch(url, @"^https?://\S+$", RegexOptions.IgnoreCase))
             {
-                ShowToolTip(awrDMWdRAM, "网站地址格式不正确，请以http://开头", 5000, "提示");
-                dehD6WOdtl.Focus();
+                ShowToolTip(textSiteCombo, "网站地址格式不正确，请以http://开头", 5000, "提示");
+                textSiteCombo.Focus();
                 return;
             }
             // Only free users go through the phishing and safety checks; if either check fails,
@@ -173,10 +173,10 @@ namespace SEO.UserControls
             }
             // Shows the progress area, disables the inputs and clears the bound data before the
             // worker starts, so the grid does not show old rows during a new dig.
-            a4LDyxCDHN.Visible = true;
-            gPUD3cU0O8.Visible = false;
+            resultsPanel.Visible = true;
+            textPanel.Visible = false;
             SetButtonStatus(false);
-            qfqe4XxZux.DataSource = null;
+            resultsBindingSource.DataSource = null;
             ThreadProgress tpDigFormBaidu = new ThreadProgress();
             // The completion handler is attached before Progress starts the work, so the end
             // signal cannot arrive before anyone is listening.
@@ -207,18 +207,18 @@ namespace SEO.UserControls
             var sh = new BLL.SiteHelper();
             var keywordsList = new List<Keywords>();
 
-            I7VDTQtVqc.Invoke((ThreadStart)(() => qfqe4XxZux.DataSource = keywordsList));
+            resultsGrid.Invoke((ThreadStart)(() => resultsBindingSource.DataSource = keywordsList));
             foreach (var k in list)
             {
                 try
                 {
-                    // jqULoNSKnv counts every keyword returned. hGoLyTFVLK counts only those with
+                    // counter2 counts every keyword returned. counter3 counts only those with
                     // a CacheUrl, and only those become grid rows, each with its cache redirect
                     // URL and cache title.
-                    jqULoNSKnv++;
+                    counter2++;
                     if (k.CacheUrl != null)
                     {
-                        hGoLyTFVLK++;
+                        counter3++;
                         var cache = sh.CheckCache(k.Url, k.CacheUrl);
                         k.LinkUrl = cache.RedirectUrl;
                         // IncludeNum.Value throws when the count is null. The catch then logs the
@@ -278,13 +278,13 @@ namespace SEO.UserControls
         /// </summary>
         private void cb_all_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.qfqe4XxZux.DataSource == null)
+            if (this.resultsBindingSource.DataSource == null)
             {
                 ShowToolTip("当前关键词队列为空", 5000);
                 return;
             }
 
-            var keywordsList = this.qfqe4XxZux.DataSource as List<Keywords>;
+            var keywordsList = this.resultsBindingSource.DataSource as List<Keywords>;
 
             if (keywordsList == null)
                 return;
@@ -296,13 +296,13 @@ namespace SEO.UserControls
                     if (k.Ranking > 50 && BaseConfig.UserInfo.UserLevel == UserLevel.免费用户)
                         k.IsChecked = false;
                     else
-                        k.IsChecked = bool.Parse(vDwD7XKlmi.EditValue.ToString());
+                        k.IsChecked = bool.Parse(selectAllCheck.EditValue.ToString());
                 }
             }
 
             // ResetBindings(false) pushes the changed IsChecked values to the grid without
             // rebuilding its columns.
-            qfqe4XxZux.ResetBindings(false);
+            resultsBindingSource.ResetBindings(false);
 
             ComputeScore();
         }
@@ -311,10 +311,10 @@ namespace SEO.UserControls
         {
             // Clears the placeholder prompt the first time the box is entered and switches the
             // text to black.
-            if (this.sstLSde6YF.Text.Contains("请输入要导入的txt文件路径"))
+            if (this.linkPathEdit.Text.Contains("请输入要导入的txt文件路径"))
             {
-                this.sstLSde6YF.Text = "";
-                this.sstLSde6YF.ForeColor = System.Drawing.Color.Black;
+                this.linkPathEdit.Text = "";
+                this.linkPathEdit.ForeColor = System.Drawing.Color.Black;
             }
             ShowToolTip("可以是txt文本关键词文件所在的路径", 5000);
         }
@@ -329,7 +329,7 @@ namespace SEO.UserControls
             if (e.RowHandle < 0)
                 return;
 
-            var row = I7VDTQtVqc.MainView.GetRow(e.RowHandle) as Keywords;
+            var row = resultsGrid.MainView.GetRow(e.RowHandle) as Keywords;
 
             if (row == null)
                 return;
@@ -338,7 +338,7 @@ namespace SEO.UserControls
 
             try
             {
-                if (e.Column == jBkDHih2LV || e.Column == EKZDsIqJwl)
+                if (e.Column == countColumn || e.Column == detailCountColumn)
                 {
                     string keywords = row.Keywords;
                     int rank = row.Ranking;
@@ -347,14 +347,14 @@ namespace SEO.UserControls
                         searchUrl = userSearchUrl;
                     UcSeeRank.Init(searchUrl, rank, row.Url, "");
                 }
-                else if (e.Column == cDqDca8Vlt)
+                else if (e.Column == linkColumn)
                 {
                     string linkUrl = row.LinkUrl;
                     if (!string.IsNullOrEmpty(linkUrl))
                         searchUrl = linkUrl;
                     UcSeeRank.Init(searchUrl, 0, row.Url, "");
                 }
-                else if (e.Column == fuRemwqYfW)
+                else if (e.Column == keywordColumn)
                 {
                     if (e.Button == MouseButtons.Left)
                     {
@@ -388,22 +388,22 @@ namespace SEO.UserControls
         /// </summary>
         private void gv_keywords_CustomRowCellEdit(object sender, EventArgs e)
         {
-            I7VDTQtVqc.MainView.PostEditor();
+            resultsGrid.MainView.PostEditor();
         }
 
 
         private void gv_keywords_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (e.RowHandle < 0 || I7VDTQtVqc.MainView == null)
+            if (e.RowHandle < 0 || resultsGrid.MainView == null)
                 return;
 
-            var row = I7VDTQtVqc.MainView.GetRow(e.RowHandle) as Keywords;
+            var row = resultsGrid.MainView.GetRow(e.RowHandle) as Keywords;
             if (row == null)
                 return;
 
             // The two checkbox columns follow the same rules as select-all. A row without a
             // ranking is always forced back to unchecked, with a tooltip.
-            if (e.Column == vQbDCZ1XKk || e.Column == dEgDkTCdUr)
+            if (e.Column == selectColumn || e.Column == detailSelectColumn)
             {
                 if (row.Ranking > 0)  //如果有排名,限制最大人次
                 {
@@ -413,12 +413,12 @@ namespace SEO.UserControls
                         ShowToolTip("关键词所在排名位置大于50名，不能挖掘", 5000);
                         // Here ResetBindings(true) tells the grid that metadata changed, so the
                         // forced-off value is shown again instead of the user's click.
-                        qfqe4XxZux.ResetBindings(true);
+                        resultsBindingSource.ResetBindings(true);
                     }
                     else
                     {
                         row.IsChecked = bool.Parse(e.Value.ToString());
-                        qfqe4XxZux.ResetBindings(false);
+                        resultsBindingSource.ResetBindings(false);
                     }
                 }
                 else
@@ -426,7 +426,7 @@ namespace SEO.UserControls
                     row.IsChecked = false;
                     ShowToolTip("关键词无排名, 不能挖掘 ", 5000);
                 }
-                this.I7VDTQtVqc.MainView.PostEditor();
+                this.resultsGrid.MainView.PostEditor();
                 ComputeScore();
             }
         }
@@ -438,7 +438,7 @@ namespace SEO.UserControls
         private void ComputeScore()
         {
             int keyCount = 0;
-            var keywordsList = qfqe4XxZux.DataSource as List<Keywords>;
+            var keywordsList = resultsBindingSource.DataSource as List<Keywords>;
             if (keywordsList != null)
             {
                 foreach (var k in keywordsList)
@@ -449,41 +449,41 @@ namespace SEO.UserControls
             }
             int scorePerTimes = BaseConfig.ScoreUsedPerDay;
             int times = 0;
-            if (cThDtRdGRa.Text.Trim() != "")
+            if (limitTextEdit.Text.Trim() != "")
             {
-                if (PageValidate.IsNumber(cThDtRdGRa.Text.Trim()))
+                if (PageValidate.IsNumber(limitTextEdit.Text.Trim()))
                 {
-                    times = int.Parse(cThDtRdGRa.Text);
+                    times = int.Parse(limitTextEdit.Text);
                     // Only 1 to 998 pass without a warning. The warning does not stop the
                     // calculation, so an out-of-range number is still used.
                     if (times <= 0 || times >= 999)
                     {
                         XtraMessageBox.Show("挖掘次数应为1~999次计费", "提示");
-                        cThDtRdGRa.SelectAll();
-                        cThDtRdGRa.Focus();
+                        limitTextEdit.SelectAll();
+                        limitTextEdit.Focus();
                     }
                 }
                 else
                 {
                     XtraMessageBox.Show("挖掘次数应为1~999次计费", "提示");
-                    cThDtRdGRa.SelectAll();
-                    cThDtRdGRa.Focus();
+                    limitTextEdit.SelectAll();
+                    limitTextEdit.Focus();
                 }
             }
             int NeedScore = 0;
             // Convert.ToInt32 turns a null selection into 0, which makes the price 0.
-            int digSE = Convert.ToInt32(UreDLXEbBH.SelectedItem);
+            int digSE = Convert.ToInt32(depthCombo.SelectedItem);
             NeedScore = scorePerTimes * keyCount * times * digSE;
 
-            wnBLqANQpo.Text = NeedScore.ToString();
+            depthLabel.Text = NeedScore.ToString();
         }
 
         private void cbScore_Leave(object sender, EventArgs e)
         {
             // A cleared times box goes back to "1" before the price is recomputed.
-            if (string.IsNullOrEmpty(cThDtRdGRa.Text))
+            if (string.IsNullOrEmpty(limitTextEdit.Text))
             {
-                cThDtRdGRa.Text = "1";
+                limitTextEdit.Text = "1";
             }
             ComputeScore();
         }
@@ -493,7 +493,7 @@ namespace SEO.UserControls
             ComputeScore();
             // Every engine change recomputes the price, because the selected item is the
             // multiplier.
-            ShowToolTip(UreDLXEbBH, "挖掘请使用6-8个分数", 5000, "提示");
+            ShowToolTip(depthCombo, "挖掘请使用6-8个分数", 5000, "提示");
         }
 
         private void txtKeyword_KeyPress(object sender, KeyPressEventArgs e)
@@ -513,7 +513,7 @@ namespace SEO.UserControls
         private void btnExportToExcel_Click(object sender, EventArgs e)
         {
             // Excel export reuses UcKeywordsManage's exporter on the grid's main view.
-            UcKeywordsManage.ExportDataGridViewToExcel(I7VDTQtVqc.MainView as GridView);
+            UcKeywordsManage.ExportDataGridViewToExcel(resultsGrid.MainView as GridView);
         }
 
         private void btnExportToTxt_Click(object sender, EventArgs e)
@@ -559,14 +559,14 @@ namespace SEO.UserControls
         private void btnSelect_Click(object sender, EventArgs e)
         {
             // The picker shows only .TXT files, starts on the desktop, and copies the chosen path
-            // into o4gedPcnS3 only when the user confirms.
+            // into linkPathEdit only when the user confirms.
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "Text File|*.TXT";
             ofd.InitialDirectory = Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory); ;//获取桌面的路径
             DialogResult dr = ofd.ShowDialog(this);
             if (DialogResult.OK == dr)
             {
-                this.o4gedPcnS3.Text = ofd.FileName;//获取选择文件的路径。
+                this.linkPathEdit.Text = ofd.FileName;//获取选择文件的路径。
             }
         }
     }

@@ -3,7 +3,7 @@
  * helper carries the fields that one parameterless method needs, then either passes them to a
  * member of the control or applies them to its editors and grid. Progress helpers size an editor
  * from a list count and reset it to 0. Binding helpers swap the grid data source, its main view, a
- * caption and the count in y7PL4u0nfZ. Every helper field must be set before its method runs, or
+ * caption and the count in counter1. Every helper field must be set before its method runs, or
  * the method throws NullReferenceException.
  */
 using Common;
@@ -80,13 +80,10 @@ namespace SEO.UserControls
 			public void SetSearchEngine(string value) => SetName(value);
 			public string GetEnginType() => GetName();
 			public void SetEnginType(string value) => SetName(value);
-			public string iomio4mPm7c() => GetName();
-			public void zn9iooqSsDl(string value) => SetName(value);
 			public List<string> GetKeylist() => GetKeys();
 			public void SetKeylist(List<string> value) => SetKeys(value);
 			public KeywordType GetKeyType() => GetKeywordType();
 			public void SetKeyType(KeywordType value) => SetKeywordType(value);
-			public void MTIioDWpqtL(KeywordType value) => SetKeywordType(value);
 		}
 
 		private sealed class AizhanProgressInit
@@ -97,17 +94,17 @@ namespace SEO.UserControls
 
 			public void Init()
 			{
-				control.z3MLWGUW5t.Properties.Maximum = aizhanPagelist.Count;
-				((BaseEdit)control.z3MLWGUW5t).EditValue = 0;
-				control.z3MLWGUW5t.Properties.Step = 1;
+				control.firstProgressBar.Properties.Maximum = aizhanPagelist.Count;
+				((BaseEdit)control.firstProgressBar).EditValue = 0;
+				control.firstProgressBar.Properties.Step = 1;
 				// The editor steps once straight after the reset, so right after Init it shows 1
 				// of aizhanPagelist.Count, for example 1 of 12, not 0.
-				control.z3MLWGUW5t.PerformStep();
+				control.firstProgressBar.PerformStep();
 			}
 		}
 
 		/// <summary>
-		/// Mirrors AizhanProgressInit for WpELY96oyc, sized by chinazPagelist.
+		/// Mirrors AizhanProgressInit for secondProgressBar, sized by chinazPagelist.
 		/// </summary>
 		private sealed class ChinazProgressInit
 		{
@@ -117,15 +114,15 @@ namespace SEO.UserControls
 
 			public void Init()
 			{
-				control.WpELY96oyc.Properties.Maximum = chinazPagelist.Count;
-				((BaseEdit)control.WpELY96oyc).EditValue = 0;
-				control.WpELY96oyc.Properties.Step = 1;
-				control.WpELY96oyc.PerformStep();
+				control.secondProgressBar.Properties.Maximum = chinazPagelist.Count;
+				((BaseEdit)control.secondProgressBar).EditValue = 0;
+				control.secondProgressBar.Properties.Step = 1;
+				control.secondProgressBar.PerformStep();
 			}
 		}
 
 		/// <summary>
-		/// Lets a parameterless Run hand tpFromWeb to QilC4KicwU.
+		/// Lets a parameterless Run hand tpFromWeb to DigKey.
 		/// </summary>
 		private sealed class FromWebTask
 		{
@@ -135,12 +132,12 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.QilC4KicwU(tpFromWeb);
+				control.DigKey(tpFromWeb);
 			}
 		}
 
 		/// <summary>
-		/// Resets aP9DZktC7I or JuJDY29nOy to a range of tmpkeylist.Count with value 0. Unlike the
+		/// Resets statusProgressBar3 or statusProgressBar4 to a range of tmpkeylist.Count with value 0. Unlike the
 		/// page helpers, it sets no Step and does not step.
 		/// </summary>
 		private sealed class KeyListProgress
@@ -151,14 +148,14 @@ namespace SEO.UserControls
 
 			public void ResetFirstProgress()
 			{
-				control.aP9DZktC7I.Properties.Maximum = tmpkeylist.Count;
-				((BaseEdit)control.aP9DZktC7I).EditValue = 0;
+				control.statusProgressBar3.Properties.Maximum = tmpkeylist.Count;
+				((BaseEdit)control.statusProgressBar3).EditValue = 0;
 			}
 
 			public void ResetSecondProgress()
 			{
-				control.JuJDY29nOy.Properties.Maximum = tmpkeylist.Count;
-				((BaseEdit)control.JuJDY29nOy).EditValue = 0;
+				control.statusProgressBar4.Properties.Maximum = tmpkeylist.Count;
+				((BaseEdit)control.statusProgressBar4).EditValue = 0;
 			}
 		}
 
@@ -175,27 +172,27 @@ namespace SEO.UserControls
 
 			public void SetProgressA()
 			{
-				((BaseEdit)parent.control.iQPL8Req1t).EditValue = tmp;
+				((BaseEdit)parent.control.statusProgressBar2).EditValue = tmp;
 			}
 
 			public void SetProgressB()
 			{
-				((BaseEdit)parent.control.LbwLpjKtEs).EditValue = tmp;
+				((BaseEdit)parent.control.statusProgressBar1).EditValue = tmp;
 			}
 
 			public void SetProgressC()
 			{
-				((BaseEdit)parent.control.aP9DZktC7I).EditValue = tmp;
+				((BaseEdit)parent.control.statusProgressBar3).EditValue = tmp;
 			}
 
 			public void SetProgressD()
 			{
-				((BaseEdit)parent.control.JuJDY29nOy).EditValue = tmp;
+				((BaseEdit)parent.control.statusProgressBar4).EditValue = tmp;
 			}
 		}
 
 		/// <summary>
-		/// Lets a parameterless Run hand tpFromKeyword to aEhCmhjPVh.
+		/// Lets a parameterless Run hand tpFromKeyword to SeekKeywordStart.
 		/// </summary>
 		private sealed class FromKeywordTask
 		{
@@ -205,7 +202,7 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.aEhCmhjPVh(tpFromKeyword);
+				control.SeekKeywordStart(tpFromKeyword);
 			}
 		}
 
@@ -217,25 +214,25 @@ namespace SEO.UserControls
 
 			public void Apply()
 			{
-				// Calls tt7C7sM4xV(false) first. Then it fills the captions from tZZLA1VPEq():
-				// aiXDd6i1wM takes the site Url and rKVL1QGYGO its name, the texts that
+				// Calls SetButtonStatus(false) first. Then it fills the captions from GetDigSite():
+				// resultsSiteValueLabel takes the site Url and textOnlyLabel its name, the texts that
 				// KeywordsManagerLoad later reads.
-				control.tt7C7sM4xV(false);
-				((BaseEdit)control.OcpDum6AYy).EditValue = 0;
-				((Control)control.aiXDd6i1wM).Text = control.tZZLA1VPEq().Url;
-				control.a4LDyxCDHN.Visible = true;
-				control.rKVL1QGYGO.Text = control.tZZLA1VPEq().GetName();
-				((Control)control.yctDaJuysv).Text = "正在加入首页和核心词...";
+				control.SetButtonStatus(false);
+				((BaseEdit)control.resultsProgressBar).EditValue = 0;
+				((Control)control.resultsSiteValueLabel).Text = control.GetDigSite().Url;
+				control.resultsPanel.Visible = true;
+				control.textOnlyLabel.Text = control.GetDigSite().GetName();
+				((Control)control.statusLabel).Text = "正在加入首页和核心词...";
 				// Clearing DataSource first makes the grid drop its old binding before taking
 				// keywordsList, even when the same list instance is assigned again.
-				control.qfqe4XxZux.DataSource = null;
-				control.qfqe4XxZux.DataSource = keywordsList;
-				control.qfqe4XxZux.ResetBindings(false);
+				control.resultsBindingSource.DataSource = null;
+				control.resultsBindingSource.DataSource = keywordsList;
+				control.resultsBindingSource.ResetBindings(false);
 			}
 		}
 
 		/// <summary>
-		/// Lets a parameterless Run hand tpGetRanksUpdate to fcrCkl3RNp.
+		/// Lets a parameterless Run hand tpGetRanksUpdate to AddKeywords.
 		/// </summary>
 		private sealed class RanksUpdateTask
 		{
@@ -245,7 +242,7 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.fcrCkl3RNp(tpGetRanksUpdate);
+				control.AddKeywords(tpGetRanksUpdate);
 			}
 		}
 
@@ -257,19 +254,19 @@ namespace SEO.UserControls
 
 			/// <summary>
 			/// Captions are reset on every call whatever status is. Six controls then take status
-			/// as their Enabled state, while wnBLqANQpo gets only its caption.
+			/// as their Enabled state, while depthLabel gets only its caption.
 			/// </summary>
 			public void Apply()
 			{
-				((Control)control.cThDtRdGRa).Text = "开始挖词";
-				((Control)control.UreDLXEbBH).Text = "开始挖词";
-				control.wnBLqANQpo.Text = "停止挖词";
-				((Control)control.cThDtRdGRa).Enabled = status;
-				((Control)control.UreDLXEbBH).Enabled = status;
-				((Control)control.HlWD47n58h).Enabled = status;
-				((Control)control.uS4DoEroXK).Enabled = status;
-				((Control)control.VAgDIbnt43).Enabled = status;
-				((Control)control.IYgeHVgrAC).Enabled = status;
+				((Control)control.limitTextEdit).Text = "开始挖词";
+				((Control)control.depthCombo).Text = "开始挖词";
+				control.depthLabel.Text = "停止挖词";
+				((Control)control.limitTextEdit).Enabled = status;
+				((Control)control.depthCombo).Enabled = status;
+				((Control)control.okButton).Enabled = status;
+				((Control)control.cancelButton).Enabled = status;
+				((Control)control.resultsActionButton2).Enabled = status;
+				((Control)control.resultsActionButton1).Enabled = status;
 			}
 		}
 
@@ -285,7 +282,7 @@ namespace SEO.UserControls
 
 			public void LoadSelected()
 			{
-				keywordsManager.SelectedLoadingKeywords(tabSwitch.control.rKVL1QGYGO.Text, ((Control)tabSwitch.control.aiXDd6i1wM).Text);
+				keywordsManager.SelectedLoadingKeywords(tabSwitch.control.textOnlyLabel.Text, ((Control)tabSwitch.control.resultsSiteValueLabel).Text);
 			}
 		}
 
@@ -306,7 +303,7 @@ namespace SEO.UserControls
 		}
 
 		/// <summary>
-		/// Run passes key, url and tpDigFormBaidu to J2RCQYwMpn in that order.
+		/// Run passes key, url and tpDigFormBaidu to DigSearchedKeywords in that order.
 		/// </summary>
 		private sealed class BaiduDigTask
 		{
@@ -320,12 +317,12 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.J2RCQYwMpn(key, url, tpDigFormBaidu);
+				control.DigSearchedKeywords(key, url, tpDigFormBaidu);
 			}
 		}
 
 		/// <summary>
-		/// Run passes list and addCacheImport to qQhCEFrikQ.
+		/// Run passes list and addCacheImport to QueryRank.
 		/// </summary>
 		private sealed class CacheImportTask
 		{
@@ -337,7 +334,7 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.qQhCEFrikQ(list, addCacheImport);
+				control.QueryRank(list, addCacheImport);
 			}
 		}
 
@@ -350,15 +347,15 @@ namespace SEO.UserControls
 			public List<KeysView> keylist;
 
 			/// <summary>
-			/// Binds keywordsList but counts keylist, so y7PL4u0nfZ holds keylist.Count, which need
+			/// Binds keywordsList but counts keylist, so counter1 holds keylist.Count, which need
 			/// not equal the number of grid rows. The caption becomes a fixed local-library text.
 			/// </summary>
 			public void Apply()
 			{
-				control.qfqe4XxZux.DataSource = keywordsList;
-				control.I7VDTQtVqc.MainView = control.dXeDJvHQio;
-				((Control)control.aiXDd6i1wM).Text = "本地词库";
-				control.y7PL4u0nfZ = keylist.Count;
+				control.resultsBindingSource.DataSource = keywordsList;
+				control.resultsGrid.MainView = control.detailGridView;
+				((Control)control.resultsSiteValueLabel).Text = "本地词库";
+				control.counter1 = keylist.Count;
 			}
 		}
 
@@ -378,15 +375,15 @@ namespace SEO.UserControls
 			/// </summary>
 			public void Apply()
 			{
-				control.qfqe4XxZux.DataSource = keywordsList;
-				control.I7VDTQtVqc.MainView = control.dXeDJvHQio;
-				((Control)control.aiXDd6i1wM).Text = url;
-				control.y7PL4u0nfZ = list.Count;
+				control.resultsBindingSource.DataSource = keywordsList;
+				control.resultsGrid.MainView = control.detailGridView;
+				((Control)control.resultsSiteValueLabel).Text = url;
+				control.counter1 = list.Count;
 			}
 		}
 
 		/// <summary>
-		/// Run passes list to Fi5CIy26mT.
+		/// Run passes list to CheckBaiduIndex.
 		/// </summary>
 		private sealed class KeywordsAddTask
 		{
@@ -396,7 +393,7 @@ namespace SEO.UserControls
 
 			public void Run()
 			{
-				control.Fi5CIy26mT(list);
+				control.CheckBaiduIndex(list);
 			}
 		}
 
@@ -415,12 +412,12 @@ namespace SEO.UserControls
 			public void Run()
 			{
 				// url is passed before inputUrl, the reverse of the field order.
-				control.cuBCYFVngN(keys, url, inputUrl, addCache);
+				control.QueryRank(keys, url, inputUrl, addCache);
 			}
 		}
 
 		/// <summary>
-		/// Here y7PL4u0nfZ takes keys.Count.
+		/// Here counter1 takes keys.Count.
 		/// </summary>
 		private sealed class InputKeysBinding
 		{
@@ -434,10 +431,10 @@ namespace SEO.UserControls
 
 			public void Apply()
 			{
-				control.qfqe4XxZux.DataSource = keywordsList;
-				control.I7VDTQtVqc.MainView = control.dXeDJvHQio;
-				((Control)control.aiXDd6i1wM).Text = url;
-				control.y7PL4u0nfZ = keys.Count;
+				control.resultsBindingSource.DataSource = keywordsList;
+				control.resultsGrid.MainView = control.detailGridView;
+				((Control)control.resultsSiteValueLabel).Text = url;
+				control.counter1 = keys.Count;
 			}
 		}
 
@@ -447,18 +444,18 @@ namespace SEO.UserControls
 		/// </summary>
 		private void AddUrlToCombos(UrlInfo info)
 		{
-			awrDMWdRAM.Properties.Items.Add(info.Url);
-			dE8DnFXHTP.Properties.Items.Add(info.Url);
-			BnhDzMZIew.Properties.Items.Add(info.Url);
+			textSiteCombo.Properties.Items.Add(info.Url);
+			memoSiteCombo.Properties.Items.Add(info.Url);
+			listSiteCombo.Properties.Items.Add(info.Url);
 		}
 
 		/// <summary>
 		/// Compares with ==, which for strings is ordinal and case-sensitive, against the root URL
-		/// taken from the current dE8DnFXHTP text.
+		/// taken from the current memoSiteCombo text.
 		/// </summary>
 		private bool IsSelectedRootUrl(UrlInfo info)
 		{
-			return info.Url == RequestPlus.GetRootUrl(((Control)dE8DnFXHTP).Text);
+			return info.Url == RequestPlus.GetRootUrl(((Control)memoSiteCombo).Text);
 		}
 
 		/// <summary>
@@ -466,39 +463,39 @@ namespace SEO.UserControls
 		/// </summary>
 		private void StepAizhanProgress()
 		{
-			z3MLWGUW5t.PerformStep();
+			firstProgressBar.PerformStep();
 		}
 
 		private void StepChinazProgress()
 		{
-			WpELY96oyc.PerformStep();
+			secondProgressBar.PerformStep();
 		}
 
 		private void RefreshList()
 		{
-			qfqe4XxZux.ResetBindings(false);
+			resultsBindingSource.ResetBindings(false);
 		}
 
 		/// <summary>
-		/// Rebinds the grid before calling gZMCP3wlv2, so that call sees the current list values.
+		/// Rebinds the grid before calling SetProgress, so that call sees the current list values.
 		/// </summary>
 		private void RefreshListAndSummary()
 		{
-			qfqe4XxZux.ResetBindings(false);
-			gZMCP3wlv2();
+			resultsBindingSource.ResetBindings(false);
+			SetProgress();
 		}
 
 		/// <summary>
-		/// Sorts wbxDfxMuYZ and NG6DlwIfFo descending, then calls tt7C7sM4xV(true), the reverse of
+		/// Sorts metricColumn and secondMetricColumn descending, then calls SetButtonStatus(true), the reverse of
 		/// the false call in KeywordsLoadedUpdate. Column widths are fitted last, after sorting.
 		/// </summary>
 		private void ShowIndexQueryResult()
 		{
-			ShowToolTip(OcpDum6AYy, "收录的目标网站需要进入搜索引擎的收录数据库之中，收录数据越多，表示网站越受搜索引擎的信任。", 5000, "提示");
-			wbxDfxMuYZ.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
-			NG6DlwIfFo.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
-			tt7C7sM4xV(true);
-			tm1DmNS7Q8.BestFitColumns();
+			ShowToolTip(resultsProgressBar, "收录的目标网站需要进入搜索引擎的收录数据库之中，收录数据越多，表示网站越受搜索引擎的信任。", 5000, "提示");
+			metricColumn.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+			secondMetricColumn.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+			SetButtonStatus(true);
+			resultsGridView.BestFitColumns();
 		}
 
 		/// <summary>
@@ -511,38 +508,38 @@ namespace SEO.UserControls
 
 		private void RefreshListAndSummaryOnDig()
 		{
-			qfqe4XxZux.ResetBindings(false);
-			gZMCP3wlv2();
+			resultsBindingSource.ResetBindings(false);
+			SetProgress();
 		}
 
 		private void RefreshListAndSummaryOnImport()
 		{
-			qfqe4XxZux.ResetBindings(false);
-			gZMCP3wlv2();
+			resultsBindingSource.ResetBindings(false);
+			SetProgress();
 		}
 
 		private void RefreshListAndSummaryOnCache()
 		{
-			qfqe4XxZux.ResetBindings(false);
-			gZMCP3wlv2();
+			resultsBindingSource.ResetBindings(false);
+			SetProgress();
 		}
 
 		/// <summary>
-		/// Refreshes the grid only, without the gZMCP3wlv2 call.
+		/// Refreshes the grid only, without the SetProgress call.
 		/// </summary>
 		private void RefreshListAfterUpdate()
 		{
-			qfqe4XxZux.ResetBindings(false);
+			resultsBindingSource.ResetBindings(false);
 		}
 
 		/// <summary>
-		/// DigButtonsState also sets IYgeHVgrAC from its status, so a later Apply with false
+		/// DigButtonsState also sets resultsActionButton1 from its status, so a later Apply with false
 		/// disables this control again.
 		/// </summary>
 		private void EnableSnapshotButton()
 		{
-			ShowToolTip(IYgeHVgrAC, "点击可看对应的快照缓存", 5000, "提示");
-			((Control)IYgeHVgrAC).Enabled = true;
+			ShowToolTip(resultsActionButton1, "点击可看对应的快照缓存", 5000, "提示");
+			((Control)resultsActionButton1).Enabled = true;
 		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
  * Checks where a site's pages rank on the Baidu engine for a set of keywords, and fills the grid
- * qfqe4XxZux with the hits. Input comes either from a tab-separated file of keyword and address
+ * resultsBindingSource with the hits. Input comes either from a tab-separated file of keyword and address
  * pairs or from one typed address with typed keywords. Each click checks its input, clears the
  * grid and runs a QueryRank overload through a Common.ThreadProgress. That worker binds a fresh
  * list to the grid, queries the engine for each keyword and follows each result's cache link. It
@@ -24,22 +24,22 @@ namespace SEO.UserControls
             // runs.
             if (BaseConfig.UserInfo.UserLevel == Common.UserLevel.免费用户)
             {
-                ShowToolTip(this.o4gedPcnS3, Resource.ToolTip.WebUpdateOnlyAdvanceUser, 5000, Resource.Common.ToolTipTitle);
+                ShowToolTip(this.linkPathEdit, Resource.ToolTip.WebUpdateOnlyAdvanceUser, 5000, Resource.Common.ToolTipTitle);
                 return;
             }
-            if (o4gedPcnS3.Text.Length < 0)
+            if (linkPathEdit.Text.Length < 0)
             {
                 return;
             }
-            if (!System.IO.File.Exists(o4gedPcnS3.Text))
+            if (!System.IO.File.Exists(linkPathEdit.Text))
             {
-                ShowToolTip(this.o4gedPcnS3, Resource.ToolTip.FileNoExist, 5000, Resource.Common.ToolTipTitle);
+                ShowToolTip(this.linkPathEdit, Resource.ToolTip.FileNoExist, 5000, Resource.Common.ToolTipTitle);
             }
             else
             {
                 // Encoding.Default is the system ANSI code page, so non-ASCII keywords read
                 // correctly only if the file was saved in that encoding.
-                string[] llLines = System.IO.File.ReadAllLines(o4gedPcnS3.Text, Encoding.Default);
+                string[] llLines = System.IO.File.ReadAllLines(linkPathEdit.Text, Encoding.Default);
                 List<Model.KeysView> list = new List<Model.KeysView>();
                 foreach (string content in llLines)
                 {
@@ -74,15 +74,15 @@ namespace SEO.UserControls
                     }
                 }
                 DigSiteInfo style = new DigSiteInfo();
-                style.MTIioDWpqtL(Common.KeywordType.独立关键词);
-                style.zn9iooqSsDl("查询");
-                jXRLttIQC6(style);
-                a4LDyxCDHN.Visible = true;
+                style.SetKeywordType(Common.KeywordType.独立关键词);
+                style.SetName("查询");
+                SetDigSite(style);
+                resultsPanel.Visible = true;
                 // The previous run's rows leave the grid before the worker binds its new list.
-                qfqe4XxZux.DataSource = null;
-                // This is paired with tt7C7sM4xV(true) in addCacheImport_OnCompleted, which the
+                resultsBindingSource.DataSource = null;
+                // This is paired with SetButtonStatus(true) in addCacheImport_OnCompleted, which the
                 // ThreadProgress reports to after End is called.
-                tt7C7sM4xV(false);
+                SetButtonStatus(false);
                 Common.ThreadProgress addCacheImport = new Common.ThreadProgress();
                 addCacheImport.OnCompleted += new Common.ThreadProgress.CompletedDelegate(addCacheImport_OnCompleted);
                 addCacheImport.Progress(new Common.ThreadProgress.Function(delegate
@@ -103,15 +103,15 @@ namespace SEO.UserControls
             List<DataType.Send_Keywords.Model> keywordsList = new List<DataType.Send_Keywords.Model>();
             // Invoke runs synchronously on the UI thread, so the empty list is bound before any
             // row exists. Rows are then added to this same list reference from the worker thread.
-            I7VDTQtVqc.Invoke(new ThreadStart(() =>
+            resultsGrid.Invoke(new ThreadStart(() =>
             {
-                qfqe4XxZux.DataSource = keywordsList;
+                resultsBindingSource.DataSource = keywordsList;
             }));
             foreach (Model.KeysView model in keylist)
             {
-                // jqULoNSKnv counts every pair, including those with an empty keyword. hGoLyTFVLK
+                // counter2 counts every pair, including those with an empty keyword. counter3
                 // counts only the rows that matched.
-                jqULoNSKnv++;
+                counter2++;
                 if (!string.IsNullOrEmpty(model.Keyword))
                 {
                     List<Model.KeysView> thelist;
@@ -152,14 +152,14 @@ namespace SEO.UserControls
                                         LinkUrl = k.LinkUrl,
                                         RalateUrl = k.RalateUrl,
                                         Ranking = k.CurrentRanking,
-                                        SearchEngine = tZZLA1VPEq().iomio4mPm7c(),
+                                        SearchEngine = GetDigSite().GetName(),
                                         Title = k.PageTitle,
                                         Url = k.Url,
                                         UrlPrefix = k.UrlPrefix
                                     });
-                                    hGoLyTFVLK++;
-                                    ThreadStart method = new ThreadStart(Ij7Cq6c4Ft);
-                                    // Invoke blocks the worker until Ij7Cq6c4Ft has run on the UI
+                                    counter3++;
+                                    ThreadStart method = new ThreadStart(RefreshListAndSummaryOnImport);
+                                    // Invoke blocks the worker until RefreshListAndSummaryOnImport has run on the UI
                                     // thread, so each new row is handled before the next result is
                                     // checked.
                                     this.Invoke(method);
@@ -179,10 +179,10 @@ namespace SEO.UserControls
 
         private void addCacheImport_OnCompleted(object sender, EventArgs e)
         {
-            // Undoes the tt7C7sM4xV(false) from the click and sets "查询" again on the object that
-            // tZZLA1VPEq() returns.
-            tt7C7sM4xV(true);
-            tZZLA1VPEq().zn9iooqSsDl("查询");
+            // Undoes the SetButtonStatus(false) from the click and sets "查询" again on the object that
+            // GetDigSite() returns.
+            SetButtonStatus(true);
+            GetDigSite().SetName("查询");
         }
         #endregion
 
@@ -192,39 +192,39 @@ namespace SEO.UserControls
         {
             if (BaseConfig.UserInfo.UserLevel == Common.UserLevel.免费用户)
             {
-                ShowToolTip(this.BnhDzMZIew, Resource.ToolTip.WebUpdateOnlyAdvanceUser, 5000, Resource.Common.ToolTipTitle);
+                ShowToolTip(this.listSiteCombo, Resource.ToolTip.WebUpdateOnlyAdvanceUser, 5000, Resource.Common.ToolTipTitle);
                 return;
             }
-            string[] keys = FG2D1gQXM4.Lines;
+            string[] keys = listMemo.Lines;
             // inputUrl keeps the full lowercased address for matching, while url holds only its
             // root for the engine query.
-            string inputUrl = BnhDzMZIew.Text.Trim().ToLower().Replace("http://", "");
+            string inputUrl = listSiteCombo.Text.Trim().ToLower().Replace("http://", "");
             string url = Common.RequestPlus.GetRootUrl(inputUrl);
             // An empty keyword box, or an address that yields no root, stops the run here.
-            if (FG2D1gQXM4.Text == "" || url == "")
+            if (listMemo.Text == "" || url == "")
             {
-                ShowToolTip(this.BnhDzMZIew, Resource.ToolTip.UrlNoNull, 5000, Resource.Common.ToolTipTitle);
+                ShowToolTip(this.listSiteCombo, Resource.ToolTip.UrlNoNull, 5000, Resource.Common.ToolTipTitle);
                 return;
             }
             // The pattern describes runs of word characters or hyphens joined by dots, with at
             // least two runs.
             if (!Common.StringHelper.IsMatch(url, @"[\w\-_]+(\.[\w\-_]+)+",System.Text.RegularExpressions.RegexOptions.IgnoreCase))
             {
-                ShowToolTip(this.BnhDzMZIew, Resource.Common.NotInputUrlCorrect, 5000, Resource.Common.ToolTipTitle);
-                dehD6WOdtl.Focus();
+                ShowToolTip(this.listSiteCombo, Resource.Common.NotInputUrlCorrect, 5000, Resource.Common.ToolTipTitle);
+                textSiteCombo.Focus();
                 return;
             }
             // The style object is given the keyword type, the "查询" text and the root address, and
             // is applied before the run starts.
             DigSiteInfo style = new DigSiteInfo();
-            style.MTIioDWpqtL(Common.KeywordType.独立关键词);
-            style.zn9iooqSsDl("查询");
+            style.SetKeywordType(Common.KeywordType.独立关键词);
+            style.SetName("查询");
             style.Url = url;
-            jXRLttIQC6(style);//设置UI控件样式
-            qfqe4XxZux.DataSource = null;
-            cRkDhVHZel.Visible = false;
-            a4LDyxCDHN.Visible = true;
-            tt7C7sM4xV(false);
+            SetDigSite(style);//设置UI控件样式
+            resultsBindingSource.DataSource = null;
+            listPanel.Visible = false;
+            resultsPanel.Visible = true;
+            SetButtonStatus(false);
 
             Common.ThreadProgress addCache = new Common.ThreadProgress();
             addCache.OnCompleted += new Common.ThreadProgress.CompletedDelegate(addCache_OnCompleted);
@@ -254,13 +254,13 @@ namespace SEO.UserControls
             }
             {
                 List<DataType.Send_Keywords.Model> keywordsList = new List<DataType.Send_Keywords.Model>();
-                I7VDTQtVqc.Invoke(new ThreadStart(() =>
+                resultsGrid.Invoke(new ThreadStart(() =>
                 {
-                    qfqe4XxZux.DataSource = keywordsList;
+                    resultsBindingSource.DataSource = keywordsList;
                 }));
                 foreach (string k in keyList)
                 {
-                    jqULoNSKnv++;
+                    counter2++;
                     if (!string.IsNullOrEmpty(k))
                     {
                         // Each keyword is checked with IsNullOrEmpty first, so an empty line never
@@ -297,14 +297,14 @@ namespace SEO.UserControls
                                             LinkUrl = model.LinkUrl,
                                             RalateUrl = model.RalateUrl,
                                             Ranking = model.CurrentRanking,
-                                            SearchEngine = tZZLA1VPEq().iomio4mPm7c(),
+                                            SearchEngine = GetDigSite().GetName(),
                                             Title = model.PageTitle,
                                             Url = model.Url,
                                             UrlPrefix = model.UrlPrefix
                                         });
-                                        hGoLyTFVLK++;
-                                        ThreadStart method = new ThreadStart(GjnCzRlbEh);
-                                        // GjnCzRlbEh runs synchronously on the UI thread after
+                                        counter3++;
+                                        ThreadStart method = new ThreadStart(RefreshListAndSummaryOnCache);
+                                        // RefreshListAndSummaryOnCache runs synchronously on the UI thread after
                                         // each added row.
                                         this.Invoke(method);
                                     }
@@ -326,7 +326,7 @@ namespace SEO.UserControls
         private void addCache_OnCompleted(object sender, EventArgs e)
         {
             // Unlike the import handler, this one does not reset the "查询" text.
-            tt7C7sM4xV(true);
+            SetButtonStatus(true);
         }
         #endregion
 
@@ -334,8 +334,8 @@ namespace SEO.UserControls
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            HWACV0hQLd();
-            // The tooltip appears after HWACV0hQLd returns, and only for more than ten entries: 11
+            RefreshUrlCombos();
+            // The tooltip appears after RefreshUrlCombos returns, and only for more than ten entries: 11
             // shows it, 10 does not.
             if (BaseConfig.UrlList.Count > 10)
             {
@@ -349,16 +349,16 @@ namespace SEO.UserControls
             // The as-cast yields null before any run and after a click has cleared DataSource, so
             // the method shows a tooltip and returns.
             List<DataType.Send_Keywords.Model> list =
-                  this.qfqe4XxZux.DataSource as List<DataType.Send_Keywords.Model>;
+                  this.resultsBindingSource.DataSource as List<DataType.Send_Keywords.Model>;
             if (list == null)
             {
-                ShowToolTip(this.IYgeHVgrAC, Resource.Keywrods.NoOptCacheKeys, 5000, Resource.Common.ToolTipTitle);
+                ShowToolTip(this.resultsActionButton1, Resource.Keywrods.NoOptCacheKeys, 5000, Resource.Common.ToolTipTitle);
                 return;
             }
-            ShowToolTip(this.IYgeHVgrAC, Resource.Keywrods.QueryWillCostTime, 5000, Resource.Common.ToolTipTitle);
+            ShowToolTip(this.resultsActionButton1, Resource.Keywrods.QueryWillCostTime, 5000, Resource.Common.ToolTipTitle);
             // The button is disabled so that a second click cannot start another pass over the
             // same list.
-            this.IYgeHVgrAC.Enabled = false;
+            this.resultsActionButton1.Enabled = false;
             ThreadStart threadStart = new ThreadStart(delegate()
             {
                 CheckBaiduIndex(list);
@@ -388,7 +388,7 @@ namespace SEO.UserControls
                     // the loop keeps going but posts no updates.
                     if (this.IsHandleCreated)
                     {
-                        ThreadStart method = new ThreadStart(zxdLdH2oHT);
+                        ThreadStart method = new ThreadStart(RefreshListAfterUpdate);
                         this.BeginInvoke(method);
                     }
                     // This pauses between 200 and 999 ms, since Next's upper bound is exclusive.
@@ -401,9 +401,9 @@ namespace SEO.UserControls
                     Common.Logs.Error(e);
                 }
             }
-            // AliLi2eEK2 is posted once, after every row has been processed.
+            // ShowIndexQueryResult is posted once, after every row has been processed.
             if (this.IsHandleCreated)
-                this.BeginInvoke(new ThreadStart(AliLi2eEK2));
+                this.BeginInvoke(new ThreadStart(ShowIndexQueryResult));
         }
         #endregion
 
@@ -413,11 +413,11 @@ namespace SEO.UserControls
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // cwvLHvAgnE is disposed only when disposing is true, that is, on a Dispose call
+            // components is disposed only when disposing is true, that is, on a Dispose call
             // rather than in a finalizer. Base cleanup then always follows.
-            if (disposing && (cwvLHvAgnE != null))
+            if (disposing && (components != null))
             {
-                cwvLHvAgnE.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

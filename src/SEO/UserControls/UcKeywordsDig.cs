@@ -310,89 +310,42 @@ namespace SEO.UserControls
 		private Panel pnlFindFromKeyWord => searchPanel;
 		private Panel ucLoading1 => statusPanel;
 		private Panel lookDetail => resultsPanel;
-		private Panel a4LDyxCDHN => resultsPanel;
 		private PanelControl pnlIndependent => textPanel;
-		private PanelControl gPUD3cU0O8 => textPanel;
 		private PanelControl pnlBatchCachePanel => listPanel;
-		private PanelControl cRkDhVHZel => listPanel;
 		private PanelControl pnlBatchCacheImportPanel => linkPanel;
-		private GridControl I7VDTQtVqc => resultsGrid;
-		private GridView tm1DmNS7Q8 => resultsGridView;
-		private GridView dXeDJvHQio => detailGridView;
 		private BindingSource gridRank => resultsBindingSource;
-		private BindingSource qfqe4XxZux => resultsBindingSource;
-		private GridColumn vQbDCZ1XKk => selectColumn;
-		private GridColumn dEgDkTCdUr => detailSelectColumn;
-		private GridColumn fuRemwqYfW => keywordColumn;
-		private GridColumn jBkDHih2LV => countColumn;
-		private GridColumn EKZDsIqJwl => detailCountColumn;
-		private GridColumn cDqDca8Vlt => linkColumn;
-		private GridColumn wbxDfxMuYZ => metricColumn;
-		private GridColumn NG6DlwIfFo => secondMetricColumn;
 		private LookUpEdit txtT_URL => lookupSiteEdit;
 		private LookUpEdit txtT_URL_Keyword => searchSiteEdit;
-		private ComboBoxEdit dE8DnFXHTP => memoSiteCombo;
-		private ComboBoxEdit awrDMWdRAM => textSiteCombo;
-		private ComboBoxEdit dehD6WOdtl => textSiteCombo;
-		private ComboBoxEdit BnhDzMZIew => listSiteCombo;
-		private ComboBoxEdit UreDLXEbBH => depthCombo;
 		private ComboBoxEdit cbxMonitorType => depthCombo;
 		private RadioGroup cbxEngine => searchSourceRadio;
 		private TextEdit txtKeywords => searchTextEdit;
-		private TextEdit oj1DOvGGDq => textInputEdit;
-		private TextEdit cThDtRdGRa => limitTextEdit;
 		private ComboBoxEdit cbxWebSite => depthCombo;
-		private TextEdit o4gedPcnS3 => linkPathEdit;
-		private TextEdit sstLSde6YF => linkPathEdit;
-		private MemoEdit FG2D1gQXM4 => listMemo;
 		private CheckEdit chkGetHomePageKey => lookupOptionCheck1;
 		private CheckEdit chkGetChinaz => lookupOptionCheck2;
 		private CheckEdit chkSo => searchOptionCheck1;
 		private CheckEdit chkBaidu => searchOptionCheck2;
 		private CheckEdit chkAizhan => searchOptionCheck3;
 		private CheckEdit chkChinaz => searchOptionCheck4;
-		private CheckEdit vDwD7XKlmi => selectAllCheck;
 		private SimpleButton seekKeywordText => searchStartButton;
-		private SimpleButton IYgeHVgrAC => resultsActionButton1;
-		private SimpleButton VAgDIbnt43 => resultsActionButton2;
-		private SimpleButton HlWD47n58h => okButton;
-		private SimpleButton uS4DoEroXK => cancelButton;
 		private ProgressBarControl ucProgressBar1 => firstProgressBar;
-		private ProgressBarControl z3MLWGUW5t => firstProgressBar;
 		private ProgressBarControl ucProgressBar2 => secondProgressBar;
-		private ProgressBarControl WpELY96oyc => secondProgressBar;
 		private ProgressBarControl cbxsoProgress => statusProgressBar1;
-		private ProgressBarControl LbwLpjKtEs => statusProgressBar1;
 		private ProgressBarControl cbxbaiduProgress => statusProgressBar2;
-		private ProgressBarControl iQPL8Req1t => statusProgressBar2;
 		private ProgressBarControl cbxkeywordsProgress => statusProgressBar3;
-		private ProgressBarControl aP9DZktC7I => statusProgressBar3;
 		private ProgressBarControl cbxcbxchinazProgress => statusProgressBar4;
-		private ProgressBarControl JuJDY29nOy => statusProgressBar4;
 		private ProgressBarControl prgSeekKeyword => resultsProgressBar;
-		private ProgressBarControl OcpDum6AYy => resultsProgressBar;
 		private LabelControl lblKeywordsTip => lookupHintLabel;
-		private LabelControl aiXDd6i1wM => resultsSiteValueLabel;
 		private LabelControl txtSaveRemark => resultsSiteValueLabel;
-		private LabelControl rKVL1QGYGO => textOnlyLabel;
 		private LabelControl cbxMonitoringSearchengine => textOnlyLabel;
-		private LabelControl t2pDitHfek => resultsInfoLabel;
-		private LabelControl wnBLqANQpo => depthLabel;
-		private Label yctDaJuysv => statusLabel;
-		private IContainer cwvLHvAgnE => components;
-		private UcKeywordsDig.KeywordAddedDelegate QyiLm8751J { get => keywordAddedHandler; set => keywordAddedHandler = value; }
 		private List<string> allKeywords { get => keywordList; set => keywordList = value; }
 		private int enqueueCount { get => counter1; set => counter1 = value; }
-		private int y7PL4u0nfZ { get => counter1; set => counter1 = value; }
 		private int getItemCount { get => counter2; set => counter2 = value; }
-		private int jqULoNSKnv { get => counter2; set => counter2 = value; }
 		private int getRankCount { get => counter3; set => counter3 = value; }
-		private int hGoLyTFVLK { get => counter3; set => counter3 = value; }
 		private UcKeywordsDig.DigSiteInfo tagItem { get => digState; set => digState = value; }
 		private UcKeywordsDig.DigSiteInfo Engine() => digState;
-		private UcKeywordsDig.DigSiteInfo tZZLA1VPEq() => digState;
+		private UcKeywordsDig.DigSiteInfo GetDigSite() => digState;
 		private void SetDigCondition(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
-		private void jXRLttIQC6(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
+		private void SetDigSite(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
 		private KeywordsDigType GetDigType() => DigType;
 		private void AddUrlItem(Model.Client.UrlInfo info) => AddUrlToCombos(info);
 		private bool IsEnteredUrl(Model.Client.UrlInfo info) => IsSelectedRootUrl(info);
@@ -401,24 +354,10 @@ namespace SEO.UserControls
 		private void ResetFromWeb() => ResetProgressBars();
 		private void SeekKeywordEnqueued() => RefreshListAndSummary();
 		private void UpdateSeekKeywordProgress() => RefreshListAndSummary();
-		private void gZMCP3wlv2() => SetProgress();
 		private void SeekKeywordFinished() => SetButtonStatus(true);
-		private void tt7C7sM4xV(bool status) => SetButtonStatus(status);
 		private void tpAddKeywords_OnCompleted(object sender, EventArgs e) => ResetDig(sender, e);
 		private void SaveDigKeywords(object sender, EventArgs e) => btnSaveAndContinue_Click(sender, e);
 		private void RefreshDigProgress() => RefreshListAndSummaryOnDig();
-		private void Ij7Cq6c4Ft() => RefreshListAndSummaryOnImport();
-		private void GjnCzRlbEh() => RefreshListAndSummaryOnCache();
-		private void zxdLdH2oHT() => RefreshListAfterUpdate();
-		private void AliLi2eEK2() => ShowIndexQueryResult();
-		private void HWACV0hQLd() => RefreshUrlCombos();
-		private void QilC4KicwU(ThreadProgress sender) => DigKey(sender);
-		private void aEhCmhjPVh(ThreadProgress sender) => SeekKeywordStart(sender);
-		private void fcrCkl3RNp(ThreadProgress sender) => AddKeywords(sender);
-		private void J2RCQYwMpn(string key, string url, ThreadProgress sender) => DigSearchedKeywords(key, url, sender);
-		private void qQhCEFrikQ(List<Model.KeysView> keylist, ThreadProgress sender) => QueryRank(keylist, sender);
-		private void cuBCYFVngN(string[] keys, string url, string inputUrl, ThreadProgress sender) => QueryRank(keys, url, inputUrl, sender);
-		private void Fi5CIy26mT(List<DataType.Send_Keywords.Model> list) => CheckBaiduIndex(list);
 
 		// Controls that the saving code clears but the layout does not hold.
 		private TextEdit txtSaveUrl = new TextEdit(), txtSaveTitle = new TextEdit();
@@ -550,13 +489,13 @@ namespace SEO.UserControls
 			this.chkAizhan.Properties.Caption = this.chkGetHomePageKey.Properties.Caption = "爱站";
 			this.chkChinaz.Properties.Caption = this.chkGetChinaz.Properties.Caption = "站长";
 			// The multipliers are numbered in the order of the layout's choices.
-			object[] multipliers = new object[this.UreDLXEbBH.Properties.Items.Count];
+			object[] multipliers = new object[this.depthCombo.Properties.Items.Count];
 			for (int i = 0; i < multipliers.Length; i++)
 			{
 				multipliers[i] = (i + 1).ToString();
 			}
-			this.UreDLXEbBH.Properties.Items.Clear();
-			this.UreDLXEbBH.Properties.Items.AddRange(multipliers);
+			this.depthCombo.Properties.Items.Clear();
+			this.depthCombo.Properties.Items.AddRange(multipliers);
 			this.ResetDig(this, EventArgs.Empty);
 		}
 

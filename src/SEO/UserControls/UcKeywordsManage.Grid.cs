@@ -3,7 +3,7 @@
  * type labels, shows hover hints, and reacts to cell clicks. A status or rank click runs
  * UpdateKeywordRank, which looks up a rank on a search engine, saves it to local history and
  * uploads changed ranks. That work runs off the UI thread and writes its results into the row
- * model. Each grid refresh is marshalled back through Invoke on R0KJBpou7Q. The optimisation-state
+ * model. Each grid refresh is marshalled back through Invoke on gridControl. The optimisation-state
  * selector reloads the keyword list, except in case-query mode.
  */
 namespace SEO.UserControls
@@ -32,11 +32,11 @@ namespace SEO.UserControls
             // The search box uses "关键词搜索" as grey placeholder text. Focusing it clears only that
             // exact text, so a keyword the user already typed is kept, and switches the text to
             // black for real input.
-            if (this.l7jJPCxJVh.Text == "关键词搜索")
+            if (this.textResult.Text == "关键词搜索")
             {
-                this.l7jJPCxJVh.Text = "";
+                this.textResult.Text = "";
             }
-            this.l7jJPCxJVh.ForeColor = Color.Black;
+            this.textResult.ForeColor = Color.Black;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -51,7 +51,7 @@ namespace SEO.UserControls
                 // column header menu; lower roles leave it as configured.
                 if ((int) BaseConfig.UserInfo.Role >= 3)
                 {
-                    this.R6TJrBCBg3.OptionsMenu.EnableColumnMenu = true;
+                    this.gridView.OptionsMenu.EnableColumnMenu = true;
                 }
             }
         }
@@ -69,14 +69,14 @@ namespace SEO.UserControls
             }
             // A row that is not a keyword model yields null. The column branches below check for
             // that where they need the row.
-            state.data = ((DevExpress.XtraGrid.Views.Base.BaseView) this.R6TJrBCBg3).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
+            state.data = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
             try
             {
-                if (object.ReferenceEquals(e.Column, this.oafJv7Y1JP))
+                if (object.ReferenceEquals(e.Column, this.gridColumn1))
                 {
-                    this.cNYegVAsh0();
+                    this.RefreshSelectedLabelTextAndDetailText();
                 }
-                else if (object.ReferenceEquals(e.Column, this.k2ZkefniMo))
+                else if (object.ReferenceEquals(e.Column, this.gridColumn13))
                 {
                     if (state.data == null)
                     {
@@ -98,7 +98,7 @@ namespace SEO.UserControls
                         UcSeeRank.Init(url, 0, "", "");
                     }
                 }
-                else if (object.ReferenceEquals(e.Column, this.fYBJ0KQZF4))
+                else if (object.ReferenceEquals(e.Column, this.gridColumn4))
                 {
                     if (state.data == null)
                     {
@@ -107,9 +107,9 @@ namespace SEO.UserControls
                     string Keyword = state.data.Keyword;
                     int rank = state.data.CurrentRanking;
                     // The helper builds a search URL from the keyword, the engine name in
-                    // rCcJ2llZqc and the current rank. An empty result means there is nothing to
+                    // comboFilter1 and the current rank. An empty result means there is nothing to
                     // open, and the click ends either way.
-                    string url = BLL.Client.UrlHelper.GetSearchUrlOfMaxRank(Keyword, this.rCcJ2llZqc.Text, rank);
+                    string url = BLL.Client.UrlHelper.GetSearchUrlOfMaxRank(Keyword, this.comboFilter1.Text, rank);
                     if (!string.IsNullOrEmpty(url))
                     {
                         UcSeeRank.Init(url, rank, state.data.FullUrl, "");
@@ -121,7 +121,7 @@ namespace SEO.UserControls
             {
                 // Any failure in the branches above is shown as a hint on the engine selector that
                 // the keywords are still loading for the first time.
-                ShowToolTip(this.rCcJ2llZqc, "关键词第一次加载初始化，请等待...", 5000, "title");
+                ShowToolTip(this.comboFilter1, "关键词第一次加载初始化，请等待...", 5000, "title");
                 return;
             }
             try
@@ -134,7 +134,7 @@ namespace SEO.UserControls
                     XtraMessageBox.Show("系统检测到本地文件丢失。\r\n\r\n请先卸载在安装.\r\n", "错误");
                     return;
                 }
-                if (object.ReferenceEquals(e.Column, this.emWkytDafM))
+                if (object.ReferenceEquals(e.Column, this.gridColumn14))
                 {
                     // Status cells that are empty or read "无策略" are ignored. UpdateKeywordRank
                     // puts that text into the status field when a search starts, so repeat clicks
@@ -147,12 +147,12 @@ namespace SEO.UserControls
                     {
                         // This work runs on a new thread so the grid stays responsive. Results
                         // come back to the UI through Invoke.
-                        new Thread(new ThreadStart(state.lj)).Start();
+                        new Thread(new ThreadStart(state.UpdatePcRank)).Start();
                     }
                 }
-                else if (object.ReferenceEquals(e.Column, this.CNiksMpHEc))
+                else if (object.ReferenceEquals(e.Column, this.gridColumn9))
                 {
-                    new Thread(new ThreadStart(state.lk)).Start();
+                    new Thread(new ThreadStart(state.UpdateMobileRank)).Start();
                 }
             }
             catch (Exception exception)
@@ -199,21 +199,21 @@ namespace SEO.UserControls
                 {
                     model.UpdateMBaiduRank = "无策略";
                 }
-                if (this.R0KJBpou7Q.IsHandleCreated)
+                if (this.gridControl.IsHandleCreated)
                 {
-                    this.R0KJBpou7Q.Invoke(new MethodInvoker(this.jGLJD3BLLW));
+                    this.gridControl.Invoke(new MethodInvoker(this.ResetKeywordBindings1));
                 }
                 Model.Client.KeywordRankInfo keywordRankInfo = null;
                 // The rank before the search is kept so only real changes are uploaded.
                 int aa = model.CurrentRanking;
-                // Ordinary keywords take a simpler lookup when suykk0f4qM is checked. That lookup
+                // Ordinary keywords take a simpler lookup when checkEditTop2 is checked. That lookup
                 // uses engine codes and ignores the rank type.
-                if ((model.KeywordClass == Common.KeywordType.普通关键词) && this.suykk0f4qM.Checked)
+                if ((model.KeywordClass == Common.KeywordType.普通关键词) && this.checkEditTop2.Checked)
                 {
                     string engineCode = "baidu";
                     // Engine text maps to a code: "百度" gives baidu, "奇虎360" gives so, and any
                     // other text falls back to baidu.
-                    switch (this.rCcJ2llZqc.Text)
+                    switch (this.comboFilter1.Text)
                     {
                         case "百度":
                             engineCode = "baidu";
@@ -235,7 +235,7 @@ namespace SEO.UserControls
                         model.UpdateKeyStatue = "已更新";
                         model.CurrentRanking = num;
                     }
-                    this.R0KJBpou7Q.Invoke(new MethodInvoker(this.aZ0JeW6bkP));
+                    this.gridControl.Invoke(new MethodInvoker(this.ResetKeywordBindings2));
                     // An upload happens only when the new rank is valid and differs from the old
                     // one. For example, old rank 12 and new rank 8 sends rank 8, while a repeated
                     // 12 sends nothing. This path writes no local history.
@@ -256,9 +256,9 @@ namespace SEO.UserControls
                     case Common.EngineName.百度:
                         if (rankType == "电脑端")
                         {
-                            // Baidu PC lookup. The checked state of N1KklC14JV is passed through
+                            // Baidu PC lookup. The checked state of checkEditTop1 is passed through
                             // as an extra option.
-                            keywordRankInfo = new BLL.Client.Baidu().GetRankInfo(model.Keyword, model.FullUrl, model.KeywordClass, model.PageTitle, 0, this.N1KklC14JV.Checked);
+                            keywordRankInfo = new BLL.Client.Baidu().GetRankInfo(model.Keyword, model.FullUrl, model.KeywordClass, model.PageTitle, 0, this.checkEditTop1.Checked);
                         }
                         else
                         {
@@ -273,9 +273,9 @@ namespace SEO.UserControls
                                 history.KeyRank = mobileRank.Rank;
                                 new SEO.Data.LocalRankHistory().AddRankHistory(history);
                             }
-                            if (this.R0KJBpou7Q.IsHandleCreated)
+                            if (this.gridControl.IsHandleCreated)
                             {
-                                this.R0KJBpou7Q.Invoke(new MethodInvoker(this.ec1JJP11NC));
+                                this.gridControl.Invoke(new MethodInvoker(this.ResetKeywordBindings3));
                             }
                             return;
                         }
@@ -309,9 +309,9 @@ namespace SEO.UserControls
                     model.UpdateKeyStatue = "已更新";
                     model.CurrentRanking = keywordRankInfo.Rank;
                 }
-                if (this.R0KJBpou7Q.IsHandleCreated)
+                if (this.gridControl.IsHandleCreated)
                 {
-                    this.R0KJBpou7Q.Invoke(new MethodInvoker(this.MSJJkpx976));
+                    this.gridControl.Invoke(new MethodInvoker(this.ResetKeywordBindings4));
                 }
                 // The server is updated only when a result exists, its rank is 0 or more, and that
                 // rank differs from the rank before the search.
@@ -332,7 +332,7 @@ namespace SEO.UserControls
                             KeywordID = model.KeywordID.ToString()
                         }
                     };
-                    new SEO.Dal.Keywords().UpdateKeywordsRank(BaseConfig.UserInfo, models, this.whOJQ1htN2, this.rCcJ2llZqc.SelectedItem.ToString());
+                    new SEO.Dal.Keywords().UpdateKeywordsRank(BaseConfig.UserInfo, models, this._getUrl, this.comboFilter1.SelectedItem.ToString());
                 }
             }
             catch (Exception exception)
@@ -347,9 +347,9 @@ namespace SEO.UserControls
                 Common.Logs.Error("更新关键词排名出错", exception);
                 try
                 {
-                    if (this.R0KJBpou7Q.IsHandleCreated)
+                    if (this.gridControl.IsHandleCreated)
                     {
-                        this.R0KJBpou7Q.Invoke(new MethodInvoker(this.TvCJsZIqev));
+                        this.gridControl.Invoke(new MethodInvoker(this.ResetKeywordBindings5));
                     }
                 }
                 catch (Exception)
@@ -368,33 +368,33 @@ namespace SEO.UserControls
             }
             // Each known label sets KeywordsType and shows a five-second hint. An unknown label
             // keeps the current type but still reloads.
-            switch (this.YBMkAcD5Fv.EditValue.ToString())
+            switch (this.comboPageType.EditValue.ToString())
             {
                 case "正在优化":
                     this.KeywordsType = Common.KeywordsType.正在优化;
-                    ShowToolTip(this.YBMkAcD5Fv, "切换到正在优化选项卡", 5000, "title");
+                    ShowToolTip(this.comboPageType, "切换到正在优化选项卡", 5000, "title");
                     break;
 
                 case "停止优化":
                     this.KeywordsType = Common.KeywordsType.停止优化;
-                    ShowToolTip(this.YBMkAcD5Fv, "切换到停止优化选项卡", 5000, "title");
+                    ShowToolTip(this.comboPageType, "切换到停止优化选项卡", 5000, "title");
                     break;
 
                 case "已经删除":
                     this.KeywordsType = Common.KeywordsType.已经删除;
-                    ShowToolTip(this.YBMkAcD5Fv, "切换到已经删除选项卡", 5000, "title");
+                    ShowToolTip(this.comboPageType, "切换到已经删除选项卡", 5000, "title");
                     break;
 
                 case "全部状态":
                     this.KeywordsType = Common.KeywordsType.全部状态;
-                    ShowToolTip(this.YBMkAcD5Fv, "切换到全部状态选项卡", 5000, "title");
+                    ShowToolTip(this.comboPageType, "切换到全部状态选项卡", 5000, "title");
                     break;
             }
-            // After the type changes, the list is reloaded from xBpJ3YldxY and whOJQ1htN2. Then
-            // cNYegVAsh0 runs and focus returns to the grid.
-            this.SelectedLoadingKeywords(this.xBpJ3YldxY, this.whOJQ1htN2);
-            this.cNYegVAsh0();
-            this.R0KJBpou7Q.Focus();
+            // After the type changes, the list is reloaded from _defaultUrl and _getUrl. Then
+            // RefreshSelectedLabelTextAndDetailText runs and focus returns to the grid.
+            this.SelectedLoadingKeywords(this._defaultUrl, this._getUrl);
+            this.RefreshSelectedLabelTextAndDetailText();
+            this.gridControl.Focus();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -406,12 +406,12 @@ namespace SEO.UserControls
             }
             // Unbound cells are computed per row from the bound keyword model. Rows without a
             // model are left empty.
-            DataType.Get_Keywords.Model keywordsModel = ((DevExpress.XtraGrid.Views.Base.BaseView) this.R6TJrBCBg3).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
+            DataType.Get_Keywords.Model keywordsModel = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
             if (keywordsModel == null)
             {
                 return;
             }
-            if (object.ReferenceEquals(e.Column, this.ae8J9wNTOx))
+            if (object.ReferenceEquals(e.Column, this.gridColumn10))
             {
                 // The status column shows an icon for active, stopped and deleted keywords. Any
                 // other type leaves the cell empty.
@@ -428,11 +428,11 @@ namespace SEO.UserControls
                     e.Value = SEO.Properties.Resources.delete;
                 }
             }
-            if (object.ReferenceEquals(e.Column, this.k2ZkefniMo))
+            if (object.ReferenceEquals(e.Column, this.gridColumn13))
             {
                 e.Value = "日报";
             }
-            if (object.ReferenceEquals(e.Column, this.CMQkmCFhH5))
+            if (object.ReferenceEquals(e.Column, this.gridColumn3))
             {
                 // The type column shows "普通词" for ordinary keywords and "独立词" for every other
                 // class. GridView_RowCellStyle colours "独立词" green.
@@ -441,19 +441,19 @@ namespace SEO.UserControls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void M3ue8NYOsv(object sender, MouseEventArgs e)
+        private void GridView_MouseMove(object sender, MouseEventArgs e)
         {
             // The cursor position is turned into a grid hit. Hints appear only over the
             // status-icon, type, update-status and rank columns; anywhere else hides the current
             // hint.
-            GridHitInfo info = this.R6TJrBCBg3.CalcHitInfo(e.X, e.Y);
-            if (this.R6TJrBCBg3.RowCount < 0)
+            GridHitInfo info = this.gridView.CalcHitInfo(e.X, e.Y);
+            if (this.gridView.RowCount < 0)
             {
                 return;
             }
-            if (((object.ReferenceEquals(info.Column, this.ae8J9wNTOx) || object.ReferenceEquals(info.Column, this.CMQkmCFhH5)) || object.ReferenceEquals(info.Column, this.emWkytDafM)) || object.ReferenceEquals(info.Column, this.Gw3JROt2I8))
+            if (((object.ReferenceEquals(info.Column, this.gridColumn10) || object.ReferenceEquals(info.Column, this.gridColumn3)) || object.ReferenceEquals(info.Column, this.gridColumn14)) || object.ReferenceEquals(info.Column, this.gridColumn4))
             {
-                DataType.Get_Keywords.Model model = ((DevExpress.XtraGrid.Views.Base.BaseView) this.R6TJrBCBg3).GetRow(info.RowHandle) as DataType.Get_Keywords.Model;
+                DataType.Get_Keywords.Model model = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(info.RowHandle) as DataType.Get_Keywords.Model;
                 if (model == null)
                 {
                     return;
@@ -471,7 +471,7 @@ namespace SEO.UserControls
                     IconType = ToolTipIconType.Hand,
                     IconSize = ToolTipIconSize.Small
                 };
-                if (object.ReferenceEquals(info.Column, this.CMQkmCFhH5))
+                if (object.ReferenceEquals(info.Column, this.gridColumn3))
                 {
                     // Without both score dates, the type hint shows only the keyword and page
                     // title. With both dates, it adds start and current ranks and the date range.
@@ -484,15 +484,15 @@ namespace SEO.UserControls
                         pargs.ToolTip = $"关键词类型：{model.KeywordClass}，关键词：{model.Keyword}，初始排名：{model.StartRanking}，当前排名：{model.CurrentRanking}，起始日期：{model.ScoreStartTime.Value.ToShortDateString()}，结束日期：{model.ScoreEndTime.Value.ToShortDateString()}，优化页面目标标题：{model.PageTitle}";
                     }
                 }
-                else if (object.ReferenceEquals(info.Column, this.Gw3JROt2I8) && (model.CurrentRanking == -1))
+                else if (object.ReferenceEquals(info.Column, this.gridColumn4) && (model.CurrentRanking == -1))
                 {
                     pargs.ToolTip = "未搜索到，可能的原因为：下线、删除、改版等。";
                 }
-                else if (object.ReferenceEquals(info.Column, this.Gw3JROt2I8) && (model.CurrentRanking == 0))
+                else if (object.ReferenceEquals(info.Column, this.gridColumn4) && (model.CurrentRanking == 0))
                 {
                     pargs.ToolTip = "未搜索到，可能的原因为：网络异常、连接失败等。请联系客服进行咨询。";
                 }
-                else if (object.ReferenceEquals(info.Column, this.emWkytDafM))
+                else if (object.ReferenceEquals(info.Column, this.gridColumn14))
                 {
                     // The update-status hint explains each known status value. Independent
                     // keywords that were not updated also get advice that a page title is
@@ -518,7 +518,7 @@ namespace SEO.UserControls
                         pargs.ToolTip = "可能原因：非网络/网站问题(常见原因有代理IP失效、搜索引擎升级等)，请联系客服";
                     }
                 }
-                else if (object.ReferenceEquals(info.Column, this.ae8J9wNTOx))
+                else if (object.ReferenceEquals(info.Column, this.gridColumn10))
                 {
                     switch (model.KeywordType)
                     {
@@ -536,18 +536,18 @@ namespace SEO.UserControls
 
                         default:
                             // An unrecognised keyword type hides any hint already showing.
-                            this.LYxk4r88S2.HideHint();
+                            this.toolTipController.HideHint();
                             break;
                     }
                 }
                 if (pargs.ToolTip != "")
                 {
-                    this.LYxk4r88S2.ShowHint(pargs);
+                    this.toolTipController.ShowHint(pargs);
                 }
             }
             else
             {
-                this.LYxk4r88S2.HideHint();
+                this.toolTipController.HideHint();
             }
         }
 
@@ -574,7 +574,7 @@ namespace SEO.UserControls
                     return;
                 }
                 // Only the type column is styled, and only its "独立词" cells are turned green.
-                if (!object.ReferenceEquals(e.Column, this.CMQkmCFhH5))
+                if (!object.ReferenceEquals(e.Column, this.gridColumn3))
                 {
                     return;
                 }
@@ -601,7 +601,7 @@ namespace SEO.UserControls
                     // The event's indexes point into the data source list, so rows are read from
                     // it directly. A data source that is not this list type, or any exception,
                     // leaves the grid's own sort for that pair.
-                    List<DataType.Get_Keywords.Model> dataSource = ((DevExpress.XtraGrid.Views.Base.BaseView) this.R6TJrBCBg3).DataSource as List<DataType.Get_Keywords.Model>;
+                    List<DataType.Get_Keywords.Model> dataSource = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).DataSource as List<DataType.Get_Keywords.Model>;
                     if (dataSource != null)
                     {
                         DataType.Get_Keywords.Model model = dataSource[e.ListSourceRowIndex1];

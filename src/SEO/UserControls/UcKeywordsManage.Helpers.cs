@@ -1,8 +1,8 @@
 /*
  * Small helpers back the keyword-ranking control and serve as predicates and callbacks. The filter
  * predicates test a keyword model against the text box, the selected URL or its IsSelected flag.
- * The progress helpers size, step and reset xtYkLhBHCI. The score helpers subtract a cost from the
- * shared BaseConfig.UserInfo and then call EUJelZQCu8. UpdateKeywordsTask carries one update run's
+ * The progress helpers size, step and reset progressBar. The score helpers subtract a cost from the
+ * shared BaseConfig.UserInfo and then call EnumEdit. UpdateKeywordsTask carries one update run's
  * action, number, position and keyword list. RunUpdateTask and SetProgressMaximum work on the
  * current request of the action buttons (SubmitUpdateKeywordsReq), whose list must be set first.
  */
@@ -21,7 +21,7 @@ namespace SEO.UserControls
         {
             // Only the engine's Text is added, so the items are plain strings rather than
             // SearchEngineInfo objects.
-            rCcJ2llZqc.Properties.Items.Add(c.Text);
+            comboFilter1.Properties.Items.Add(c.Text);
         }
 
         private void ReloadWithDefaultFilter()
@@ -33,13 +33,13 @@ namespace SEO.UserControls
         {
             // Contains is ordinal and case-sensitive, so an empty filter text matches every
             // keyword.
-            return c.Keyword.Contains(l7jJPCxJVh.Text);
+            return c.Keyword.Contains(textResult.Text);
         }
         private bool UrlMatchesSelected(DataType.Get_Keywords.Model c)
         {
             // This needs an item to be selected and compares the strings exactly.
             return c.FullUrl ==
-                   rtuJq3HRBD.SelectedItem.ToString();
+                   comboFilter2.SelectedItem.ToString();
         }
 
         private static bool IsKeywordSelected(DataType.Get_Keywords.Model c)
@@ -60,20 +60,20 @@ namespace SEO.UserControls
         }
         private void DeductScoreAndRefresh()
         {
-            // The cost from cNYegVAsh0 is subtracted before the refresh call, so the refresh sees
+            // The cost from RefreshSelectedLabelTextAndDetailText is subtracted before the refresh call, so the refresh sees
             // the reduced balance.
-            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - cNYegVAsh0();
-            EUJelZQCu8(whOJQ1htN2, xBpJ3YldxY);
+            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - RefreshSelectedLabelTextAndDetailText();
+            EnumEdit(_getUrl, _defaultUrl);
         }
         private void SetProgressMaximum()
         {
             // An empty keyword list gives a maximum of 0.
-            xtYkLhBHCI.Maximum = SubmitUpdateKeywordsReq.List.Count;
+            progressBar.Maximum = SubmitUpdateKeywordsReq.List.Count;
         }
         private void ResetProgress()
         {
-            xtYkLhBHCI.Maximum = 0;
-            xtYkLhBHCI.Value = 0;
+            progressBar.Maximum = 0;
+            progressBar.Value = 0;
         }
         private static bool HasRank(DataType.Send_UpdateKeywords.Model c)
         {
@@ -82,12 +82,12 @@ namespace SEO.UserControls
         }
         private void DeductScoreAndRefresh2()
         {
-            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - cNYegVAsh0();
-            EUJelZQCu8(whOJQ1htN2, xBpJ3YldxY);
+            BaseConfig.UserInfo.Score = BaseConfig.UserInfo.Score - RefreshSelectedLabelTextAndDetailText();
+            EnumEdit(_getUrl, _defaultUrl);
         }
         private void StepProgress()
         {
-            xtYkLhBHCI.PerformStep();
+            progressBar.PerformStep();
         }
         private static bool IsKeywordSelected4(DataType.Get_Keywords.Model c)
         {
@@ -95,33 +95,33 @@ namespace SEO.UserControls
         }
         private void SortSitesList()
         {
-            Gi0Jwl0QBy.Sort();
+            _ucGetWebSite.Sort();
         }
         private void ResetKeywordBindings1()
         {
             // Passing false signals that item values changed but the schema did not.
-            nsbkop3L3M.ResetBindings(false);
+            bindingSource.ResetBindings(false);
         }
         private void ResetKeywordBindings2()
         {
-            nsbkop3L3M.ResetBindings(false);
+            bindingSource.ResetBindings(false);
         }
         private void ResetKeywordBindings3()
         {
-            nsbkop3L3M.ResetBindings(false);
+            bindingSource.ResetBindings(false);
         }
         private void ResetKeywordBindings4()
         {
-            nsbkop3L3M.ResetBindings(false);
+            bindingSource.ResetBindings(false);
         }
         private void ResetKeywordBindings5()
         {
-            nsbkop3L3M.ResetBindings(false);
+            bindingSource.ResetBindings(false);
         }
         private void RestoreLoadButton()
         {
-            aB5kJWjMRe.Text = "modelList_Load_加载";
-            aB5kJWjMRe.Enabled = true;
+            btnStart.Text = "modelList_Load_加载";
+            btnStart.Enabled = true;
         }
 
         private class UpdateKeywordsTask

@@ -580,7 +580,7 @@ namespace SEO.UserControls
             this.gridView.RowCellStyle += new RowCellStyleEventHandler(this.GridView_RowCellStyle);
             this.gridView.CustomColumnSort += new CustomColumnSortEventHandler(this.GridView_CustomColumnSort);
             this.gridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.GridView_CustomUnboundColumnData);
-            this.gridView.MouseMove += new MouseEventHandler(this.M3ue8NYOsv);
+            this.gridView.MouseMove += new MouseEventHandler(this.GridView_MouseMove);
             // 
             // gridColumn1
             // 

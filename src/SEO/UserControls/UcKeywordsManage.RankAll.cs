@@ -2,7 +2,7 @@
  * Runs a ranking query over the keywords bound to the grid, after a confirmation dialog and a
  * chain of guard checks that each show a tooltip and return. A ParallelProcessor drives the work:
  * Started fills its queue from the grid's data source, Process handles each keyword, and Stoped
- * re-arms the start and passes the remaining work to the UI thread. The boolean fqaJOiyW3N, shared
+ * re-arms the start and passes the remaining work to the UI thread. The boolean canStartRankQuery, shared
  * by the start and stop handlers, lets only one pass run at a time. A separate check handler keeps
  * the option checked only for certain account levels and scores.
  */
@@ -24,34 +24,34 @@ namespace SEO.UserControls
 			}
 			// The editor's value is compared as text with two fixed values, and each match refuses
 			// the start with its own tooltip.
-			if (((object)((global::DevExpress.XtraEditors.BaseEdit)this.YBMkAcD5Fv).EditValue).ToString() == GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(4514))
+			if (((object)((global::DevExpress.XtraEditors.BaseEdit)this.comboPageType).EditValue).ToString() == GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(4514))
 			{
-				BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56506), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56506), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 				return;
 			}
-			if (((object)((global::DevExpress.XtraEditors.BaseEdit)this.YBMkAcD5Fv).EditValue).ToString() == GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(4564))
+			if (((object)((global::DevExpress.XtraEditors.BaseEdit)this.comboPageType).EditValue).ToString() == GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(4564))
 			{
-				BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56606), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56606), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 				return;
 			}
 			// The `as` cast yields null for a missing or differently typed source, so that case
 			// and an empty list get the same tooltip.
-			List<DataType.Get_Keywords.Model> keywords = this.nsbkop3L3M.DataSource as List<DataType.Get_Keywords.Model>;
+			List<DataType.Get_Keywords.Model> keywords = this.bindingSource.DataSource as List<DataType.Get_Keywords.Model>;
 			if (keywords == null)
 			{
-				BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56706), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56706), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 				return;
 			}
 			if (keywords.Count == 0)
 			{
-				BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56706), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56706), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 				return;
 			}
 			// The flag is cleared when a pass starts and set again only in Processor_Stoped, so a
 			// click during a run is refused here.
-			if (!this.fqaJOiyW3N)
+			if (!this.canStartRankQuery)
 			{
-				BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56752), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56752), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 				return;
 			}
 			Common.ParallelProcessor<DataType.Get_Keywords.Model> processor = new Common.ParallelProcessor<DataType.Get_Keywords.Model>(100);
@@ -62,15 +62,15 @@ namespace SEO.UserControls
 			// Business-level accounts get three concurrent workers and every other level gets one.
 			processor.ConcurrencyLevel = ((BaseConfig.UserInfo.UserLevel == Common.UserLevel.企业用户) ? 3 : 1);
 			processor.Start();
-			this.fqaJOiyW3N = false;
-			this.aB5kJWjMRe.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56794);
-			this.aB5kJWjMRe.Enabled = false;
+			this.canStartRankQuery = false;
+			this.btnStart.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56794);
+			this.btnStart.Enabled = false;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void Processor_Started(Common.ParallelProcessor<DataType.Get_Keywords.Model> sender)
 		{
 			// The list is read again from the data source; a null list enqueues nothing.
-			List<DataType.Get_Keywords.Model> keywords = this.nsbkop3L3M.DataSource as List<DataType.Get_Keywords.Model>;
+			List<DataType.Get_Keywords.Model> keywords = this.bindingSource.DataSource as List<DataType.Get_Keywords.Model>;
 			if (keywords != null)
 			{
 				foreach (DataType.Get_Keywords.Model keyword in keywords)
@@ -92,11 +92,11 @@ namespace SEO.UserControls
 					// IsOptimization set and skip the rest without notice.
 					if (BaseConfig.UserInfo.Role == Common.UserRole.网站主)
 					{
-						this.geaehnGbkc(keyword, this.rCcJ2llZqc.SelectedItem.ToString(), GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54546));
+						this.UpdateKeywordRank(keyword, this.comboFilter1.SelectedItem.ToString(), GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54546));
 					}
 					else if (keyword.IsOptimization)
 					{
-						this.geaehnGbkc(keyword, this.rCcJ2llZqc.SelectedItem.ToString(), GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54546));
+						this.UpdateKeywordRank(keyword, this.comboFilter1.SelectedItem.ToString(), GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(54546));
 					}
 				}
 			}
@@ -110,13 +110,13 @@ namespace SEO.UserControls
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void Processor_Stoped(Common.ParallelProcessor<DataType.Get_Keywords.Model> sender)
 		{
-			this.fqaJOiyW3N = true;
-			// K9RJle7HuB is queued onto the UI thread only when the control's handle exists.
+			this.canStartRankQuery = true;
+			// RestoreLoadButton is queued onto the UI thread only when the control's handle exists.
 			if (base.IsHandleCreated)
 			{
-				base.BeginInvoke(new MethodInvoker(this.K9RJle7HuB));
+				base.BeginInvoke(new MethodInvoker(this.RestoreLoadButton));
 			}
-			BaseClientControl.ShowToolTip(this.aB5kJWjMRe, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56810), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+			BaseClientControl.ShowToolTip(this.btnStart, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56810), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OptionCheck_CheckedChanged(object sender, global::System.EventArgs e)
@@ -126,22 +126,22 @@ namespace SEO.UserControls
 			// is always unchecked.
 			if (BaseConfig.UserInfo.UserLevel == Common.UserLevel.免费用户 && BaseConfig.UserInfo.Score >= 600 || BaseConfig.UserInfo.UserLevel == Common.UserLevel.企业用户 && BaseConfig.UserInfo.Score >= 300)
 			{
-				BaseClientControl.ShowToolTip(this.suykk0f4qM, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56892), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				BaseClientControl.ShowToolTip(this.checkEditTop2, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56892), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 			}
 			else
 			{
-				this.suykk0f4qM.CheckState = CheckState.Unchecked;
-				BaseClientControl.ShowToolTip(this.suykk0f4qM, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56992), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
+				this.checkEditTop2.CheckState = CheckState.Unchecked;
+				BaseClientControl.ShowToolTip(this.checkEditTop2, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56992), 5000, GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(1858));
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			// ab0JFLUnSC is disposed only on explicit disposal and when it is set, and the base
+			// components is disposed only on explicit disposal and when it is set, and the base
 			// call always runs.
-			if (disposing && this.ab0JFLUnSC != null)
+			if (disposing && this.components != null)
 			{
-				this.ab0JFLUnSC.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

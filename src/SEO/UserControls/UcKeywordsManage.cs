@@ -114,27 +114,10 @@ namespace SEO.UserControls
 
         // The names the other pieces give the layout's controls and this piece's members.
         private BindingSource dgcKeywordsList => bindingSource;
-        private BindingSource nsbkop3L3M => bindingSource;
-        private DevExpress.XtraGrid.GridControl R0KJBpou7Q => gridControl;
         private GridView gvKeywordsList => gridView;
-        private GridView R6TJrBCBg3 => gridView;
-        private GridColumn oafJv7Y1JP => gridColumn1;
-        private GridColumn CMQkmCFhH5 => gridColumn3;
-        private GridColumn fYBJ0KQZF4 => gridColumn4;
-        private GridColumn Gw3JROt2I8 => gridColumn4;
-        private GridColumn CNiksMpHEc => gridColumn9;
-        private GridColumn ae8J9wNTOx => gridColumn10;
-        private GridColumn k2ZkefniMo => gridColumn13;
-        private GridColumn emWkytDafM => gridColumn14;
         private ComboBoxEdit cmbSearchEnege => comboFilter1;
-        private ComboBoxEdit rCcJ2llZqc => comboFilter1;
-        private ComboBoxEdit rtuJq3HRBD => comboFilter2;
-        private ComboBoxEdit YBMkAcD5Fv => comboPageType;
         private ComboBoxEdit cmbSubType => comboPageNumber;
         private TextEdit txtBuyExpression => txtCount;
-        private TextEdit l7jJPCxJVh => textResult;
-        private CheckEdit N1KklC14JV => checkEditTop1;
-        private CheckEdit suykk0f4qM => checkEditTop2;
         private SimpleButton btnSearch => btnTopAction;
         private SimpleButton btnVisitSite => btnTopAction;
         private SimpleButton btnSelectUrl => btnGenerate;
@@ -142,38 +125,22 @@ namespace SEO.UserControls
         private SimpleButton btnRenewKeywords => btnAction3;
         private SimpleButton btnStopKeywords => btnAction4;
         private SimpleButton btnExport => btnAction6;
-        private SimpleButton aB5kJWjMRe => btnStart;
         private SplitContainerControl pnlUrlList => splitContainer;
         private PanelControl pnlMainUrlList => panelLeft;
         private DevExpress.XtraLayout.LayoutControl pnlMain => layoutControl;
-        private DevExpress.Utils.ToolTipController LYxk4r88S2 => toolTipController;
-        private ProgressBar xtYkLhBHCI => progressBar;
-        private IContainer ab0JFLUnSC => components;
         private UcSitesList uscSiteSelector { get => _ucGetWebSite; set => _ucGetWebSite = value; }
-        private UcSitesList Gi0Jwl0QBy => _ucGetWebSite;
         private string m_KeywordsUrl { get => _getUrl; set => _getUrl = value; }
-        private string whOJQ1htN2 => _getUrl;
         private string m_QuerySearchEngeer => _defaultUrl;
-        private string xBpJ3YldxY => _defaultUrl;
         private int GetUpdateUrlKeywordsScore() => RefreshSelectedLabelTextAndDetailText();
-        private int cNYegVAsh0() => RefreshSelectedLabelTextAndDetailText();
         private bool IsKeywordNull(Common.UpdateKeywordsAction action) => RefreshInputInfo(action);
         private void LoadingKeywordsList(string url, string searchEngine) => EnumEdit(url, searchEngine);
-        private void EUJelZQCu8(string url, string searchEngine) => EnumEdit(url, searchEngine);
         private void LoadingUrlList() => SortSitesList();
         private void AddSearchEngine(Model.SearchEngineInfo engine) => AddSearchEngineItem(engine);
-        private void geaehnGbkc(Get_Keywords.Model model, string searchEngine, string rankType) => UpdateKeywordRank(model, searchEngine, rankType);
-        private void K9RJle7HuB() => RestoreLoadButton();
-        private void jGLJD3BLLW() => ResetKeywordBindings1();
-        private void aZ0JeW6bkP() => ResetKeywordBindings2();
-        private void ec1JJP11NC() => ResetKeywordBindings3();
-        private void MSJJkpx976() => ResetKeywordBindings4();
-        private void TvCJsZIqev() => ResetKeywordBindings5();
 
         /// <summary>
         /// Cleared while the rank query of all bound keywords runs, so one pass runs at a time.
         /// </summary>
-        private bool fqaJOiyW3N = true;
+        private bool canStartRankQuery = true;
 
         // Controls that the action code sets but the layout does not hold.
         private ProgressBarControl pblAvgRank = new ProgressBarControl(), pblFirstPageRate = new ProgressBarControl(), pbQueryProgress = new ProgressBarControl();
@@ -188,16 +155,16 @@ namespace SEO.UserControls
 
         /// <summary>
         /// A clicked row and this control, for the rank update that runs on a thread of its own:
-        /// lj looks up the PC rank and lk the mobile one, on the engine of the last query.
+        /// UpdatePcRank looks up the PC rank and UpdateMobileRank the mobile one, on the engine of the last query.
         /// </summary>
         private class cj
         {
             public UcKeywordsManage li;
             public Get_Keywords.Model data;
 
-            public void lj() { li.UpdateKeywordRank(data, li._defaultUrl, "电脑端"); }
+            public void UpdatePcRank() { li.UpdateKeywordRank(data, li._defaultUrl, "电脑端"); }
 
-            public void lk() { li.UpdateKeywordRank(data, li._defaultUrl, "移动端"); }
+            public void UpdateMobileRank() { li.UpdateKeywordRank(data, li._defaultUrl, "移动端"); }
         }
 
         private enum ExportFormat { Xls, Xlsx }
@@ -273,8 +240,8 @@ namespace SEO.UserControls
             btnSearch.Text = "查找";
             btnGetKeywordsAndDomains.Text = "刷新";
             RestoreLoadButton();
-            YBMkAcD5Fv.Properties.Items.Clear();
-            YBMkAcD5Fv.Properties.Items.AddRange(new object[] { "全部状态", "正在优化", "停止优化", "已经删除" });
+            comboPageType.Properties.Items.Clear();
+            comboPageType.Properties.Items.AddRange(new object[] { "全部状态", "正在优化", "停止优化", "已经删除" });
             // The months are numbered in the order of the layout's choices.
             var months = new object[ucMonth.Properties.Items.Count];
             for (var i = 0; i < months.Length; i++)
@@ -283,7 +250,7 @@ namespace SEO.UserControls
             ucMonth.Properties.Items.AddRange(months);
             ucMonth.SelectedIndex = 0;
             pPerDayKeyWordsCount.Text = "1";
-            YBMkAcD5Fv.EditValue = KeywordsType.ToString();
+            comboPageType.EditValue = KeywordsType.ToString();
             // The case query's keyword box stands where the state selector is, which that mode
             // ignores.
             if (KeywordsType == Common.KeywordsType.案例查询)
