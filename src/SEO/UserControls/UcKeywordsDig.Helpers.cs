@@ -95,7 +95,7 @@ namespace SEO.UserControls
 			public void Init()
 			{
 				control.firstProgressBar.Properties.Maximum = aizhanPagelist.Count;
-				((BaseEdit)control.firstProgressBar).EditValue = 0;
+				control.firstProgressBar.EditValue = 0;
 				control.firstProgressBar.Properties.Step = 1;
 				// The editor steps once straight after the reset, so right after Init it shows 1
 				// of aizhanPagelist.Count, for example 1 of 12, not 0.
@@ -115,7 +115,7 @@ namespace SEO.UserControls
 			public void Init()
 			{
 				control.secondProgressBar.Properties.Maximum = chinazPagelist.Count;
-				((BaseEdit)control.secondProgressBar).EditValue = 0;
+				control.secondProgressBar.EditValue = 0;
 				control.secondProgressBar.Properties.Step = 1;
 				control.secondProgressBar.PerformStep();
 			}
@@ -149,13 +149,13 @@ namespace SEO.UserControls
 			public void ResetFirstProgress()
 			{
 				control.statusProgressBar3.Properties.Maximum = tmpkeylist.Count;
-				((BaseEdit)control.statusProgressBar3).EditValue = 0;
+				control.statusProgressBar3.EditValue = 0;
 			}
 
 			public void ResetSecondProgress()
 			{
 				control.statusProgressBar4.Properties.Maximum = tmpkeylist.Count;
-				((BaseEdit)control.statusProgressBar4).EditValue = 0;
+				control.statusProgressBar4.EditValue = 0;
 			}
 		}
 
@@ -172,22 +172,22 @@ namespace SEO.UserControls
 
 			public void SetProgressA()
 			{
-				((BaseEdit)parent.control.statusProgressBar2).EditValue = tmp;
+				parent.control.statusProgressBar2.EditValue = tmp;
 			}
 
 			public void SetProgressB()
 			{
-				((BaseEdit)parent.control.statusProgressBar1).EditValue = tmp;
+				parent.control.statusProgressBar1.EditValue = tmp;
 			}
 
 			public void SetProgressC()
 			{
-				((BaseEdit)parent.control.statusProgressBar3).EditValue = tmp;
+				parent.control.statusProgressBar3.EditValue = tmp;
 			}
 
 			public void SetProgressD()
 			{
-				((BaseEdit)parent.control.statusProgressBar4).EditValue = tmp;
+				parent.control.statusProgressBar4.EditValue = tmp;
 			}
 		}
 
@@ -218,11 +218,11 @@ namespace SEO.UserControls
 				// resultsSiteValueLabel takes the site Url and textOnlyLabel its name, the texts that
 				// KeywordsManagerLoad later reads.
 				control.SetButtonStatus(false);
-				((BaseEdit)control.resultsProgressBar).EditValue = 0;
-				((Control)control.resultsSiteValueLabel).Text = control.GetDigSite().Url;
+				control.resultsProgressBar.EditValue = 0;
+				control.resultsSiteValueLabel.Text = control.GetDigSite().Url;
 				control.resultsPanel.Visible = true;
 				control.textOnlyLabel.Text = control.GetDigSite().GetName();
-				((Control)control.statusLabel).Text = "正在加入首页和核心词...";
+				control.statusLabel.Text = "正在加入首页和核心词...";
 				// Clearing DataSource first makes the grid drop its old binding before taking
 				// keywordsList, even when the same list instance is assigned again.
 				control.resultsBindingSource.DataSource = null;
@@ -258,15 +258,15 @@ namespace SEO.UserControls
 			/// </summary>
 			public void Apply()
 			{
-				((Control)control.limitTextEdit).Text = "开始挖词";
-				((Control)control.depthCombo).Text = "开始挖词";
+				control.limitTextEdit.Text = "开始挖词";
+				control.depthCombo.Text = "开始挖词";
 				control.depthLabel.Text = "停止挖词";
-				((Control)control.limitTextEdit).Enabled = status;
-				((Control)control.depthCombo).Enabled = status;
-				((Control)control.okButton).Enabled = status;
-				((Control)control.cancelButton).Enabled = status;
-				((Control)control.resultsActionButton2).Enabled = status;
-				((Control)control.resultsActionButton1).Enabled = status;
+				control.limitTextEdit.Enabled = status;
+				control.depthCombo.Enabled = status;
+				control.okButton.Enabled = status;
+				control.cancelButton.Enabled = status;
+				control.resultsActionButton2.Enabled = status;
+				control.resultsActionButton1.Enabled = status;
 			}
 		}
 
@@ -282,7 +282,7 @@ namespace SEO.UserControls
 
 			public void LoadSelected()
 			{
-				keywordsManager.SelectedLoadingKeywords(tabSwitch.control.textOnlyLabel.Text, ((Control)tabSwitch.control.resultsSiteValueLabel).Text);
+				keywordsManager.SelectedLoadingKeywords(tabSwitch.control.textOnlyLabel.Text, tabSwitch.control.resultsSiteValueLabel.Text);
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace SEO.UserControls
 			{
 				control.resultsBindingSource.DataSource = keywordsList;
 				control.resultsGrid.MainView = control.detailGridView;
-				((Control)control.resultsSiteValueLabel).Text = "本地词库";
+				control.resultsSiteValueLabel.Text = "本地词库";
 				control.counter1 = keylist.Count;
 			}
 		}
@@ -377,7 +377,7 @@ namespace SEO.UserControls
 			{
 				control.resultsBindingSource.DataSource = keywordsList;
 				control.resultsGrid.MainView = control.detailGridView;
-				((Control)control.resultsSiteValueLabel).Text = url;
+				control.resultsSiteValueLabel.Text = url;
 				control.counter1 = list.Count;
 			}
 		}
@@ -433,7 +433,7 @@ namespace SEO.UserControls
 			{
 				control.resultsBindingSource.DataSource = keywordsList;
 				control.resultsGrid.MainView = control.detailGridView;
-				((Control)control.resultsSiteValueLabel).Text = url;
+				control.resultsSiteValueLabel.Text = url;
 				control.counter1 = keys.Count;
 			}
 		}
@@ -455,7 +455,7 @@ namespace SEO.UserControls
 		/// </summary>
 		private bool IsSelectedRootUrl(UrlInfo info)
 		{
-			return info.Url == RequestPlus.GetRootUrl(((Control)memoSiteCombo).Text);
+			return info.Url == RequestPlus.GetRootUrl(memoSiteCombo.Text);
 		}
 
 		/// <summary>
@@ -539,7 +539,7 @@ namespace SEO.UserControls
 		private void EnableSnapshotButton()
 		{
 			ShowToolTip(resultsActionButton1, "点击可看对应的快照缓存", 5000, "提示");
-			((Control)resultsActionButton1).Enabled = true;
+			resultsActionButton1.Enabled = true;
 		}
 	}
 }

@@ -69,7 +69,7 @@ namespace SEO.UserControls
             }
             // A row that is not a keyword model yields null. The column branches below check for
             // that where they need the row.
-            state.data = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
+            state.data = this.gridView.GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
             try
             {
                 if (object.ReferenceEquals(e.Column, this.gridColumn1))
@@ -406,7 +406,7 @@ namespace SEO.UserControls
             }
             // Unbound cells are computed per row from the bound keyword model. Rows without a
             // model are left empty.
-            DataType.Get_Keywords.Model keywordsModel = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
+            DataType.Get_Keywords.Model keywordsModel = this.gridView.GetRow(e.RowHandle) as DataType.Get_Keywords.Model;
             if (keywordsModel == null)
             {
                 return;
@@ -453,7 +453,7 @@ namespace SEO.UserControls
             }
             if (((object.ReferenceEquals(info.Column, this.gridColumn10) || object.ReferenceEquals(info.Column, this.gridColumn3)) || object.ReferenceEquals(info.Column, this.gridColumn14)) || object.ReferenceEquals(info.Column, this.gridColumn4))
             {
-                DataType.Get_Keywords.Model model = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).GetRow(info.RowHandle) as DataType.Get_Keywords.Model;
+                DataType.Get_Keywords.Model model = this.gridView.GetRow(info.RowHandle) as DataType.Get_Keywords.Model;
                 if (model == null)
                 {
                     return;
@@ -601,7 +601,7 @@ namespace SEO.UserControls
                     // The event's indexes point into the data source list, so rows are read from
                     // it directly. A data source that is not this list type, or any exception,
                     // leaves the grid's own sort for that pair.
-                    List<DataType.Get_Keywords.Model> dataSource = ((DevExpress.XtraGrid.Views.Base.BaseView) this.gridView).DataSource as List<DataType.Get_Keywords.Model>;
+                    List<DataType.Get_Keywords.Model> dataSource = this.gridView.DataSource as List<DataType.Get_Keywords.Model>;
                     if (dataSource != null)
                     {
                         DataType.Get_Keywords.Model model = dataSource[e.ListSourceRowIndex1];
