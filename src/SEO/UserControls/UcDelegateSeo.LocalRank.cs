@@ -37,8 +37,7 @@ namespace SEO.UserControls
                     // The status text goes in first so the cell changes at once; the lookup itself
                     // runs on a new thread so the click returns without waiting.
                     gridView4.SetRowCellValue(e.RowHandle, gridColumn12, "获取排名中..");
-                    ThreadStart wc = null;
-                    wc = delegate()
+                    ThreadStart wc = delegate()
                    {
                        try
                        {

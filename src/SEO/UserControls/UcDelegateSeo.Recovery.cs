@@ -316,8 +316,6 @@ namespace SEO.UserControls
         /// <param name="keylist"></param>
         void QueryRanking(List<string> keylist)
         {
-            System.Threading.ThreadStart seoKeyNotFunnyk = null;
-            System.Threading.ThreadStart seoKeyNotFunnyc = null;
             // Only keylist[0] is queried. Any further keys are ignored.
             if (keylist.Count == 0 || string.IsNullOrEmpty(keylist[0]))
             {
@@ -339,14 +337,12 @@ namespace SEO.UserControls
             {
                 ShowToolTip(keywordRankInterval, "关键词未找到，当前网址无排名", 5000, "温馨提示");
                 // An empty result posts OnRankingNotFound and stops, so no CheckKey rows are added.
-                if (seoKeyNotFunnyk == null) seoKeyNotFunnyk = new System.Threading.ThreadStart(OnRankingNotFound);
-                BeginInvoke(seoKeyNotFunnyk);
+                BeginInvoke(new System.Threading.ThreadStart(OnRankingNotFound));
                 return;
             }
             if (keylist.Count == 0)
             {
-                if (seoKeyNotFunnyc == null) seoKeyNotFunnyc = new System.Threading.ThreadStart(OnRankingQueryEmpty);
-                BeginInvoke(seoKeyNotFunnyc);
+                BeginInvoke(new System.Threading.ThreadStart(OnRankingQueryEmpty));
                 return;
             }
             var webConfig = BLL.Client.DelegateSeo.GetDelegateKeyWord(key, checkDomain);
@@ -452,19 +448,13 @@ namespace SEO.UserControls
         void QueryKeyWords(List<string> keylist)
         {
 
-            // The callbacks are created lazily and posted with BeginInvoke, so the UI is updated
-            // after this worker thread carries on or returns.
-            System.Threading.ThreadStart finishStart = null;
-            System.Threading.ThreadStart errorStart = null;
-
-            System.Threading.ThreadStart beginStart = null;
-            System.Threading.ThreadStart queryStart = null;
+            // The callbacks are posted with BeginInvoke, so the UI is updated after this worker
+            // thread carries on or returns.
             try
             {
                 if (keylist.Count == 0)
                 {
-                    if (finishStart == null) finishStart = new System.Threading.ThreadStart(OnKeywordQueryEmpty);
-                    BeginInvoke(finishStart);
+                    BeginInvoke(new System.Threading.ThreadStart(OnKeywordQueryEmpty));
                     return;
                 }
                 string keys = string.Empty;
@@ -481,15 +471,13 @@ namespace SEO.UserControls
                     // whole query. A null match list lets every key go through with id 0.
                     if (keylist.Count != ids.Count)
                     {
-                        if (errorStart == null) errorStart = new System.Threading.ThreadStart(OnKeywordIdMismatch);
-                        BeginInvoke(errorStart);
+                        BeginInvoke(new System.Threading.ThreadStart(OnKeywordIdMismatch));
                         return;
                     }
                 }
                 if (keylist.Count == 0)
                 {
-                    if (beginStart == null) beginStart = new System.Threading.ThreadStart(OnKeywordQueryBegin);
-                    BeginInvoke(beginStart);
+                    BeginInvoke(new System.Threading.ThreadStart(OnKeywordQueryBegin));
                     return;
                 }
 
@@ -527,8 +515,7 @@ namespace SEO.UserControls
                 }
                 // The begin callback is posted first. Then processing starts, and
                 // SetAllDataEnqueued marks that no more items will follow the ones already queued.
-                if (queryStart == null) queryStart = new System.Threading.ThreadStart(gotoBegai);
-                BeginInvoke(queryStart);
+                BeginInvoke(new System.Threading.ThreadStart(gotoBegai));
                 processor.Start();   //开始执行队列
                 processor.SetAllDataEnqueued();//设置已经提交完需要处理的数据
             }
@@ -552,7 +539,6 @@ namespace SEO.UserControls
         /// </summary>
         private void Processor_Process(ParallelProcessor<Model.Client.CheckKey> sender, Model.Client.CheckKey data)
         {
-            System.Threading.ThreadStart refreshStart = null;
             try
             {
                 // Every item waits 200 ms before its requests, so each worker makes at most about
@@ -607,8 +593,7 @@ namespace SEO.UserControls
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    if (refreshStart == null) refreshStart = new System.Threading.ThreadStart(() => keywordRankInfoItemsBindingSource.ResetBindings(false));
-                    Invoke(refreshStart);
+                    Invoke(new System.Threading.ThreadStart(() => keywordRankInfoItemsBindingSource.ResetBindings(false)));
                 }
                 finally
                 {
