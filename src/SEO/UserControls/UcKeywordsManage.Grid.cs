@@ -61,8 +61,8 @@ namespace SEO.UserControls
         {
             // The state object carries this control and the clicked row's model. Methods started
             // on background threads below read them from it.
-            UcKeywordsManage.cj state = new UcKeywordsManage.cj();
-            state.li = this;
+            UcKeywordsManage.RankUpdateState state = new UcKeywordsManage.RankUpdateState();
+            state.control = this;
             if (e.RowHandle < 0)
             {
                 return;

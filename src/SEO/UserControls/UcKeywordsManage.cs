@@ -157,14 +157,14 @@ namespace SEO.UserControls
         /// A clicked row and this control, for the rank update that runs on a thread of its own:
         /// UpdatePcRank looks up the PC rank and UpdateMobileRank the mobile one, on the engine of the last query.
         /// </summary>
-        private class cj
+        private class RankUpdateState
         {
-            public UcKeywordsManage li;
+            public UcKeywordsManage control;
             public Get_Keywords.Model data;
 
-            public void UpdatePcRank() { li.UpdateKeywordRank(data, li._defaultUrl, "电脑端"); }
+            public void UpdatePcRank() { control.UpdateKeywordRank(data, control._defaultUrl, "电脑端"); }
 
-            public void UpdateMobileRank() { li.UpdateKeywordRank(data, li._defaultUrl, "移动端"); }
+            public void UpdateMobileRank() { control.UpdateKeywordRank(data, control._defaultUrl, "移动端"); }
         }
 
         private enum ExportFormat { Xls, Xlsx }
