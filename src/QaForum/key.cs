@@ -153,27 +153,7 @@ namespace QaForum
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			DataGrid1.EditItemIndex = e.Item.ItemIndex;
-			bind_current_page();
-		}
-		private void bind_current_page()
-		{
-			SiteDatabase q1 = new SiteDatabase();
-			OleDbConnection sqlcon = new OleDbConnection(q1.sCon);
-			string stTabName = "select * from key2  ";
-			if (tb_find_key.Text.Trim() != "") {
-				stTabName = "select * from key2 where  key2 like ?";
-			}
-			OleDbDataAdapter adapter = new OleDbDataAdapter(stTabName, sqlcon);
-			if (tb_find_key.Text.Trim() != "") {
-				adapter.SelectCommand.Parameters.AddWithValue("?", "%" + tb_find_key.Text.Trim() + "%");
-			}
-			DataSet ds = new DataSet();
-			adapter.Fill(ds);
-			DataGrid1.PageSize = 20;
-			DataGrid1.DataSource = (DataSet)ds;
-			DataGrid1.DataKeyField = "serial";
-			DataGrid1.DataBind();
-			IsFirstLastPage();
+			PageCut_Click(new LinkButton(), EventArgs.Empty);
 		}
 		//--------------------update
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
