@@ -214,14 +214,14 @@ namespace SEO.UserControls
 
 			public void Apply()
 			{
-				// Calls SetButtonStatus(false) first. Then it fills the captions from GetDigSite():
+				// Calls SetButtonStatus(false) first. Then it fills the captions from Engine():
 				// resultsSiteValueLabel takes the site Url and textOnlyLabel its name, the texts that
 				// KeywordsManagerLoad later reads.
 				control.SetButtonStatus(false);
 				control.resultsProgressBar.EditValue = 0;
-				control.resultsSiteValueLabel.Text = control.GetDigSite().Url;
+				control.resultsSiteValueLabel.Text = control.Engine().Url;
 				control.resultsPanel.Visible = true;
-				control.textOnlyLabel.Text = control.GetDigSite().GetName();
+				control.textOnlyLabel.Text = control.Engine().GetName();
 				control.statusLabel.Text = "正在加入首页和核心词...";
 				// Clearing DataSource first makes the grid drop its old binding before taking
 				// keywordsList, even when the same list instance is assigned again.

@@ -76,7 +76,7 @@ namespace SEO.UserControls
                 DigSiteInfo style = new DigSiteInfo();
                 style.SetKeywordType(Common.KeywordType.独立关键词);
                 style.SetName("查询");
-                SetDigSite(style);
+                SetDigCondition(style);
                 resultsPanel.Visible = true;
                 // The previous run's rows leave the grid before the worker binds its new list.
                 resultsBindingSource.DataSource = null;
@@ -152,7 +152,7 @@ namespace SEO.UserControls
                                         LinkUrl = k.LinkUrl,
                                         RalateUrl = k.RalateUrl,
                                         Ranking = k.CurrentRanking,
-                                        SearchEngine = GetDigSite().GetName(),
+                                        SearchEngine = Engine().GetName(),
                                         Title = k.PageTitle,
                                         Url = k.Url,
                                         UrlPrefix = k.UrlPrefix
@@ -180,9 +180,9 @@ namespace SEO.UserControls
         private void addCacheImport_OnCompleted(object sender, EventArgs e)
         {
             // Undoes the SetButtonStatus(false) from the click and sets "查询" again on the object that
-            // GetDigSite() returns.
+            // Engine() returns.
             SetButtonStatus(true);
-            GetDigSite().SetName("查询");
+            Engine().SetName("查询");
         }
         #endregion
 
@@ -220,7 +220,7 @@ namespace SEO.UserControls
             style.SetKeywordType(Common.KeywordType.独立关键词);
             style.SetName("查询");
             style.Url = url;
-            SetDigSite(style);//设置UI控件样式
+            SetDigCondition(style);//设置UI控件样式
             resultsBindingSource.DataSource = null;
             listPanel.Visible = false;
             resultsPanel.Visible = true;
@@ -297,7 +297,7 @@ namespace SEO.UserControls
                                             LinkUrl = model.LinkUrl,
                                             RalateUrl = model.RalateUrl,
                                             Ranking = model.CurrentRanking,
-                                            SearchEngine = GetDigSite().GetName(),
+                                            SearchEngine = Engine().GetName(),
                                             Title = model.PageTitle,
                                             Url = model.Url,
                                             UrlPrefix = model.UrlPrefix

@@ -343,9 +343,7 @@ namespace SEO.UserControls
 		private int getRankCount { get => counter3; set => counter3 = value; }
 		private UcKeywordsDig.DigSiteInfo tagItem { get => digState; set => digState = value; }
 		private UcKeywordsDig.DigSiteInfo Engine() => digState;
-		private UcKeywordsDig.DigSiteInfo GetDigSite() => digState;
 		private void SetDigCondition(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
-		private void SetDigSite(UcKeywordsDig.DigSiteInfo condition) => digState = condition;
 		private KeywordsDigType GetDigType() => DigType;
 		private void AddUrlItem(Model.Client.UrlInfo info) => AddUrlToCombos(info);
 		private bool IsEnteredUrl(Model.Client.UrlInfo info) => IsSelectedRootUrl(info);
