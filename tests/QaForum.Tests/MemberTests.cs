@@ -112,6 +112,17 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void TheBestAnswersReferenceLinksOnlyAsAWebAddress()
+		{
+			var asker = Member("ref1");
+			string q = Page(Ask(asker, "参考问题"));
+			Member("ref2").Post(q, "tb_cont", "参考的回答", "tb_cankao", "javascript:void(0)", "Button3", "回答");
+			asker.Post(q, "__EVENTTARGET", "DataGrid4$ctl02$ctl00");
+			Assert.Contains("参考:<a title='参考问题' href=''>", asker.Get(q));
+			Assert.Equal("javascript:void(0)", Sql("select cankao from answer where cont like '%参考的回答%'"));
+		}
+
+		[Fact]
 		public void TheAskerPinsAnAnswerQuotesItAndSeesTheAnswerersCard()
 		{
 			var asker = Member("pin1");
