@@ -133,7 +133,8 @@ namespace QaForum
 					if (myread1.HasRows ) Response.Write ("<script>alert(\"本资料已存在,请输入新的内容!\")</script>");
 					else 
 					{
-						mysqlcon.add_link (tb_link_name.Text.Trim(),tb_link_url.Text.Trim());
+						if (Request.QueryString["serial"]!=null) mysqlcon.update_link (int.Parse(Request.QueryString["serial"]),tb_link_name.Text.Trim(),tb_link_url.Text.Trim());
+						else mysqlcon.add_link (tb_link_name.Text.Trim(),tb_link_url.Text.Trim());
   						Response.Write ("<script>alert(\"添加成功!\")</script>");
 					}
 

@@ -261,6 +261,9 @@ namespace QaForum.Tests
 			Assert.Contains("本资料已存在", web.Save(Manage + "add_link.aspx", "tb_link_name", "友站", "tb_link_url", "http://friend.example/"));
 			Assert.Contains("的资料更新!", web.EditRow(Manage + "link.aspx", "友站", "好友站", "http://friend2.example/"));
 			Assert.Equal("http://friend2.example/", Sql("select link_url from link where link_name = '好友站'"));
+			long link = (long)Sql("select serial from link where link_name = '好友站'");
+			Assert.Contains("添加成功!", web.Save(Manage + "add_link.aspx?serial=" + link, "tb_link_name", "好友站", "tb_link_url", "http://friend3.example/"));
+			Assert.Equal("1 http://friend3.example/", Sql("select count(*) || ' ' || max(link_url) from link where link_name = '好友站'"));
 
 			Assert.Contains("设置成功!", web.Save(Manage + "add_kefu.aspx", "tb_kf_name", "客服甲", "tb_kf_qq", "10001", "tb_kf_type", "qq"));
 			long kefu = (long)Sql("select serial from kefu where kf_name = '客服甲'");
