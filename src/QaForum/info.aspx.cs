@@ -306,7 +306,7 @@ public string ExcludedType="首页%";
 		private void DataGrid1_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			DataGrid1.EditItemIndex=e.Item.ItemIndex;
-			find_data_grid();	
+			PageCut_Click(new LinkButton(), EventArgs.Empty);
 		}
 
 		private void DataGrid1_UpdateCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)

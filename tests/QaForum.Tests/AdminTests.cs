@@ -156,6 +156,19 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
+		public void AnArticleOnTheLastPageIsTheOneEdited()
+		{
+			for (int i = 1; i <= 9; i++) Insert("翻页文章" + i, "资讯", "zx");
+			try
+			{
+				admin.Post(Manage + "info.aspx", "__EVENTTARGET", "PageLast");
+				Assert.Contains("的资料更新!", admin.EditShownRow(Manage + "info.aspx", "翻页文章9", "资讯", "翻页改过", "新简介", "资讯"));
+				Assert.Equal(0L, Sql("select count(*) from zixunxinxi where xx_title = '翻页文章9'"));
+			}
+			finally { Sql("delete from zixunxinxi where xx_title like '翻页%'"); }
+		}
+
+		[Fact]
 		public void ProductsAreAddedWithTheirPictureGeneratedAndEdited()
 		{
 			Func<string, string, string[]> product = (name, file) => new[] { "tb_p_type", "机械", "tb_p_etype", "jixie", "tb_p_type2", name, "tb_p_etype2", "x",
