@@ -59,6 +59,14 @@ namespace QaForum
 
 		public string RemoveHTML(string s) { return Regex.Replace(s, "<[^>]*>", ""); }
 
+		// s with each occurrence of the keyword in its text made a link to url; tags and the links already in s are left as they are
+		public string LinkKeyword(string s, string key, string url)
+		{
+			if (key.Length == 0) return s;
+			return Regex.Replace(s, "(?is:<a\\b[^>]*>.*?</a>|<[^>]*>)|(" + Regex.Escape(key) + ")", m => m.Groups[1].Success
+				? "<a href=\"" + HttpUtility.HtmlAttributeEncode(url) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(key) + "\">" + key + "</a>" : m.Value);
+		}
+
 		// the Chinese text of s: its tags and every character that is no Chinese character or punctuation dropped
 		public string hanzi(string s) { return Regex.Replace(RemoveHTML(s), @"[^\u3000-\u303f\u4e00-\u9fa5\uff00-\uffef]", ""); }
 

@@ -495,8 +495,7 @@ namespace QaForum
 										{  
 											keyword= drs["key2"].ToString().Trim();
 											keyurl= drs["url"].ToString().Trim();
-											keyurl = "<a href="+keyurl+" title="+keyword+">"+keyword+"</a>";
-											content = content.Replace(keyword,keyurl);
+											content = cn.LinkKeyword(content,keyword,keyurl);
 										}
 									drs.Close(); 
 									cnns.Close();

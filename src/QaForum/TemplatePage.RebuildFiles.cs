@@ -220,8 +220,7 @@ namespace QaForum
 					    {
 						    key_2=nwReader3["key2"].ToString().Trim();
 						    key2_href=nwReader3["url"].ToString().Trim();
-						    key_rvs1= "<a href="+key2_href+" title=";
-						    key_rvs=key_rvs.Replace(key_2,key_rvs1+key_2+">"+key_2+"</a>");
+						    key_rvs=qyssdbtemp.LinkKeyword(key_rvs,key_2,key2_href);
 					    }
 				    }
 				    nwReader3.Close();

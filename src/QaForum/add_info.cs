@@ -1818,8 +1818,7 @@ namespace QaForum
 				{
 					pppp=dr["key2"].ToString().Trim();
 					pppp1=dr["url"].ToString().Trim();
-					pppp1="<a href="+pppp1+" title="+pppp+">"+pppp+"</a>";
-					contents=contents.Replace(pppp,pppp1);			
+					contents=aa.LinkKeyword(contents,pppp,pppp1);
 				}
 			}
             dr.Close();

@@ -2093,8 +2093,7 @@ string filePath2 = HttpContext.Current.Server.MapPath(p_name);
                {
                 c=dr1["key2"].ToString().Trim();
                 d=dr1["url"].ToString().Trim();
-                d="<a href="+d+" title="+c+">"+c+"</a>";
-                b=b.Replace(c,d);
+                b=q1.LinkKeyword(b,c,d);
 
                }
              }

@@ -142,8 +142,7 @@ namespace QaForum
 				{
 					key2 = objReader["key2"].ToString().Trim();
 					 url = objReader["url"].ToString().Trim();	
-					url = "<a href="+url+" title="+key2+">"+key2+"</a>";		
-					sContent = sContent.Replace(key2, url);					
+					sContent = qyssdb1.LinkKeyword(sContent, key2, url);
 				}
 			}
 			finally

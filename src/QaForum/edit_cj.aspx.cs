@@ -1545,8 +1545,7 @@ namespace QaForum
 				{
 					new_key = dr4["key2"].ToString().Trim();
 					new_url = dr4["url"].ToString().Trim();
-					new_url = "<a href="+new_url+" title="+new_key+">"+new_key+"</a>";
-					new_xx_cont = new_xx_cont.Replace(new_key,new_url);
+					new_xx_cont = webuse.LinkKeyword(new_xx_cont,new_key,new_url);
 				}
 			}
 			dr4.Close();

@@ -500,7 +500,7 @@ namespace QaForum
 				while (myrd.Read())
 				{
 					tbc = myrd["key2"].ToString().Trim();
-					tb_title1 = tb_title1.Replace(tbc,"<a href="+myrd["url"].ToString().Trim()+" title="+tbc+">"+tbc+"</a>");
+					tb_title1 = site.LinkKeyword(tb_title1, tbc, myrd["url"].ToString().Trim());
 				
 				}
 			

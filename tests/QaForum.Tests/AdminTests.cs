@@ -341,6 +341,20 @@ namespace QaForum.Tests
 			Assert.Contains("&lt;p&gt;C# and ~/bin&lt;/p&gt;", page);
 		}
 
+		[Fact]
+		public void AKeywordWithinALongerOneIsNotLinkedInsideItsLink()
+		{
+			var web = BehindFree();
+			Sql("insert into key2 (key2, url) values ('斜齿轮', 'http://k.example/xcl'), ('齿轮', 'http://k.example/cl')");
+			try
+			{
+				Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem5', '问己', '内容', '其他', datetime('now', '+100 day'))");
+				string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问己'"), "tb_xx_cont", "<p>斜齿轮</p>", "Button2", "Button2");
+				Assert.Contains("<p><a href=\"http://k.example/xcl\" title=\"斜齿轮\">斜齿轮</a></p>", WebUtility.HtmlDecode(page));
+			}
+			finally { Sql("delete from key2 where key2 in ('斜齿轮', '齿轮')"); }
+		}
+
 		// the outside site the scraper reads: the site's http_proxy is this listener, which answers each request
 		// (in absolute form, as to a proxy) with the page of its path
 		static TcpListener Serve(int port, Dictionary<string, string> pages)
