@@ -6,6 +6,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraBars;
@@ -152,6 +154,25 @@ namespace Client.Tests
             Assert.Equal("标题字数13,80个字以上正常", beta["优化标题"].a2);
             Assert.Equal("有问题", beta["sitemap.xml"].a3);
             Assert.Equal(2, Rows<ShotInfo>(shotView).Count(s => s.Status == "没变化"));
+        }
+
+        [Fact]
+        public void ASnapshotListThatCannotBeFetchedEndsTheRun()
+        {
+            UcSiteShot shots = Show<UcSiteShot>();
+            Ui.TakeMessages();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
+            try
+            {
+                Thread run = new Thread(() => shots.CheckShot("www.alpha.example")) { IsBackground = true };
+                run.Start();
+                Assert.True(Ui.SawMessage("获取数据失败，数据源提取被拒绝"));
+                Assert.True(run.Join(15000));
+            }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+            Assert.True(shots.ProcessorStatus);
+            Assert.True(Ui.WaitFor(() => Ui.Field<BarStaticItem>(shots, "barStaticItemStatus").Caption == "获取数据失败，数据源提取被拒绝"));
         }
 
         [Fact]

@@ -222,6 +222,10 @@ namespace SEO.UserControls
             }
             catch (Exception e)
             {
+                // Ends the run as the no-data case does, so Wait returns and ProcessorStatus is
+                // true again; ShowLoadFailed then replaces ShowCompleted's caption.
+                sender.Cancel();
+                OnStoped(sender);
                 InvokeVoid(ShowLoadFailed);
                 XtraMessageBox.Show("获取数据失败，数据源提取被拒绝");
                 Logs.Error("在BLL获取数据源的的时候出现异常网址：" + getSearchList, e);
