@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraCharts;
@@ -190,6 +191,23 @@ namespace Client.Tests
             Assert.Equal("124", Ui.Do(() => Field<LabelControl>(seo, "lbLoadMaxKeywordCount").Text));
             Click(seo, "btnDelegate_Click");
             Assert.True(Ui.SawMessage("关键词1个,共需费用:124元,当前账户余额不足,是否跳转查看更多信息"));
+            Assert.True(Ui.WaitFor(() => Ui.OpenForm<Pay>() != null));
+            Ui.Do(() => Ui.OpenForm<Pay>().Close());
+        }
+
+        [Fact]
+        public void HandOverOfARankOf4To10TakenByTheExtraSelectionCountsItAtItsPrice()
+        {
+            UcDelegateSeo seo = Open();
+            Assert.Equal(5, Check(seo, "http://www.delta.example", "阿尔法网络").Single().Rank);
+            RowCellClickEventArgs click = (RowCellClickEventArgs)Activator.CreateInstance(typeof(RowCellClickEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0), 0, Field<GridColumn>(seo, "gRank"), false }, null);
+            Ui.Do(() => Ui.Call(seo, "gridViewKeyWord_RowCellClick", null, click));
+            CheckKey row = Rows<CheckKey>(seo, "gridKeywordView").Single();
+            Assert.True(row.Check3 && row.Price3 > 0);
+            Assert.Equal(row.Price3.ToString(), Ui.Do(() => Field<LabelControl>(seo, "lbLoadMaxKeywordCount").Text));
+            Click(seo, "btnDelegate_Click");
+            Assert.True(Ui.SawMessage("关键词1个,共需费用:" + row.Price3 + "元,当前账户余额不足"));
             Assert.True(Ui.WaitFor(() => Ui.OpenForm<Pay>() != null));
             Ui.Do(() => Ui.OpenForm<Pay>().Close());
         }

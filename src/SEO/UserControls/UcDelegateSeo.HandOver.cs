@@ -223,7 +223,7 @@ namespace SEO.UserControls
 
             //过滤出所有需要托管的关键词
             var needSend = keylist.FindAll(it => it.Check == true && it.Rank > 10);
-            needSend.AddRange(keylist.FindAll(it => it.Check3 == true && it.Rank > 10));
+            needSend.AddRange(keylist.FindAll(it => it.Check3 == true && it.Rank > 3));
             needSend.AddRange(keylist.FindAll(it => it.WebCheck == true));
             if (needSend.Count == 0)
             {
@@ -231,9 +231,10 @@ namespace SEO.UserControls
                 return;
             }
             var num = 0;
-            // Adds each entry's Price once for every appearance in needSend. For example, a row
-            // with Price 50 that is listed twice contributes 100.
-            needSend.ForEach(it => num += it.Price);
+            // Adds each entry's Price, or Price3 for a Check3 row as GetPrice does, once for every
+            // appearance in needSend. For example, a row with Price 50 that is listed twice
+            // contributes 100.
+            needSend.ForEach(it => num += it.Check3 ? it.Price3 : it.Price);
 
             //判断当期余额是否足够充值优化
             if (BaseConfig.UserInfo.Money < num)
