@@ -223,6 +223,19 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void AHandedOverListThatCannotBeFetchedIsReported()
+        {
+            UcDelegateSeo seo = Open();
+            Ui.TakeMessages();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
+            // GetKeyWord is what GladLoadKeyWord's worker thread runs; here it runs on the test's thread
+            try { Ui.Call(seo, "GetKeyWord", KeyDelegateStatus.优化中); }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+            Assert.Contains("ConnectFailure", Ui.WaitForMessage());
+        }
+
+        [Fact]
         public void AddingAnEndDayMeetsTheUnpaidAnswer()
         {
             UcDelegateSeo seo = Open(Delegates(0));

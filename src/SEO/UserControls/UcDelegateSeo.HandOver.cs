@@ -429,9 +429,10 @@ namespace SEO.UserControls
             }
             catch (Exception ex)
             {
-                // The error is logged before it is rethrown on the worker thread.
+                // The error is logged, then shown to the user on the UI thread; this worker thread
+                // has no handler to rethrow it to.
                 Common.Logs.Error(ex);
-                throw ex;
+                BeginInvoke(new ThreadStart(() => XtraMessageBox.Show(ex.Message, "提示")));
             }
         }
 
