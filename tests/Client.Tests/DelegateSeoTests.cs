@@ -152,6 +152,25 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void EachRankCheckModeChangesTheScreenOnTheScreensThread()
+        {
+            UcDelegateSeo seo = Open();
+            string[] offThread = new string[0];
+            Ui.Do(() =>
+            {
+                Field<LabelControl>(seo, "lbKeywordEngineMessage").TextChanged += (s, e) => { if (seo.InvokeRequired) offThread = offThread.Concat(new[] { "status" }).ToArray(); };
+                Field<BindingSource>(seo, "keywordRankInfoItemsBindingSource").DataSourceChanged += (s, e) => { if (seo.InvokeRequired) offThread = offThread.Concat(new[] { "rows" }).ToArray(); };
+            });
+            Check(seo, "http://www.alpha.example", "seo");
+            Ui.Do(() => Field<CheckBox>(seo, "cbAutoKeywordRank").Checked = true);
+            Check(seo, "http://www.target.example", "widget_2");
+            Ui.Do(() => Field<CheckBox>(seo, "cbKeywordNotWarning").Checked = Field<CheckBox>(seo, "cbAutoKeywordRank").Checked = false);
+            Click(seo, "OnStartCheck");
+            Assert.True(Ui.WaitFor(() => Field<LabelControl>(seo, "lbKeywordEngineMessage").Text == "查询完成", 30000));
+            Assert.Empty(offThread);
+        }
+
+        [Fact]
         public void AKeywordsResultPageOpensInTheRankViewer()
         {
             UcDelegateSeo seo = Open();

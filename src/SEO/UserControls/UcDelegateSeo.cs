@@ -674,9 +674,12 @@ namespace SEO.UserControls
                 batchColumn1.Visible = batchColumn2.Visible = false;
                 new Thread(() =>
                 {
-                    statusLabel.Text = "查询中...";
-
-                    checkProgressBar.Properties.Maximum = 1;
+                    // The worker changes the screen through Invoke, on the thread that owns it.
+                    Invoke(new ThreadStart(() =>
+                    {
+                        statusLabel.Text = "查询中...";
+                        checkProgressBar.Properties.Maximum = 1;
+                    }));
                     if (!batchModeCheckBox.Checked)
                         CheckBaiduRank(domainComboBox.Text.Trim());
                     else
@@ -716,7 +719,7 @@ namespace SEO.UserControls
                     batchColumn1.Visible = batchColumn2.Visible = false;
                     new Thread(() =>
                     {
-                        statusLabel.Text = "查询中...";
+                        Invoke(new ThreadStart(() => statusLabel.Text = "查询中..."));
 
                         #region  检测
 
@@ -727,13 +730,15 @@ namespace SEO.UserControls
                             string key = list[i];
                             // Adds the row with status 查询中 before the check starts, so it appears
                             // in the grid while the check runs; note is passed by ref and starts
-                            // as null.
+                            // as null. Under the lock the rows are copied here and posted with
+                            // BeginInvoke: Invoke would wait for the UI thread while holding
+                            // checkKeys, which CleanHtml locks on that thread.
                             lock (checkKeys)
                             {
                                 string note = null;
                                 checkKeys.Add(new CheckKey(key, "查询中", ref note));
 
-                                checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                             }
 
                             // Called outside the lock, so the grid can be rebound during a long
@@ -745,7 +750,7 @@ namespace SEO.UserControls
                                 // Rebinds after each keyword so results show up one by one; an
                                 // empty list leaves the current binding unchanged.
                                 if (checkKeys.Count > 0)
-                                    checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                    BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                             }
                         }
 
@@ -803,7 +808,7 @@ namespace SEO.UserControls
                                         // since the loop condition was tested.
                                         if (!StopWork)
                                             CheckDelegateKeyword(key);
-                                        checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                        BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                                         continue;
                                     }
                                     else
@@ -821,7 +826,7 @@ namespace SEO.UserControls
                                             // Takes the handed-off key out of the bar's total:
                                             // five keywords with two handed off leave a Maximum of
                                             // 3, so only keys checked in the loop advance the bar.
-                                            checkProgressBar.Properties.Maximum--;
+                                            BeginInvoke(new ThreadStart(() => checkProgressBar.Properties.Maximum--));
                                         }
                                         // Skips the shared check and rebind below, so this row
                                         // stays as added with its 查询中 status until something else
@@ -841,7 +846,7 @@ namespace SEO.UserControls
                                     {
                                         // Shows the new row right away; the check itself runs
                                         // after the lock is released.
-                                        checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                        BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                                     }
                                     else
                                     {
@@ -850,7 +855,7 @@ namespace SEO.UserControls
                                         // moves on.
                                         lock (checkKeys)
                                         {
-                                            checkProgressBar.Properties.Maximum--;
+                                            BeginInvoke(new ThreadStart(() => checkProgressBar.Properties.Maximum--));
                                         }
                                         continue;
                                     }
@@ -866,7 +871,7 @@ namespace SEO.UserControls
                                     {
                                         // Shows the new row right away, before the check below
                                         // runs.
-                                        checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                        BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                                     }
                                     else
                                     {
@@ -874,7 +879,7 @@ namespace SEO.UserControls
                                         // by one and no check is started here.
                                         lock (checkKeys)
                                         {
-                                            checkProgressBar.Properties.Maximum--;
+                                            BeginInvoke(new ThreadStart(() => checkProgressBar.Properties.Maximum--));
                                         }
                                         continue;
                                     }
@@ -890,7 +895,7 @@ namespace SEO.UserControls
                                 // Rebinds after each check; an empty list keeps the current
                                 // binding.
                                 if (checkKeys.Count > 0)
-                                    checkKeyBindingSource.DataSource = checkKeys.ToList();
+                                    BeginInvoke(new Action<List<CheckKey>>(rows => checkKeyBindingSource.DataSource = rows), checkKeys.ToList());
                             }
                         }
 
