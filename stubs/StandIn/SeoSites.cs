@@ -116,8 +116,8 @@ namespace StandIn
             switch (request.Path)
             {
                 case "/getPhishState":
-                    // 参数 id 为网址的 URL 安全 Base64；虚假（xujia）网站为钓鱼网站 0，其余 1，不认识的网站 -1
-                    SiteData site = store.SiteOf(FromBase64(request["id"]));
+                    // 参数 url 为网址的 URL 安全 Base64（id 为账号）；虚假（xujia）网站为钓鱼网站 0，其余 1，不认识的网站 -1
+                    SiteData site = store.SiteOf(FromBase64(request["url"]));
                     return new Response(JsonConvert.SerializeObject(new { status = site == null ? "-1" : site.Risks.Contains("xujia") ? "0" : "1" }), "application/json; charset=utf-8");
                 case "/webstate":
                     return new Response(JsonConvert.SerializeObject(WebState(store.SiteOf(FromBase64(request["url"])))), "application/json; charset=utf-8");

@@ -158,6 +158,15 @@ namespace Libs.Tests
         }
 
         [Fact]
+        public void SiteSafeSendsTheAccountAsIdAndTheEncodedAddressAsUrl()
+        {
+            // The service knows the address only in url, signed for the account in id: 0 is phishing.
+            ThroughProxy((request, body) => "{\"status\":\"" + (request.QueryString["id"] == "YOUR_SITESAFE_ID" &&
+                request.QueryString["url"] == SiteSafe.UrlsafeBase64Code("http://www.a.com") ? "0" : "-1") + "\"}",
+                () => Assert.True(SiteSafe.IsPhish("http://www.a.com", SiteSafe.TimeStamp)));
+        }
+
+        [Fact]
         public void BugReportsGoEncryptedToTheConfiguredEndpoint()
         {
             var received = new ManualResetEvent(false);
