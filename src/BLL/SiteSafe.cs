@@ -140,8 +140,8 @@ namespace BLL
             string text2 = Security.Md5(s + "YOUR_SITESAFE_SECRET");
             string url2 = string.Format("http://www.sitesafe.cn/getDownloadState?id={0}&url={1}&timestamp={2}&hash={3}", new object[]
             {
-                text,
                 "YOUR_SITESAFE_ID",
+                text,
                 timestamp,
                 text2
             });

@@ -160,10 +160,15 @@ namespace Libs.Tests
         [Fact]
         public void SiteSafeSendsTheAccountAsIdAndTheEncodedAddressAsUrl()
         {
-            // The service knows the address only in url, signed for the account in id: 0 is phishing.
+            // The service knows the address only in url, signed for the account in id: 0 is phishing,
+            // and for a download 1 is safe.
             ThroughProxy((request, body) => "{\"status\":\"" + (request.QueryString["id"] == "YOUR_SITESAFE_ID" &&
-                request.QueryString["url"] == SiteSafe.UrlsafeBase64Code("http://www.a.com") ? "0" : "-1") + "\"}",
-                () => Assert.True(SiteSafe.IsPhish("http://www.a.com", SiteSafe.TimeStamp)));
+                request.QueryString["url"] == SiteSafe.UrlsafeBase64Code("http://www.a.com") ? (request.Url.AbsolutePath == "/getPhishState" ? "0" : "1") : "-1") + "\"}",
+                () =>
+                {
+                    Assert.True(SiteSafe.IsPhish("http://www.a.com", SiteSafe.TimeStamp));
+                    Assert.False(new SiteSafe().IsDownload("http://www.a.com", SiteSafe.TimeStamp));
+                });
         }
 
         [Fact]
