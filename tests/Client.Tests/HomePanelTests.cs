@@ -5,6 +5,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraBars.Ribbon;
@@ -71,6 +72,28 @@ namespace Client.Tests
                 standIn.SetUser(session.User, new { Score = 300 });
                 Ui.Do(() => Ui.Field<Button>(session.Index, "reloginButton").PerformClick());
                 Assert.True(Ui.WaitFor(() => Ui.Field<Control>(session.Index, "scoreLabel").Text == "账户积分: 300"));
+            }
+        }
+
+        [Fact]
+        public void ReLoginWithoutTheServerTakesTheLoadingNoteAway()
+        {
+            using (Session session = new Session(standIn))
+            {
+                session.SignIn();
+                Func<string, bool> note = text => Ui.Do(() => session.Main.Controls.OfType<System.Windows.Forms.Label>().Any(l => l.Text == text));
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+                try
+                {
+                    Ui.Call(session.Index, "LoginServer");
+                    Assert.True(Ui.SawMessage("网络连接失败"));
+                    Assert.True(Ui.WaitFor(() => !note("正在检测网络连接...")));
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
             }
         }
 

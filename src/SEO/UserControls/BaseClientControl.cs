@@ -226,6 +226,7 @@ namespace SEO.UserControls
             }
             catch (Exception ex)
             {
+                load.HideLoading(this.FindForm());
                 Logs.Error("正在检测网络连接...", ex);
                 // Exceptions are sorted by their exact runtime type name, so subclasses of these
                 // types fall through to the bug report. The three recognised kinds each show a
@@ -249,7 +250,7 @@ namespace SEO.UserControls
             }
 
             // Reached after a successful login or after an unrecognised exception has been
-            // reported.
+            // reported; the catch has taken the indicator away already.
             load.HideLoading(this.FindForm());
         }
 
