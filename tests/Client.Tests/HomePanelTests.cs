@@ -89,6 +89,9 @@ namespace Client.Tests
                     Ui.Call(session.Index, "LoginServer");
                     Assert.True(Ui.SawMessage("网络连接失败"));
                     Assert.True(Ui.WaitFor(() => !note("正在检测网络连接...")));
+                    Ui.Call(session.Index, "GetUrlList");
+                    Assert.True(Ui.SawMessage("获取网址情况失败"));
+                    Assert.True(Ui.WaitFor(() => !note("正在获取用户信息...")));
                 }
                 finally
                 {

@@ -662,10 +662,10 @@ namespace SEO.UserControls
         /// </summary>
         protected void GetUrlList()
         {
+            Loading load = new Loading();
             try
             {
                 // The loading indicator is shown only around the network call to fetch the list.
-                Loading load = new Loading();
                 load.ShowLoading(this.FindForm());
                 load.SetText("正在获取用户信息...");
                 DataType.Get_UrlList.Get getUrl = new Urls().GetUrlList(this.BaseConfig.UserInfo);
@@ -713,6 +713,7 @@ namespace SEO.UserControls
             }
             catch (Exception ex)
             {
+                load.HideLoading(this.FindForm());
                 Logs.Error(ex);
                 // Any failure in fetching or posting ends in a message box showing the exception
                 // text.
