@@ -87,9 +87,9 @@ namespace SEO.UserControls
         /// </summary>
         private void btnConfirm_Click_Child()
         {
-            string text = txtUsername.Text.Trim();
-            string text2 = txtMoney.Text.Trim();
-            Common.PayUnitType payUnitType = ((rdoPayUnit.SelectedIndex == 0) ? Common.PayUnitType.积分 : Common.PayUnitType.余额);
+            string text = (string)base.Invoke(new Func<string>(() => txtUsername.Text.Trim()));
+            string text2 = (string)base.Invoke(new Func<string>(() => txtMoney.Text.Trim()));
+            Common.PayUnitType payUnitType = (Common.PayUnitType)base.Invoke(new Func<Common.PayUnitType>(() => (rdoPayUnit.SelectedIndex == 0) ? Common.PayUnitType.积分 : Common.PayUnitType.余额));
             Loading loading = new Loading();
             loading.ShowLoading(base.FindForm());
             try
