@@ -100,11 +100,11 @@ namespace SEO
 
         public void Opret()
         {
+            string STI = Application.StartupPath + "\\sites\\" + title + ".xml";
+
+            XmlTextWriter writer = new XmlTextWriter(STI, Encoding.UTF8);
             try
             {
-                string STI = Application.StartupPath + "\\sites\\" + title + ".xml";
-
-                XmlTextWriter writer = new XmlTextWriter(STI, Encoding.UTF8);
                 writer.WriteStartDocument();
 
                 writer.WriteStartElement("SEO");
@@ -134,9 +134,11 @@ namespace SEO
                 writer.WriteEndDocument();
 
                 writer.Flush();
+            }
+            finally
+            {
                 writer.Close();
             }
-            catch { }
         }
 
         #endregion

@@ -274,5 +274,14 @@ namespace Client.Tests
             Click(add, "btnSureAdd");
             Assert.True(Ui.WaitFor(() => Stored().Length == 11));
         }
+
+        [Fact]
+        public void ASiteFileThatCannotBeWrittenReportsTheFailure()
+        {
+            // RSS writes sites\<title>.xml beside the program; the folder the title names is not there.
+            Type rss = typeof(Main).Assembly.GetType("SEO.RSS");
+            Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Activator.CreateInstance(rss, "no such folder/title", ""));
+            Assert.IsType<DirectoryNotFoundException>(error.InnerException);
+        }
     }
 }
