@@ -74,6 +74,7 @@ namespace SEO.UserControls
             if (InvokeRequired)
             {
                 Invoke((ThreadStart)(() => SetButtonStatus(status)));
+                return;
             }
             else
             {
