@@ -217,6 +217,23 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void OptimisingShowsProgressAgainstTheBatch()
+        {
+            UcKeywordsManage manage = Manage(Open(keywords: new[] { "SEO优化", "网站建设" }), 2);
+            Select(manage, "SEO优化", "网站建设");
+            // holding the control's monitor keeps the first rank out of the result list while its
+            // progress update runs on the UI thread
+            lock (manage)
+            {
+                Click(manage, "btnAction2");
+                Assert.True(Shown("您是否要将"));
+                Assert.True(Ui.WaitFor(() => Ui.Field<TextEdit>(manage, "txtQueryCount").EditValue.ToString() == "1", 30000));
+                Assert.Equal(50, Ui.Do(() => Convert.ToInt32(Ui.Field<ProgressBarControl>(manage, "pbQueryProgress").EditValue)));
+            }
+            Assert.True(Ui.WaitFor(() => Stored().All(k => (int)k["KeywordType"] == (int)KeywordsType.正在优化), 30000));
+        }
+
+        [Fact]
         public void OptimisingWithTooFewPointsOffersTheRecharge()
         {
             UcKeywordsManage manage = Manage(Open(score: 0, keywords: new[] { "SEO优化" }), 1);

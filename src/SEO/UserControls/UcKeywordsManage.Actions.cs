@@ -427,11 +427,11 @@ namespace SEO.UserControls
                     rank = result.Rank;
                 }
                 // The progress count is incremented on the UI thread. The percentage is that count
-                // times 100, divided by the number of results recorded so far.
+                // times 100, divided by the number of keywords in the batch.
                 if (this.IsHandleCreated) this.BeginInvoke((MethodInvoker)delegate()
                 {
                     this.txtQueryCount.EditValue = int.Parse(this.txtQueryCount.EditValue.ToString()) + 1;
-                    this.pbQueryProgress.EditValue = (int.Parse(this.txtQueryCount.EditValue.ToString()) * 100) / _AyncKeywordsModelList.Count;
+                    this.pbQueryProgress.EditValue = (int.Parse(this.txtQueryCount.EditValue.ToString()) * 100) / this.SubmitUpdateKeywordsReq.List.Count;
                 });
                 // Processor callbacks share the result list, so appends are serialized on this
                 // control's monitor.
