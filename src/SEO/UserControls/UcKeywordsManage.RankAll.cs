@@ -61,8 +61,8 @@ namespace SEO.UserControls
 			processor.Started += new Common.ParallelProcessor<DataType.Get_Keywords.Model>.StartedEventHandler(this.Processor_Started);
 			// Business-level accounts get three concurrent workers and every other level gets one.
 			processor.ConcurrencyLevel = ((BaseConfig.UserInfo.UserLevel == Common.UserLevel.企业用户) ? 3 : 1);
-			processor.Start();
 			this.canStartRankQuery = false;
+			processor.Start();
 			this.btnStart.Text = GCoNsOLAk2s3AY1tWn.jbTNbQGscnZc7nJeCX.c1YiJd2ig4s(56794);
 			this.btnStart.Enabled = false;
 		}
