@@ -41,7 +41,8 @@ namespace Client.Tests
         private static T OpenDialog<T>(Session session, string button) where T : Control
         {
             UcIndex index = session.Index;
-            Ui.Post(() => Ui.Field<Button>(index, button).PerformClick());
+            // OnClick, as in the keyword tests: PerformClick does nothing while the status pass's notice holds the window
+            Ui.Post(() => Ui.Call(Ui.Field<Button>(index, button), "OnClick", EventArgs.Empty));
             Assert.True(Ui.WaitFor(() => Ui.OpenForm<BaseForm>()?.Controls.OfType<T>().Any() == true));
             return Ui.Do(() => Ui.OpenForm<BaseForm>().Controls.OfType<T>().First());
         }
@@ -216,7 +217,7 @@ namespace Client.Tests
                 Assert.NotSame(before, session.Index);
                 Assert.True(Ui.WaitFor(() => Ui.Field<Control>(session.Index, "serverStatusLabel").Text != "服务器"));
 
-                Ui.Do(() => Ui.Field<Control>(session.Index, "toolButtonsPanel").Controls.OfType<Button>().First().PerformClick());
+                Ui.Do(() => Ui.Call(Ui.Field<Control>(session.Index, "toolButtonsPanel").Controls.OfType<Button>().First(), "OnClick", EventArgs.Empty));
                 Assert.True(Ui.Do(() => Ui.Field<Control>(session.Main, "pnlMain").Controls.Cast<Control>().Single(p => p.Visible).Name == "tools"));
             }
         }
