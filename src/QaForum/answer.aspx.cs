@@ -213,15 +213,6 @@ namespace QaForum
         else return str.Substring(0, str.Length).Trim();
 
     }
-    // a reference link only as http/https or relative; any other scheme is dropped
-    private static string SafeHref(object obj)
-    {
-        string u = obj.ToString().Trim();
-        string l = u.ToLower();
-        if (l.StartsWith("http://") || l.StartsWith("https://") || l.IndexOf(':') < 0)
-            return u;
-        return "";
-    }
     #endregion
 #region 积分排行榜 3名 jj
 private void jj()
@@ -410,7 +401,7 @@ private void list_quest(int snum)
             while (myread.Read())
             {
 
-                BestAnswerHtml = BestAnswerHtml + "<div id='l4'>最佳答案<img src='../skins/jd/qj." + "gif'>" + myread["cont"].ToString().Trim() + "<br>回答者:" + HttpUtility.HtmlEncode(myread["hyhao"].ToString().Trim()) + ".参考:<a title='" + HttpUtility.HtmlEncode(myread["title"].ToString().Trim()) + "' href='" + HttpUtility.HtmlEncode(SafeHref(myread["cankao"])) + "'>" + HttpUtility.HtmlEncode(myread["title"].ToString().Trim()) + "</a></div>";
+                BestAnswerHtml = BestAnswerHtml + "<div id='l4'>最佳答案<img src='../skins/jd/qj." + "gif'>" + myread["cont"].ToString().Trim() + "<br>回答者:" + HttpUtility.HtmlEncode(myread["hyhao"].ToString().Trim()) + ".参考:<a title='" + HttpUtility.HtmlEncode(myread["title"].ToString().Trim()) + "' href='" + HttpUtility.HtmlEncode(feedback.SafeHref(myread["cankao"])) + "'>" + HttpUtility.HtmlEncode(myread["title"].ToString().Trim()) + "</a></div>";
             }
         }
         myconn.Close();

@@ -83,7 +83,7 @@ namespace QaForum
 			return HttpUtility.HtmlEncode(obj.ToString()).Replace("'", "&#39;");
 		}
 
-		private static string SafeHref(object obj)
+		internal static string SafeHref(object obj)
 		{
 			string u = obj.ToString().Trim();
 			string l = u.ToLower();
