@@ -9,6 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraEditors;
@@ -214,6 +216,21 @@ namespace Client.Tests
             Click(manage, "btnAction4");
             Assert.True(Shown("您是否要将申请续期关键词成停止操作"));
             Assert.True(Ui.WaitFor(() => (int)StoredKeyword("SEO优化")["KeywordType"] == (int)KeywordsType.停止优化));
+        }
+
+        [Fact]
+        public void AStopThatCannotReachTheServerIsReported()
+        {
+            UcKeywordsManage manage = Manage(Open(keywords: new[] { "SEO优化" }), 1);
+            Type request = typeof(UcKeywordsManage).GetNestedType("UpdateKeywordsRequset", BindingFlags.NonPublic);
+            object stop = Activator.CreateInstance(request);
+            request.GetField("Action").SetValue(stop, UpdateKeywordsAction.停止);
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
+            // SubmitUpdateKeywords is what the stop button's worker thread runs; here it runs on the test's thread
+            try { Ui.Call(manage, "SubmitUpdateKeywords", stop); }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+            Assert.True(Shown("关键词操作失败！"));
         }
 
         [Fact]

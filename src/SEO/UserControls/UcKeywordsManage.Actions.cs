@@ -237,13 +237,14 @@ namespace SEO.UserControls
                 {
                     ld.HideLoading(base.FindForm());
                     // When NetWorkErrorMessage returns true, the failure has been handled as a
-                    // network error; any other failure is rethrown on this worker thread.
+                    // network error; any other failure is shown as a failed action, since this worker
+                    // thread has no handler to rethrow it to.
                     if (NetWorkErrorMessage("关键词操作失败！", ex))
                     {
                         return;
                     }
 
-                    throw ex;
+                    DevExpress.XtraEditors.XtraMessageBox.Show("关键词操作失败！", "关键词", MessageBoxButtons.OK);
                 }
             }
             else
