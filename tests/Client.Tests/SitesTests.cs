@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraCharts;
@@ -185,6 +186,25 @@ namespace Client.Tests
             Assert.True(Ui.WaitFor(() => (bool)Stored()[0]["IsBind"]));
             Assert.True(Ui.WaitFor(() => !Ui.Field<Control>(sites.siteAdd, "pnlBind").Visible));
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ABindThatCannotReachTheServerIsReportedAndTakesTheNoteAway()
+        {
+            AddByDal("http://www.alpha.example");
+            UcSites sites = Open();
+            ClickCell(Ui.Field<UcSitesList>(sites, "siteList"), "colIsBind", "http://www.alpha.example");
+            Assert.True(Ui.WaitFor(() => Ui.Field<Control>(sites.siteAdd, "pnlBind").Visible));
+            Ui.TakeMessages();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
+            try
+            {
+                Click(sites.siteAdd, "btnBindKey");
+                Assert.Contains("ConnectFailure", Ui.WaitForMessage());
+            }
+            finally { WebRequest.DefaultWebProxy = proxy; }
+            Assert.True(Ui.WaitFor(() => !main.Controls.OfType<Label>().Any(l => l.Text == "上传验证KEY中...")));
         }
 
         [Fact]

@@ -356,8 +356,21 @@ namespace SEO.UserControls
             var UrlsDal = new Dal.Urls();
             // linkLabel1.Tag must hold a Guid string, as stored by SetVisiblePanel. The server
             // receives the address from lblWebUrl, lowercased and normalised, together with the
-            // user's SiteID.
-            var result = UrlsDal.BindUrl(BaseConfig.UserInfo.Username, BaseConfig.UserInfo.Password, new Guid(this.linkLabel1.Tag.ToString()), url, BaseConfig.UserInfo.SiteID);
+            // user's SiteID. A failed request or id ends the bind with the overlay taken away.
+            DataType.Send_BindUrl.Get result;
+            try
+            {
+                result = UrlsDal.BindUrl(BaseConfig.UserInfo.Username, BaseConfig.UserInfo.Password, new Guid(this.linkLabel1.Tag.ToString()), url, BaseConfig.UserInfo.SiteID);
+            }
+            catch (Exception ex)
+            {
+                new Loading().HideLoading(this.FindForm());
+                if (!NetWorkErrorMessage("绑定网站", ex))
+                {
+                    XtraMessageBox.Show(ex.Message, "提示");
+                }
+                return;
+            }
 
             Loading loading = new Loading();
             loading.HideLoading(this.FindForm());
