@@ -242,16 +242,22 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void AHandedOverListThatCannotBeFetchedIsReported()
+        public void AHandOverOrAHandedOverListThatCannotReachTheServerIsReported()
         {
             UcDelegateSeo seo = Open();
             Ui.TakeMessages();
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1/");
-            // GetKeyWord is what GladLoadKeyWord's worker thread runs; here it runs on the test's thread
-            try { Ui.Call(seo, "GetKeyWord", KeyDelegateStatus.优化中); }
+            // GetKeyWord is what GladLoadKeyWord's worker thread runs, SendRequest what the hand-over's
+            // does once it is confirmed; here they run on the test's thread
+            try
+            {
+                Ui.Call(seo, "GetKeyWord", KeyDelegateStatus.优化中);
+                Assert.Contains("ConnectFailure", Ui.WaitForMessage());
+                Ui.Call(seo, "SendRequest", new System.Collections.Generic.List<CheckKey>(), 0);
+                Assert.Contains("ConnectFailure", Ui.WaitForMessage());
+            }
             finally { WebRequest.DefaultWebProxy = proxy; }
-            Assert.Contains("ConnectFailure", Ui.WaitForMessage());
         }
 
         [Fact]

@@ -303,15 +303,16 @@ namespace SEO.UserControls
                 {
                     XtraMessageBox.Show(result.Message, "出错了", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                // ReLogin is queued whether the request succeeded or failed. GladLoadKeyWord is
-                // then called straight from the worker thread and starts its own loading thread.
+                // ReLogin and then GladLoadKeyWord, which reads the editors and sets the columns,
+                // are queued on the UI thread whether the request succeeded or failed.
                 BeginInvoke(new ThreadStart(ReLogin));
-                GladLoadKeyWord(null, null);
+                BeginInvoke(new EventHandler(GladLoadKeyWord), null, null);
             }
             catch (Exception ee)
             {
-                // Failures here are logged only, so the user gets no message.
+                // Failures here are logged, then shown to the user on the UI thread.
                 Common.Logs.Error(ee);
+                BeginInvoke(new ThreadStart(() => XtraMessageBox.Show(ee.Message, "出错了", MessageBoxButtons.OK, MessageBoxIcon.Warning)));
             }
         }
 
