@@ -269,8 +269,8 @@ namespace QaForum
 
             //采集翻页索引
             int i = 0;
-            int start = int.Parse(this.tb_start.Text.Trim());
-            int end = int.Parse(this.tb_end.Text.Trim());
+            int start = this.ck_one.Checked ? 0 : int.Parse(this.tb_start.Text.Trim());
+            int end = this.ck_one.Checked ? 0 : int.Parse(this.tb_end.Text.Trim());
             if (start > end)
             {
                 Response.Write("<script>alert(\"起始数字要小于结束数字.\")</script>");
@@ -886,8 +886,8 @@ namespace QaForum
 
             //采集索引
             int i = 0;
-            int start = int.Parse(this.tb_start.Text.Trim());
-            int end = int.Parse(this.tb_end.Text.Trim());
+            int start = this.ck_one.Checked ? 0 : int.Parse(this.tb_start.Text.Trim());
+            int end = this.ck_one.Checked ? 0 : int.Parse(this.tb_end.Text.Trim());
             if (start > end)
             {
                 Response.Write("<script>alert(\"起始数字要小于结束数字.\")</script>");

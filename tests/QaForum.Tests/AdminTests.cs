@@ -396,13 +396,14 @@ namespace QaForum.Tests
 				Sql("insert into lanmu (lm_name, lme_name, mb_type) values ('采集栏目', 'cjcol', '目录模板')");
 				string[] job = { "tb_itemname", "http://cj.example", "tb_webname", "示例站", "cb_xx_type", "采集栏目", "tb_mulu", "cjcol", "cb_web_type", "目录模板",
 					"tb_list_web", "http://cj.example/list.htm", "tb_lsstring", "<div id=list>", "tb_lostring", "</div>", "tb_tsstring", "<h1>", "tb_tostring", "</h1>",
-					"tb_csstring", "<div id=c>", "tb_costring", "</div></body>", "tb_find_key", "采集", "tb_start", "1", "tb_end", "1", "ck_one", "on", "cb_zf_type", "UTF-8" };
+					"tb_csstring", "<div id=c>", "tb_costring", "</div></body>", "tb_find_key", "采集", "tb_start", "", "tb_end", "", "ck_one", "on", "cb_zf_type", "UTF-8" };
 				Assert.Contains("编辑/修改完毕!", web.Save(Manage + "add_cj_item.aspx", job));
 				string item = Manage + "add_cj_item.aspx?serial=" + Sql("select serial from cj_item where webname = '示例站'");
 				Assert.Contains("采集索引文章数量为:2个.", web.Post(item, job.Concat(new[] { "Button1", "确定" }).ToArray()));
 				Assert.Contains("采集文章数量为:2个.", web.Post(item, job.Concat(new[] { "Button2", "Button2" }).ToArray()));
 				Assert.Equal(2L, Sql("select count(*) from cj where xx_title in ('采集甲', '采集乙')"));
 				Assert.Contains("第一篇采集文章的正文", (string)Sql("select xx_cont from cj where xx_title = '采集甲'"));
+				Assert.Contains("alert(' / 采集索引文章数量为:2个.')", web.Post(item, job.Concat(new[] { "Button6", "Button6" }).ToArray()));
 
 				long first = (long)Sql("select serial from cj where xx_title = '采集甲'");
 				Assert.Contains("标题不能够超过60个汉字!", web.Save(Manage + "edit_cj.aspx?serial=" + first, "tb_xx_title", ""));
