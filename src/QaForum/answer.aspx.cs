@@ -609,7 +609,12 @@ private void list_quest(int snum)
         this.Button11.Click += new System.EventHandler(this.Button11_Click);
         this.timer1.Enabled = true;
         this.Load += new System.EventHandler(this.Page_Load);
+        this.Unload += new System.EventHandler(this.Page_Unload);
         ((System.ComponentModel.ISupportInitialize)(this.timer1)).EndInit();
+    }
+    private void Page_Unload(object sender, System.EventArgs e)
+    {
+        this.timer1.Dispose();
     }
     #endregion
     #region check_uid
