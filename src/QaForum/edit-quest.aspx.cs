@@ -99,15 +99,15 @@ namespace QaForum
 			sContent = sContent.Replace("</p>","\u0003");
 			sContent = sContent.Replace("<p>","\u0004");
 
-			sContent = sContent.Replace("<img","***");
-			sContent = sContent.Replace("<a","&&&");
-			sContent = sContent.Replace("src","%%%");
-			sContent = sContent.Replace("</a>",")))");
+			sContent = sContent.Replace("<img","\u0005");
+			sContent = sContent.Replace("<a","\u0006");
+			sContent = sContent.Replace("src","\u0007");
+			sContent = sContent.Replace("</a>","\u0008");
 
-			sContent = sContent.Replace("<form","]]]");
-			sContent = sContent.Replace("</form>","(((");
-			sContent = sContent.Replace("<input","}}}");
-			sContent = sContent.Replace("onSubmit",";;;");
+			sContent = sContent.Replace("<form","\u000E");
+			sContent = sContent.Replace("</form>","\u000F");
+			sContent = sContent.Replace("<input","\u0010");
+			sContent = sContent.Replace("onSubmit","\u0011");
 
 			sContent = qyssdb1.RemoveHTML(sContent);
 				
@@ -116,15 +116,15 @@ namespace QaForum
 			sContent = sContent.Replace("\u0003","</p>");
 			sContent = sContent.Replace("\u0004","<p>");
 
-			sContent = sContent.Replace("***","<img");
-			sContent = sContent.Replace("&&&","<a");
-			sContent = sContent.Replace("%%%","src");
-			sContent = sContent.Replace(")))","</a>");
+			sContent = sContent.Replace("\u0005","<img");
+			sContent = sContent.Replace("\u0006","<a");
+			sContent = sContent.Replace("\u0007","src");
+			sContent = sContent.Replace("\u0008","</a>");
 
-			sContent = sContent.Replace("]]]","<form");
-			sContent = sContent.Replace("(((","</form>");
-			sContent = sContent.Replace("}}}","<input");
-			sContent = sContent.Replace(";;;","onSubmit");
+			sContent = sContent.Replace("\u000E","<form");
+			sContent = sContent.Replace("\u000F","</form>");
+			sContent = sContent.Replace("\u0010","<input");
+			sContent = sContent.Replace("\u0011","onSubmit");
 			sContent = sContent.Replace("Seo","seo");
 			sContent = sContent.Replace("SEO","seo");
 

@@ -462,26 +462,26 @@ namespace QaForum
      	tb_title1 = tb_title1.Replace("</p>","\u0002");
      	tb_title1 = tb_title1.Replace("<p>","\u0003");
      	
-     	tb_title1 = tb_title1.Replace("<img","***");
-     	tb_title1 = tb_title1.Replace("src","%%%");
-     	tb_title1 = tb_title1.Replace("</a>",")))");
-     	tb_title1 = tb_title1.Replace("<form","]]]");
-     	tb_title1 = tb_title1.Replace("</form>","(((");
-     	tb_title1 = tb_title1.Replace("<input","}}}");
-     	tb_title1 = tb_title1.Replace("onSubmit",";;;");
+     	tb_title1 = tb_title1.Replace("<img","\u0005");
+     	tb_title1 = tb_title1.Replace("src","\u0007");
+     	tb_title1 = tb_title1.Replace("</a>","\u0008");
+     	tb_title1 = tb_title1.Replace("<form","\u000E");
+     	tb_title1 = tb_title1.Replace("</form>","\u000F");
+     	tb_title1 = tb_title1.Replace("<input","\u0010");
+     	tb_title1 = tb_title1.Replace("onSubmit","\u0011");
      		
      		tb_title1 = site.RemoveHTML(tb_title1);
      		tb_title1 = tb_title1.Replace("\u0001","<br />");
      		tb_title1 = tb_title1.Replace("\u0002","</p>");
      		tb_title1 = tb_title1.Replace("\u0003","<p>");
      		
-     		tb_title1 = tb_title1.Replace("***","<img");
-     		tb_title1 = tb_title1.Replace("%%%","src");
-     		tb_title1 = tb_title1.Replace(")))","</a>");
-     		tb_title1 = tb_title1.Replace("]]]","<form");
-     		tb_title1 = tb_title1.Replace("(((","</form>");
-     		tb_title1 = tb_title1.Replace("}}}","<input");
-     		tb_title1 = tb_title1.Replace(";;;","onSubmit");
+     		tb_title1 = tb_title1.Replace("\u0005","<img");
+     		tb_title1 = tb_title1.Replace("\u0007","src");
+     		tb_title1 = tb_title1.Replace("\u0008","</a>");
+     		tb_title1 = tb_title1.Replace("\u000E","<form");
+     		tb_title1 = tb_title1.Replace("\u000F","</form>");
+     		tb_title1 = tb_title1.Replace("\u0010","<input");
+     		tb_title1 = tb_title1.Replace("\u0011","onSubmit");
      	/************查找关键词库*************/
      	tb_title1 = tb_title1.Replace("Seo","seo");
 		tb_title1 = tb_title1.Replace("SEO","seo");

@@ -337,8 +337,8 @@ namespace QaForum.Tests
 		{
 			var web = BehindFree();
 			Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem4', '问戊', '内容', '其他', datetime('now', '+100 day'))");
-			string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问戊'"), "tb_xx_cont", "<p>C# and ~/bin</p>", "Button2", "Button2");
-			Assert.Contains("&lt;p&gt;C# and ~/bin&lt;/p&gt;", page);
+			string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问戊'"), "tb_xx_cont", "<p>C# and ~/bin *** )))</p>", "Button2", "Button2");
+			Assert.Contains("&lt;p&gt;C# and ~/bin *** )))&lt;/p&gt;", page);
 		}
 
 		[Fact]
