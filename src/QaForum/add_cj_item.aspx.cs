@@ -653,16 +653,16 @@ namespace QaForum
 
                                 gethtml = gethtml.Replace("#top", "");
 
-                                gethtml = gethtml.Replace("<BR>", "^");
-                                gethtml = gethtml.Replace("<br />", "^");
-                                gethtml = gethtml.Replace("</p>", "~");
-                                gethtml = gethtml.Replace("</P>", "☆");
-                                gethtml = gethtml.Replace("<CENTER>", "★");
-                                gethtml = gethtml.Replace("</CENTER>", "☉");
-                                gethtml = gethtml.Replace("<p>", "#p#");
-                                gethtml = gethtml.Replace("<img", "∴");
-                                gethtml = gethtml.Replace("<IMG", "∴");
-                                gethtml = gethtml.Replace("src", "∵");
+                                gethtml = gethtml.Replace("<BR>", "\u0001");
+                                gethtml = gethtml.Replace("<br />", "\u0001");
+                                gethtml = gethtml.Replace("</p>", "\u0003");
+                                gethtml = gethtml.Replace("</P>", "\u0012");
+                                gethtml = gethtml.Replace("<CENTER>", "\u0013");
+                                gethtml = gethtml.Replace("</CENTER>", "\u0014");
+                                gethtml = gethtml.Replace("<p>", "\u0004");
+                                gethtml = gethtml.Replace("<img", "\u0005");
+                                gethtml = gethtml.Replace("<IMG", "\u0005");
+                                gethtml = gethtml.Replace("src", "\u0007");
 
 
 
@@ -670,18 +670,18 @@ namespace QaForum
 
 
 
-                                gethtml = gethtml.Replace("^", "<BR>");
-                                gethtml = gethtml.Replace("^", "<br />");
+                                gethtml = gethtml.Replace("\u0001", "<BR>");
+                                gethtml = gethtml.Replace("\u0001", "<br />");
 
 
-                                gethtml = gethtml.Replace("~", "</p>");
-                                gethtml = gethtml.Replace("☆", "</P>");
-                                gethtml = gethtml.Replace("★", "<CENTER>");
-                                gethtml = gethtml.Replace("☉", "</CENTER>");
+                                gethtml = gethtml.Replace("\u0003", "</p>");
+                                gethtml = gethtml.Replace("\u0012", "</P>");
+                                gethtml = gethtml.Replace("\u0013", "<CENTER>");
+                                gethtml = gethtml.Replace("\u0014", "</CENTER>");
 
-                                gethtml = gethtml.Replace("#p#", "<p>");
-                                gethtml = gethtml.Replace("∴", "<img");
-                                gethtml = gethtml.Replace("∵", "src");
+                                gethtml = gethtml.Replace("\u0004", "<p>");
+                                gethtml = gethtml.Replace("\u0005", "<img");
+                                gethtml = gethtml.Replace("\u0007", "src");
 
 
                                 gethtml = gethtml.Trim();

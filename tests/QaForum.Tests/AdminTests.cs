@@ -333,12 +333,14 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
-		public void AQuestionsTextKeepsItsHashAndTildeWhenItsKeywordsAreLinked()
+		public void AQuestionsOrAProductsTextKeepsItsHashTildeAndStarsWhenItsKeywordsAreLinked()
 		{
 			var web = BehindFree();
 			Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem4', '问戊', '内容', '其他', datetime('now', '+100 day'))");
 			string page = web.Post(Manage + "edit_quest.aspx?num=" + Sql("select num from quest where title = '问戊'"), "tb_xx_cont", "<p>C# and ~/bin *** )))</p>", "Button2", "Button2");
 			Assert.Contains("&lt;p&gt;C# and ~/bin *** )))&lt;/p&gt;", page);
+			page = web.Post(Manage + "add_ptype.aspx", "tb_xx_cont", "<p>C# and ~/bin 2^3 ***</p>", "Button2", "Button2");
+			Assert.Contains("&lt;p&gt;C# and ~/bin 2^3 ***&lt;/p&gt;", page);
 		}
 
 		[Fact]
@@ -389,7 +391,7 @@ namespace QaForum.Tests
 			var web = BehindFree();
 			var listener = Serve(site.ProxyPort, new Dictionary<string, string> {
 				{ "/list.htm", "<body><div id=list><a href=\"http://cj.example/a1.htm\">1</a> <a href=\"http://cj.example/a2.htm\">2</a></div></body>" },
-				{ "/a1.htm", "<body><h1>采集甲</h1><div id=c><p>第一篇采集文章的正文。</p></div></body>" },
+				{ "/a1.htm", "<body><h1>采集甲</h1><div id=c><p>第一篇采集文章的正文。~/bin ★</p></div></body>" },
 				{ "/a2.htm", "<body><h1>采集乙</h1><div id=c><p>第二篇采集文章的正文。</p></div></body>" } });
 			try
 			{
@@ -402,7 +404,7 @@ namespace QaForum.Tests
 				Assert.Contains("采集索引文章数量为:2个.", web.Post(item, job.Concat(new[] { "Button1", "确定" }).ToArray()));
 				Assert.Contains("采集文章数量为:2个.", web.Post(item, job.Concat(new[] { "Button2", "Button2" }).ToArray()));
 				Assert.Equal(2L, Sql("select count(*) from cj where xx_title in ('采集甲', '采集乙')"));
-				Assert.Contains("第一篇采集文章的正文", (string)Sql("select xx_cont from cj where xx_title = '采集甲'"));
+				Assert.Contains("~/bin ★", (string)Sql("select xx_cont from cj where xx_title = '采集甲'"));
 				Assert.Contains("alert(' / 采集索引文章数量为:2个.')", web.Post(item, job.Concat(new[] { "Button6", "Button6" }).ToArray()));
 
 				long first = (long)Sql("select serial from cj where xx_title = '采集甲'");
