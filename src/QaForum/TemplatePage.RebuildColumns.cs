@@ -435,7 +435,7 @@ namespace QaForum
 									content = content.Replace("<br />","\u0001"); 
 									content = content.Replace("<br>","\u0002");  
 									content = content.Replace("</p>","\u0003"); 
-									content = content.Replace("<p>","≮");  
+									content = content.Replace("<p>","\u0004");  
 									content = content.Replace("<img","\u0005");  
 									content = content.Replace("<a","\u0006");  
 									content = content.Replace("src","\u0007");  
@@ -444,14 +444,14 @@ namespace QaForum
 									content = content.Replace("</form>","\u000F");  
 									content = content.Replace("<input","\u0010");  
 									content = content.Replace("onSubmit","\u0011"); 
-									content = content.Replace("<font","≈");   
-									content = content.Replace("</font>","≌");   
-									content = content.Replace("<strong>","≠");   
-									content = content.Replace("</strong>","≡");   
-									content = content.Replace("<ul","≯");   
-									content = content.Replace("</ul>","⊥");   
-									content = content.Replace("<li>","⌒");   
-									content = content.Replace("</li>","∈");   
+									content = content.Replace("<font","\u0015");   
+									content = content.Replace("</font>","\u0016");   
+									content = content.Replace("<strong>","\u0017");   
+									content = content.Replace("</strong>","\u0018");   
+									content = content.Replace("<ul","\u0019");   
+									content = content.Replace("</ul>","\u001A");   
+									content = content.Replace("<li>","\u001B");   
+									content = content.Replace("</li>","\u001C");   
 
 									content = cn.RemoveHTML(content);
 									
@@ -459,7 +459,7 @@ namespace QaForum
 									content = content.Replace("\u0001","<br />");  
 									content = content. Replace("\u0002","<br>");  
 									content = content.Replace("\u0003","</p>"); 
-									content = content.Replace("≮","<p>");  
+									content = content.Replace("\u0004","<p>");  
 									content = content.Replace("\u0005","<img");  
 									content = content.Replace("\u0006","<a");  
 									content = content.Replace("\u0007","src");  
@@ -472,14 +472,14 @@ namespace QaForum
 									content = content.Replace("Seo","seo"); 
 									content = content.Replace("SEO","seo"); 
 
-									content = content.Replace("≈","<font");    
-									content = content.Replace("≌","</font>");     
-									content = content.Replace("≠","<strong>");    
-									content = content.Replace("≡","</strong>");   
-									content = content.Replace("≯","<ul");    
-									content = content.Replace("⊥","</ul>");    
-									content = content.Replace("⌒","<li>");    
-									content = content.Replace("∈","</li>");    
+									content = content.Replace("\u0015","<font");    
+									content = content.Replace("\u0016","</font>");     
+									content = content.Replace("\u0017","<strong>");    
+									content = content.Replace("\u0018","</strong>");   
+									content = content.Replace("\u0019","<ul");    
+									content = content.Replace("\u001A","</ul>");    
+									content = content.Replace("\u001B","<li>");    
+									content = content.Replace("\u001C","</li>");    
 									 
  
 								

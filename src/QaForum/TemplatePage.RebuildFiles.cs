@@ -164,7 +164,7 @@ namespace QaForum
 				    key_rvs=key_rvs.Replace("<br />","\u0001");
 				    key_rvs=key_rvs.Replace("<br>","\u0002");
 				    key_rvs=key_rvs.Replace("</p>","\u0003");
-				    key_rvs=key_rvs.Replace("<p>","≮");
+				    key_rvs=key_rvs.Replace("<p>","\u0004");
 				    key_rvs=key_rvs.Replace("<img","\u0005");
 				    key_rvs=key_rvs.Replace("<a","\u0006");
 				    key_rvs=key_rvs.Replace("src","\u0007");
@@ -173,14 +173,14 @@ namespace QaForum
 				    key_rvs=key_rvs.Replace("</form>","\u000F");
 				    key_rvs=key_rvs.Replace("<input","\u0010");
 				    key_rvs=key_rvs.Replace("onSubmit","\u0011");
-				    key_rvs=key_rvs.Replace("<font","≈");
-				    key_rvs=key_rvs.Replace("</font>","≌");
-				    key_rvs=key_rvs.Replace("<strong>","≠");
-				    key_rvs=key_rvs.Replace("</strong>","≡");
-				    key_rvs=key_rvs.Replace("<ul","≯");
-                    key_rvs = key_rvs.Replace("</ul>", "⊥");
-                    key_rvs = key_rvs.Replace("<li>", "⌒");
-                    key_rvs = key_rvs.Replace("</li>", "∈");
+				    key_rvs=key_rvs.Replace("<font","\u0015");
+				    key_rvs=key_rvs.Replace("</font>","\u0016");
+				    key_rvs=key_rvs.Replace("<strong>","\u0017");
+				    key_rvs=key_rvs.Replace("</strong>","\u0018");
+				    key_rvs=key_rvs.Replace("<ul","\u0019");
+                    key_rvs = key_rvs.Replace("</ul>", "\u001A");
+                    key_rvs = key_rvs.Replace("<li>", "\u001B");
+                    key_rvs = key_rvs.Replace("</li>", "\u001C");
 
                     //清除所有的HTML标签
                     key_rvs = qyssdbtemp.RemoveHTML(key_rvs);
@@ -188,7 +188,7 @@ namespace QaForum
                     key_rvs=key_rvs.Replace("\u0001","<br />");
 				    key_rvs=key_rvs.Replace("\u0002","<br>");
 				    key_rvs=key_rvs.Replace("\u0003","</p>");
-				    key_rvs=key_rvs.Replace("≮","<p>");
+				    key_rvs=key_rvs.Replace("\u0004","<p>");
 				    key_rvs=key_rvs.Replace("\u0005","<img");
 				    key_rvs=key_rvs.Replace("\u0006","<a");
 				    key_rvs=key_rvs.Replace("\u0007","src");
@@ -199,14 +199,14 @@ namespace QaForum
 				    key_rvs=key_rvs.Replace("\u0011","onSubmit");
                     key_rvs = key_rvs.Replace("Seo", "seo");
                     key_rvs = key_rvs.Replace("SEO", "seo");
-				    key_rvs=key_rvs.Replace("≈","<font");
-				    key_rvs=key_rvs.Replace("≌","</font>");
-				    key_rvs=key_rvs.Replace("≠","<strong>");
-				    key_rvs=key_rvs.Replace("≡","</strong>");
-				    key_rvs=key_rvs.Replace("≯","<ul");
-				    key_rvs=key_rvs.Replace("⊥","</ul>");
-				    key_rvs=key_rvs.Replace("⌒","<li>");
-                    key_rvs = key_rvs.Replace("∈", "</li>");
+				    key_rvs=key_rvs.Replace("\u0015","<font");
+				    key_rvs=key_rvs.Replace("\u0016","</font>");
+				    key_rvs=key_rvs.Replace("\u0017","<strong>");
+				    key_rvs=key_rvs.Replace("\u0018","</strong>");
+				    key_rvs=key_rvs.Replace("\u0019","<ul");
+				    key_rvs=key_rvs.Replace("\u001A","</ul>");
+				    key_rvs=key_rvs.Replace("\u001B","<li>");
+                    key_rvs = key_rvs.Replace("\u001C", "</li>");
 
 				    //开始取关键字
 				    OleDbConnection conn3 = new OleDbConnection(qyssdbtemp.sCon); 

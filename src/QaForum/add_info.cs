@@ -1762,7 +1762,7 @@ namespace QaForum
 			contents =contents.Replace("<br />","\u0001");
 			contents =contents.Replace("<br>","\u0002");
 			contents =contents.Replace("</p>","\u0003");
-			contents =contents.Replace("<p>","≮");
+			contents =contents.Replace("<p>","\u0004");
 			contents =contents.Replace("<img","\u0005");
 			contents =contents.Replace("<a","\u0006");
 			contents =contents.Replace("src","\u0007");
@@ -1771,21 +1771,21 @@ namespace QaForum
 			contents =contents.Replace("</form>","\u000F");
 			contents =contents.Replace("<input","\u0010");
 			contents =contents.Replace("onSubmit","\u0011");
-			contents =contents.Replace("<font","≈");
-			contents =contents.Replace("</font>","≌");
-			contents =contents.Replace("<strong>","≠");
-			contents =contents.Replace("</strong>","≡");
-			contents =contents.Replace("<ul","≯");
-            contents = contents.Replace("</ul>", "⊥");
-            contents = contents.Replace("<li>", "⌒");
-            contents = contents.Replace("</li>", "∈");
+			contents =contents.Replace("<font","\u0015");
+			contents =contents.Replace("</font>","\u0016");
+			contents =contents.Replace("<strong>","\u0017");
+			contents =contents.Replace("</strong>","\u0018");
+			contents =contents.Replace("<ul","\u0019");
+            contents = contents.Replace("</ul>", "\u001A");
+            contents = contents.Replace("<li>", "\u001B");
+            contents = contents.Replace("</li>", "\u001C");
 
             contents = aa.RemoveHTML(contents);
 
 			contents =contents.Replace("\u0001","<br />");
 			contents =contents.Replace("\u0002","<br>");
 			contents =contents.Replace("\u0003","</p>");
-			contents =contents.Replace("≮","<p>");
+			contents =contents.Replace("\u0004","<p>");
 			contents =contents.Replace("\u0005","<img");
 			contents =contents.Replace("\u0006","<a");
 			contents =contents.Replace("\u0007","src");
@@ -1796,14 +1796,14 @@ namespace QaForum
 			contents =contents.Replace("\u0011","onSubmit");
 			contents =contents.Replace("Seo","seo");
 			contents =contents.Replace("SEO","seo");
-			contents =contents.Replace("≈","<font");
-			contents =contents.Replace("≌","</font>");
-			contents =contents.Replace("≠","<strong>");
-			contents =contents.Replace("≡","</strong>");
-			contents =contents.Replace("≯","<ul");
-			contents =contents.Replace("⊥","</ul>");
-			contents =contents.Replace("⌒","<li>");
-			contents =contents.Replace("∈","</li>");
+			contents =contents.Replace("\u0015","<font");
+			contents =contents.Replace("\u0016","</font>");
+			contents =contents.Replace("\u0017","<strong>");
+			contents =contents.Replace("\u0018","</strong>");
+			contents =contents.Replace("\u0019","<ul");
+			contents =contents.Replace("\u001A","</ul>");
+			contents =contents.Replace("\u001B","<li>");
+			contents =contents.Replace("\u001C","</li>");
 
 			//此段为加入关键词超
 

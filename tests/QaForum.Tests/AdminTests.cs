@@ -333,7 +333,7 @@ namespace QaForum.Tests
 		}
 
 		[Fact]
-		public void AQuestionsOrAProductsTextKeepsItsHashTildeAndStarsWhenItsKeywordsAreLinked()
+		public void QuestionProductAndArticleTextsKeepTheirOwnSignsWhenTheirKeywordsAreLinked()
 		{
 			var web = BehindFree();
 			Sql("insert into quest (hyhao, title, cont, type, q_time) values ('mem4', '问戊', '内容', '其他', datetime('now', '+100 day'))");
@@ -341,6 +341,8 @@ namespace QaForum.Tests
 			Assert.Contains("&lt;p&gt;C# and ~/bin *** )))&lt;/p&gt;", page);
 			page = web.Post(Manage + "add_ptype.aspx", "tb_xx_cont", "<p>C# and ~/bin 2^3 ***</p>", "Button2", "Button2");
 			Assert.Contains("&lt;p&gt;C# and ~/bin 2^3 ***&lt;/p&gt;", page);
+			page = web.Post(Manage + "add_info.aspx", "tb_xx_cont", "<p>π ≈ 3.14 ≠ 3</p>", "Button2", "Button2");
+			Assert.Contains("&lt;p&gt;π ≈ 3.14 ≠ 3&lt;/p&gt;", page);
 		}
 
 		[Fact]
